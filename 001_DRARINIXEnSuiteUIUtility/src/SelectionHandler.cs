@@ -1,0 +1,6 @@
+namespace DRARINIX.EnSuiteUIUtility
+{
+      public delegate void SelectionChangedHandler(string path);
+
+    
+}

@@ -1,0 +1,5 @@
+namespace DRARINIX.EnSuiteUIUtility
+{
+   public  delegate void StoreDocumentProperties();
+   public  delegate void SetDocumentProperties();
+}
