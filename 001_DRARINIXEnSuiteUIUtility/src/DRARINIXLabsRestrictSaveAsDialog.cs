@@ -302,7 +302,7 @@ namespace DRARINIX.EnSuiteUIUtility
             return;
         }
         
-        private void Comparelinklabel_LinkClicked(object sender, LinkClickedEventArgs e)
+        private void Comparelinklabel_LinkClicked(object sender, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs e)
         {
         }
 

@@ -1,0 +1,586 @@
+// Stand-in for the Infragistics WinForms suite (Infragistics.Win.UltraWinTabbedMdi: a tab strip over the MDI children), written for this project.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabs;
+
+namespace Infragistics.Win.UltraWinTabbedMdi
+{
+    public enum MdiTabDragStyle { None, WithinGroup, WithinAndAcrossGroups }
+    public enum MdiTabGroupPosition { First, Last, Next, Previous }
+    public enum ViewStyle { Default, Standard, Office2003, VisualStudio2005, Office2007 }
+
+    public partial class MdiTabEventArgs : EventArgs
+    {
+        public MdiTabEventArgs(MdiTab tab)
+        {
+            Tab = tab;
+        }
+
+        public MdiTab Tab { get; private set; }
+    }
+
+    public delegate void MdiTabEventHandler(object sender, MdiTabEventArgs e);
+
+    public partial class CancelableMdiTabEventArgs : CancelEventArgs
+    {
+        public CancelableMdiTabEventArgs(MdiTab tab)
+        {
+            Tab = tab;
+        }
+
+        public MdiTab Tab { get; private set; }
+    }
+
+    public delegate void CancelableMdiTabEventHandler(object sender, CancelableMdiTabEventArgs e);
+
+    public partial class MdiTabContextMenuEventArgs : CancelEventArgs
+    {
+        public MdiTabContextMenuEventArgs(MdiTab tab)
+        {
+            Tab = tab;
+        }
+
+        public MdiTab Tab { get; private set; }
+    }
+
+    public delegate void MdiTabContextMenuEventHandler(object sender, MdiTabContextMenuEventArgs e);
+
+    public partial class MdiTabSettings
+    {
+        public Appearance ActiveTabAppearance { get; set; }
+        public DefaultableBoolean AllowClose { get; set; }
+        public TabCloseButtonVisibility CloseButtonVisibility { get; set; }
+        public DefaultableBoolean DisplayFormIcon { get; set; }
+        public Appearance HotTrackTabAppearance { get; set; }
+        public Appearance SelectedTabAppearance { get; set; }
+        public Appearance TabAppearance { get; set; }
+    }
+
+    public partial class MdiTabSettingsResolved
+    {
+        private readonly MdiTab tab;
+
+        internal MdiTabSettingsResolved(MdiTab tab)
+        {
+            this.tab = tab;
+        }
+
+        public bool AllowClose
+        {
+            get
+            {
+                DefaultableBoolean value = tab.Settings.AllowClose;
+                if (value == DefaultableBoolean.Default && tab.Manager != null)
+                {
+                    value = tab.Manager.TabSettings.AllowClose;
+                }
+                return value != DefaultableBoolean.False;
+            }
+        }
+
+        public TabCloseButtonVisibility CloseButtonVisibility
+        {
+            get
+            {
+                TabCloseButtonVisibility value = tab.Settings.CloseButtonVisibility;
+                if (value == TabCloseButtonVisibility.Default && tab.Manager != null)
+                {
+                    value = tab.Manager.TabSettings.CloseButtonVisibility;
+                }
+                return value;
+            }
+        }
+
+        public MdiTabDragStyle AllowDrag { get { return MdiTabDragStyle.WithinAndAcrossGroups; } }
+    }
+
+    public partial class MdiTabGroupSettings
+    {
+        public TabCloseButtonLocation CloseButtonLocation { get; set; }
+        public Appearance TabAreaAppearance { get; set; }
+        public UIElementButtonStyle TabButtonStyle { get; set; }
+        public TabStyle TabStyle { get; set; }
+    }
+
+    public partial class MdiTabGroupSettingsResolved
+    {
+        public bool AllowDrop { get { return true; } }
+    }
+
+    /// <summary>The tab of one MDI child form.</summary>
+    public partial class MdiTab
+    {
+        internal MdiTab(UltraTabbedMdiManager manager, Form form)
+        {
+            Manager = manager;
+            Form = form;
+            Settings = new MdiTabSettings();
+            SettingsResolved = new MdiTabSettingsResolved(this);
+        }
+
+        internal UltraTabbedMdiManager Manager { get; private set; }
+        public Form Form { get; private set; }
+        public MdiTabSettings Settings { get; private set; }
+        public MdiTabSettingsResolved SettingsResolved { get; private set; }
+        public MdiTabGroup TabGroup { get; internal set; }
+        public string ToolTip { get; set; }
+        public bool IsFormEnabled { get { return Form != null && Form.Enabled; } }
+        public string Text { get { return Form == null ? string.Empty : Form.Text; } }
+
+        public void Close()
+        {
+            if (Form != null)
+            {
+                Form.Close();
+            }
+        }
+
+        public void MoveToGroup(MdiTabGroupPosition position)
+        {
+            Manager.MoveToGroup(this, TabGroup, -1);
+        }
+
+        public void MoveToNewGroup(MdiTabGroupPosition position)
+        {
+            Manager.MoveToNewGroup(this, TabGroup, RelativePosition.After, Manager.Orientation);
+        }
+    }
+
+    public partial class MdiTabsCollection : IEnumerable
+    {
+        internal readonly List<MdiTab> List = new List<MdiTab>();
+
+        public int Count { get { return List.Count; } }
+        public MdiTab this[int index] { get { return List[index]; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return List.GetEnumerator();
+        }
+    }
+
+    public partial class MdiTabGroupsCollection : IEnumerable
+    {
+        internal readonly List<MdiTabGroup> List = new List<MdiTabGroup>();
+
+        public int Count { get { return List.Count; } }
+        public MdiTabGroup this[int index] { get { return List[index]; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return List.GetEnumerator();
+        }
+    }
+
+    /// <summary>A group of tabs; this stand-in keeps a single, flat group.</summary>
+    public partial class MdiTabGroup
+    {
+        internal MdiTabGroup(UltraTabbedMdiManager manager)
+        {
+            Manager = manager;
+            Tabs = new MdiTabsCollection();
+            TabGroups = new MdiTabGroupsCollection();
+            SettingsResolved = new MdiTabGroupSettingsResolved();
+        }
+
+        public UltraTabbedMdiManager Manager { get; private set; }
+        public MdiTabsCollection Tabs { get; private set; }
+        public MdiTabGroupsCollection TabGroups { get; private set; }
+        public MdiTabGroupSettingsResolved SettingsResolved { get; private set; }
+        public MdiTabGroup Parent { get { return null; } }
+        public bool HasTabGroups { get { return TabGroups.Count > 0; } }
+        public int Index { get { return Manager.TabGroups.List.IndexOf(this); } }
+        public MdiTab SelectedTab { get; internal set; }
+    }
+
+    /// <summary>Shows one tab per MDI child of MdiParent above the MDI client area.</summary>
+    public partial class UltraTabbedMdiManager : Component, ISupportInitialize
+    {
+        private Form mdiParent;
+        private MdiClient mdiClient;
+        private MdiTabStrip strip;
+        private readonly Dictionary<Form, MdiTab> tabs = new Dictionary<Form, MdiTab>();
+        private MdiTab activeTab;
+
+        public event MdiTabEventHandler InitializeTab;
+        public event MdiTabEventHandler TabDisplaying;
+        public event CancelableMdiTabEventHandler TabSelecting;
+        public event MdiTabEventHandler TabActivated;
+        public event MdiTabEventHandler TabClosed;
+        public event MdiTabEventHandler TabMoved;
+        public event MdiTabContextMenuEventHandler InitializeContextMenu;
+
+        public UltraTabbedMdiManager()
+        {
+            TabGroups = new MdiTabGroupsCollection();
+            TabGroupSettings = new MdiTabGroupSettings();
+            TabSettings = new MdiTabSettings();
+            Orientation = Orientation.Horizontal;
+        }
+
+        public UltraTabbedMdiManager(IContainer container)
+            : this()
+        {
+            if (container != null)
+            {
+                container.Add(this);
+            }
+        }
+
+        public MdiTabGroupsCollection TabGroups { get; private set; }
+        public MdiTabGroupSettings TabGroupSettings { get; private set; }
+        public MdiTabSettings TabSettings { get; private set; }
+        public Orientation Orientation { get; set; }
+        public bool AllowMaximize { get; set; }
+        public Appearance Appearance { get; set; }
+        public bool UseMnemonics { get; set; }
+        public ViewStyle ViewStyle { get; set; }
+        public bool AllowHorizontalTabGroups { get { return false; } }
+        public bool AllowVerticalTabGroups { get { return false; } }
+        public bool AllowNestedTabGroupsResolved { get { return false; } }
+        public bool CanCreateNewGroup { get { return false; } }
+        public MdiTab ActiveTab { get { return activeTab; } }
+
+        public Form MdiParent
+        {
+            get { return mdiParent; }
+            set
+            {
+                mdiParent = value;
+                if (value != null)
+                {
+                    Attach();
+                }
+            }
+        }
+
+        public MdiTab TabFromForm(Form form)
+        {
+            MdiTab tab;
+            return form != null && tabs.TryGetValue(form, out tab) ? tab : null;
+        }
+
+        public void MoveToGroup(MdiTab tab, MdiTabGroup group, int index)
+        {
+            if (tab == null || group == null || tab.TabGroup != group)
+            {
+                return;
+            }
+            List<MdiTab> list = group.Tabs.List;
+            list.Remove(tab);
+            list.Insert(index < 0 || index > list.Count ? list.Count : index, tab);
+            Raise(TabMoved, tab);
+            RefreshStrip();
+        }
+
+        /// <summary>Plain: the tab stays in the single group.</summary>
+        public MdiTabGroup MoveToNewGroup(MdiTab tab, MdiTabGroup group, RelativePosition position, Orientation orientation)
+        {
+            return tab == null ? group : tab.TabGroup;
+        }
+
+        private void Attach()
+        {
+            if (mdiClient != null)
+            {
+                return;
+            }
+            foreach (Control control in mdiParent.Controls)
+            {
+                if (control is MdiClient)
+                {
+                    mdiClient = (MdiClient)control;
+                    break;
+                }
+            }
+            if (mdiClient == null)
+            {
+                return;
+            }
+            strip = new MdiTabStrip(this);
+            mdiParent.Controls.Add(strip);
+            mdiParent.Controls.SetChildIndex(strip, mdiParent.Controls.GetChildIndex(mdiClient) + 1);
+            mdiParent.MdiChildActivate += delegate { SyncActive(); };
+            mdiClient.ControlAdded += delegate(object s, ControlEventArgs e) { AddForm(e.Control as Form); };
+            mdiClient.ControlRemoved += delegate(object s, ControlEventArgs e) { RemoveForm(e.Control as Form); };
+            mdiClient.Resize += delegate { FitChildren(); };
+            foreach (Form child in mdiParent.MdiChildren)
+            {
+                AddForm(child);
+            }
+        }
+
+        private void AddForm(Form form)
+        {
+            if (form == null || tabs.ContainsKey(form))
+            {
+                return;
+            }
+            if (TabGroups.Count == 0)
+            {
+                TabGroups.List.Add(new MdiTabGroup(this));
+            }
+            MdiTab tab = new MdiTab(this, form);
+            MdiTabGroup group = TabGroups[0];
+            tab.TabGroup = group;
+            group.Tabs.List.Add(tab);
+            tabs[form] = tab;
+            form.TextChanged += delegate { RefreshStrip(); };
+            form.EnabledChanged += delegate { RefreshStrip(); };
+            form.Disposed += delegate { RemoveForm(form); };
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Dock = DockStyle.Fill;
+            Raise(InitializeTab, tab);
+            Raise(TabDisplaying, tab);
+            RefreshStrip();
+        }
+
+        private void RemoveForm(Form form)
+        {
+            MdiTab tab = TabFromForm(form);
+            if (tab == null)
+            {
+                return;
+            }
+            tabs.Remove(form);
+            MdiTabGroup group = tab.TabGroup;
+            group.Tabs.List.Remove(tab);
+            if (group.SelectedTab == tab)
+            {
+                group.SelectedTab = null;
+            }
+            if (group.Tabs.Count == 0)
+            {
+                TabGroups.List.Remove(group);
+            }
+            if (activeTab == tab)
+            {
+                activeTab = null;
+            }
+            RefreshStrip();
+            Raise(TabClosed, tab);
+        }
+
+        private void SyncActive()
+        {
+            Form active = mdiParent.ActiveMdiChild;
+            MdiTab tab = TabFromForm(active);
+            if (tab == null || tab == activeTab)
+            {
+                RefreshStrip();
+                return;
+            }
+            activeTab = tab;
+            tab.TabGroup.SelectedTab = tab;
+            FitChildren();
+            RefreshStrip();
+            Raise(TabActivated, tab);
+        }
+
+        private void FitChildren()
+        {
+            if (activeTab != null && activeTab.Form.Dock != DockStyle.Fill)
+            {
+                activeTab.Form.Dock = DockStyle.Fill;
+            }
+        }
+
+        internal void SelectFromStrip(MdiTab tab)
+        {
+            if (tab == activeTab)
+            {
+                return;
+            }
+            CancelableMdiTabEventArgs args = new CancelableMdiTabEventArgs(tab);
+            if (TabSelecting != null)
+            {
+                TabSelecting(this, args);
+            }
+            if (!args.Cancel)
+            {
+                tab.Form.Activate();
+            }
+        }
+
+        internal void ContextMenuFromStrip(MdiTab tab)
+        {
+            MdiTabContextMenuEventArgs args = new MdiTabContextMenuEventArgs(tab);
+            if (InitializeContextMenu != null)
+            {
+                InitializeContextMenu(this, args);
+            }
+        }
+
+        internal IEnumerable<MdiTab> AllTabs()
+        {
+            foreach (MdiTabGroup group in TabGroups)
+            {
+                foreach (MdiTab tab in group.Tabs)
+                {
+                    yield return tab;
+                }
+            }
+        }
+
+        private void RefreshStrip()
+        {
+            if (strip != null)
+            {
+                strip.Visible = tabs.Count > 0;
+                strip.Invalidate();
+            }
+        }
+
+        private void Raise(MdiTabEventHandler handler, MdiTab tab)
+        {
+            if (handler != null)
+            {
+                handler(this, new MdiTabEventArgs(tab));
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && strip != null && !strip.IsDisposed)
+            {
+                strip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>The painted tab strip docked above the MDI client.</summary>
+    internal sealed class MdiTabStrip : Control
+    {
+        private readonly UltraTabbedMdiManager manager;
+        private readonly List<KeyValuePair<Rectangle, MdiTab>> hits = new List<KeyValuePair<Rectangle, MdiTab>>();
+        private Rectangle closeBox;
+        private MdiTab closeTab;
+        private readonly ToolTip toolTip = new ToolTip();
+        private MdiTab toolTipTab;
+
+        internal MdiTabStrip(UltraTabbedMdiManager manager)
+        {
+            this.manager = manager;
+            Dock = DockStyle.Top;
+            Height = 24;
+            Visible = false;
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            hits.Clear();
+            closeBox = Rectangle.Empty;
+            closeTab = null;
+            Graphics g = e.Graphics;
+            int x = 2;
+            foreach (MdiTab tab in manager.AllTabs())
+            {
+                bool active = tab == manager.ActiveTab;
+                string text = tab.Text;
+                int width = TextRenderer.MeasureText(text, Font).Width + 16;
+                TabCloseButtonVisibility closeVisibility = tab.SettingsResolved.CloseButtonVisibility;
+                bool showClose = tab.SettingsResolved.AllowClose && closeVisibility != TabCloseButtonVisibility.Never
+                    && (active || closeVisibility == TabCloseButtonVisibility.Always);
+                if (showClose)
+                {
+                    width += 16;
+                }
+                Rectangle r = new Rectangle(x, active ? 2 : 4, width, Height - (active ? 2 : 4));
+                g.FillRectangle(active ? SystemBrushes.Window : SystemBrushes.Control, r);
+                g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height);
+                Rectangle textBounds = new Rectangle(r.X + 8, r.Y, r.Width - 16 - (showClose ? 16 : 0), r.Height);
+                TextRenderer.DrawText(g, text, active ? new Font(Font, FontStyle.Bold) : Font, textBounds,
+                    tab.IsFormEnabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                if (showClose)
+                {
+                    Rectangle box = new Rectangle(r.Right - 18, r.Y + (r.Height - 12) / 2, 12, 12);
+                    g.DrawLine(SystemPens.ControlDarkDark, box.Left + 2, box.Top + 2, box.Right - 2, box.Bottom - 2);
+                    g.DrawLine(SystemPens.ControlDarkDark, box.Right - 2, box.Top + 2, box.Left + 2, box.Bottom - 2);
+                    if (active)
+                    {
+                        closeBox = box;
+                        closeTab = tab;
+                    }
+                }
+                hits.Add(new KeyValuePair<Rectangle, MdiTab>(r, tab));
+                x += width + 1;
+            }
+            g.DrawLine(SystemPens.ControlDark, 0, Height - 1, Width, Height - 1);
+        }
+
+        private MdiTab TabAt(Point p)
+        {
+            foreach (KeyValuePair<Rectangle, MdiTab> hit in hits)
+            {
+                if (hit.Key.Contains(p))
+                {
+                    return hit.Value;
+                }
+            }
+            return null;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            MdiTab tab = TabAt(e.Location);
+            if (tab == null)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Right)
+            {
+                manager.ContextMenuFromStrip(tab);
+                return;
+            }
+            if (e.Button == MouseButtons.Left && closeTab == tab && closeBox.Contains(e.Location))
+            {
+                tab.Close();
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                manager.SelectFromStrip(tab);
+            }
+            else if (e.Button == MouseButtons.Middle && tab.SettingsResolved.AllowClose)
+            {
+                tab.Close();
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            MdiTab tab = TabAt(e.Location);
+            if (tab != toolTipTab)
+            {
+                toolTipTab = tab;
+                toolTip.SetToolTip(this, tab == null ? null : tab.ToolTip);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                toolTip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
