@@ -7,7 +7,8 @@ namespace DRARINIX.EnSuiteUIUtility
         /// </summary>
         REMAINING_FILES_COUNT = 0,
         DRAG_DROP_MULTIPLE_FILES,
-        EXPORT_FROM_CHILD_DOCUMENT
+        EXPORT_FROM_CHILD_DOCUMENT,
+        RESTRICT_DRAG_N_DROP = DRAG_DROP_MULTIPLE_FILES
     }
 
     /// <summary>

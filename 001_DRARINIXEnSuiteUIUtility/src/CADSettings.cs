@@ -1,4 +1,3 @@
-using DRARINIX.GeneralSettings;
 using System;
 using System.Xml;
 using System.IO;

@@ -47,6 +47,23 @@ namespace DRARINIX.EnSuiteUIUtility
         }
 
         /// <summary>
+        /// Same settings as GeneralSettings.CommonSettings.
+        /// </summary>
+        public sealed class CommonSettings : GeneralSettings.CommonSettings
+        {
+        }
+
+        /// <summary>
+        /// Same values as GeneralSettings.UpdateState.
+        /// </summary>
+        public static class UpdateState
+        {
+            public const GeneralSettings.UpdateState FULLY_AUTO_UPDATE = GeneralSettings.UpdateState.FULLY_AUTO_UPDATE;
+            public const GeneralSettings.UpdateState NOTIFY = GeneralSettings.UpdateState.NOTIFY;
+            public const GeneralSettings.UpdateState SKIP_UPDATE = GeneralSettings.UpdateState.SKIP_UPDATE;
+        }
+
+        /// <summary>
         /// Profile values live in static fields, so a single copy is shared across the whole
         /// process. ReadSettings fills them, and SaveSettings writes them back.
         /// </summary>
@@ -109,6 +126,15 @@ namespace DRARINIX.EnSuiteUIUtility
                 }
                
 
+            }
+
+            /// <summary>
+            /// Fills the machine identity when the profile holds none.
+            /// </summary>
+            public static void SystemInformationSettings()
+            {
+                if (string.IsNullOrEmpty(userComputerName))
+                    userComputerName = Environment.MachineName;
             }
 
             /// <summary>

@@ -361,6 +361,11 @@ namespace DRARINIX.EnSuiteUIUtility
 		/// <param name="option">choose between Save or Open</param>
 		/// <param name="defaultSaveFileName">Default File name if you choose Save</param>
 		/// <returns>the selected file name</returns>
+		public static string GetFileName(FILEDIALOGOPTION option)
+		{
+			return GetFileName(option, null);
+		}
+
 		public static string GetFileName(FILEDIALOGOPTION option, 
 			string defaultSaveFileName)
 		{

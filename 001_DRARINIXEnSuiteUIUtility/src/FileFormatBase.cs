@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
-using DRARINIX.ObjectiveInterfaceUtility;
 using Infragistics.Win;
 
 namespace DRARINIX.EnSuiteUIUtility

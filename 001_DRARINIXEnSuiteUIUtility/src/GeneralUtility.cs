@@ -40,6 +40,39 @@ namespace DRARINIX.EnSuiteUIUtility
         public static string LabsUserFName = string.Empty;
         public static string LabsUserLName = string.Empty;
         private static int LabsSetNumFilesLeft = -1;
+
+        /// <summary>
+        /// Machine identity gathered by GetSystemInformation (empty until it has run).
+        /// </summary>
+        public static string m_CPUID
+        {
+            get { return SystemInfo.m_SystemInfoSettings.CPUID ?? string.Empty; }
+        }
+        public static string m_OtherCPUIDs
+        {
+            get { return SystemInfo.m_SystemInfoSettings.OtherCPUIDs ?? string.Empty; }
+        }
+        public static string m_MotherBoardSerialNum
+        {
+            get { return SystemInfo.m_SystemInfoSettings.MotherBrdSlNumCompl ?? string.Empty; }
+        }
+        public static string m_BIOSSerialNum
+        {
+            get { return SystemInfo.m_SystemInfoSettings.BiosSlNumCompl ?? string.Empty; }
+        }
+        public static string m_LabsProcessorID
+        {
+            get { return SystemInfo.m_SystemInfoSettings.ProcessorID ?? string.Empty; }
+        }
+
+        /// <summary>
+        /// Days left on the user's licence. No licence period is held on this side, so it is
+        /// always -1 (none known).
+        /// </summary>
+        public static int GetUserDaysLeft()
+        {
+            return -1;
+        }
         private static string strExplore3DBuildDate = "20161020";
         public static string StrExplore3DBuildDate
         {

@@ -7,7 +7,11 @@ namespace DRARINIX.EnSuiteUIUtility
     {
         Grey = 1,
         Blue,
-        Silver
+        Silver,
+        BLUE = Blue,
+        EnSuiteBlack = Grey,
+        EnSuiteBlue = Blue,
+        EnSuiteSilver = Silver
     }
     public enum TOOLBAR_DOCK_STYLE
     {

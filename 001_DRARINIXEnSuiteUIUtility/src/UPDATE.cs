@@ -36,7 +36,12 @@ namespace DRARINIX.EnSuiteUIUtility
         UPDATE_FULLY_AUTOMATIC,
         UPDATE_LICENSE_NOTAVALIABLE,
         UPDATE_LOCALXML_READ_SUCCESS,
-        UPDATE_MAJOR_AVAILABLE
+        UPDATE_MAJOR_AVAILABLE,
+        UPDATE_FIXCOMPONENTS,
+        UPDATE_COMPONENTS,
+        UPDATE_COMPLETE,
+        UPDATE_NOT_LATEST = UPDATE_AVAILABLE,
+        UPDATE_MAJOR_NOTIFICATION_MSG = UPDATE_MAJOR_AVAILABLE
 	    }	   
 
     /// <summary>
@@ -49,10 +54,17 @@ namespace DRARINIX.EnSuiteUIUtility
         FIRST_TIME_INSTALL_UPDATE = 0x00000002,
         RESUME_UPDATE = 0x00000003,
         ERROR_UPDATE = 0x00000004,
-        UNKNOWN = 0x00000005
+        UNKNOWN = 0x00000005,
+        ADDREMOVE = 0x00000006,
+        MAJOR_UPDATE = 0x00000007,
+        FIX_COMPONENTS = 0x00000008
     }
 
     public delegate void UpdateToolsAndMenus();
+
+    public delegate void DownloadOverEvent(bool bSuccessFlag, string ErrorMessageString);
+
+    public delegate void DownloadProgressEvent(long lCurrentValue, long lMaximumValue, long lCurrentFile, long lTotalFiles);
      
     
     /// <summary>
@@ -72,7 +84,8 @@ namespace DRARINIX.EnSuiteUIUtility
         /// <summary>
         /// 1 shifted by 0 is 1.
         /// </summary>
-        REMOVE = (0x00000001 << 0)
+        REMOVE = (0x00000001 << 0),
+        FILE_SAVED = (0x00000001 << 1)
     };
 
 }

@@ -4,7 +4,7 @@ namespace DRARINIX.EnSuiteUIUtility
 {
     public sealed class Utility
     {
-        public enum ProcessMode { WIN32, WIN64 }
+        public enum ProcessMode { WIN32, WIN64, X64Operational = WIN64 }
 
         /// <summary>
         /// Reports the bitness of this process, not of the operating system.

@@ -12,10 +12,7 @@ using System.Windows.Shapes;
 using System.Windows.Media;
 using System.Windows.Input;
 using System.Windows.Controls;
-using Utility_Classes;
 
-using Common.CoreUtils;
-using Fm = File_Management;
 #endregion
 
 namespace DRARINIX.EnSuiteUIUtility
@@ -786,7 +783,7 @@ namespace DRARINIX.EnSuiteUIUtility
         private void InitializeComponent()
         {
             this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
-            this.wpfCompareFiles1 = new Utility_Classes.WPFCompareFiles();
+            this.wpfCompareFiles1 = new WPFCompareFiles();
             this.srcPopup = new System.Windows.Controls.Primitives.Popup();
             this.targPopup = new System.Windows.Controls.Primitives.Popup();
             this.compareListView = new System.Windows.Controls.ListView();

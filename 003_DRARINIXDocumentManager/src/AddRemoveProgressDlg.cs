@@ -7,6 +7,7 @@ using System.Xml;
 using System.Threading;
 using System.IO;
 using Microsoft.Win32;
+using SInstallDetails = DRARINIX.DocumentManager.UpdateManager.SInstallDetails;
 
 namespace DRARINIX.DocumentManager
 {

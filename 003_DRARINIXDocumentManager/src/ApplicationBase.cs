@@ -46,6 +46,22 @@ namespace DRARINIX.DocumentManager
             STARTER = 99,
         };
 
+        //Licence check options (also passed on to the licence component)
+        public enum DRARINIX_LICENSE_CHECK
+        {
+            ALL = 1,
+            CSESSIONPRELOGIN = 8,
+            CSTARTER = 9,
+            CSUBSCRIPTION = 10
+        };
+
+        //Licence check results
+        public enum DRARINIX_LICENSE_ERR
+        {
+            ALL_OK = 0,
+            INVALID_REGISTRY_DATA = -1
+        };
+
         //string to contain current profile
         private string m_CurrentProfile = "";
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DRARINIX.DocumentManager
 {
-    internal partial class DRARINIXLicenseWizard : DRARINIX.DRARINIXControls.DRARINIXWizard
+    internal partial class DRARINIXLicenseWizard : DRARINIX.EnSuiteUIUtility.DRARINIXTabbedForm
     {
         private bool IsFirstTimeShow = true;
         private string m_appName = "EnSuite";

@@ -15,7 +15,7 @@ namespace DRARINIX.DocumentManager {
     /// <summary>
     /// Summary description for DRARINIXLicenseWizard.
     /// </summary>
-    internal partial class DRARINIXLicenseWizard : DRARINIXWizard {
+    internal partial class DRARINIXLicenseWizard : DRARINIX.EnSuiteUIUtility.DRARINIXTabbedForm {
         #region  Name : Internal Method ChangeButtonsSettings    
         /// <summary>
         /// Must run after m_tabIndex is set. It selects that tab, then restores the three buttons

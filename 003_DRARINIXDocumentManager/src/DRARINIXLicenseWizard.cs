@@ -7,7 +7,7 @@ namespace DRARINIX.DocumentManager
     using Infragistics.Win.FormattedLinkLabel;
     using Infragistics.Win.UltraWinTabControl;
 
-    internal partial class DRARINIXLicenseWizard : DRARINIXWizard
+    internal partial class DRARINIXLicenseWizard : DRARINIX.EnSuiteUIUtility.DRARINIXTabbedForm
     {
         /// <summary>
         /// This part of the partial class holds only field state. Instance field initializers run

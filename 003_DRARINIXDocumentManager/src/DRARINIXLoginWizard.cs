@@ -9,19 +9,20 @@ using DRARINIX.EnSuiteUIUtility;
 using Infragistics.Win;
 using Infragistics.Win.FormattedLinkLabel;
 using System.Threading;
+using DRARINIX_EmailWebReference = DRARINIX.EnSuiteUIUtility.DRARINIXLabsEmailWebReference;
 namespace DRARINIX.DocumentManager
 {
     /// <summary>
     /// A class that provides the implementation for the login wizard.
     /// </summary>
-    public partial class DRARINIXLoginWizard : DRARINIX.DRARINIXControls.DRARINIXWizard
+    public partial class DRARINIXLoginWizard : DRARINIX.EnSuiteUIUtility.DRARINIXTabbedForm
     {
          #region Enumerations
 
         /// <summary>
         /// Enumeration that defines the tab index mapping in the Login Wizard
         /// </summary>
-        private enum CCEPASSPORT_TABINDEX
+        internal enum CCEPASSPORT_TABINDEX
         {
             /// <summary>
             /// The order of these values must match the order of the tabs added in
@@ -110,7 +111,7 @@ namespace DRARINIX.DocumentManager
         /// <param name="userName">Login name to be logged out</param>
         /// <param name="sessionID">SessionID of the login</param>
         /// <param name="TabIndexNumber">Wizard step type that has to be oppened</param>
-        internal DRARINIXLoginWizard(string userName, string sessionID, CCEPASSORTWIZARD TabIndexNumber, IAppInterface appInterface)
+        internal DRARINIXLoginWizard(string userName, string sessionID, CCEPASSPORT_TABINDEX TabIndexNumber, IAppInterface appInterface)
         {
             m_appInterface = appInterface;
             InitializeDRARINIXLoginWizard();
@@ -123,7 +124,7 @@ namespace DRARINIX.DocumentManager
             {
                 // Only the change-password step can be opened directly. Any other requested step
                 // falls back to the login tab.
-                case CCEPASSORTWIZARD.CCEPASSPORT_CHANGEPASSWORD:
+                case CCEPASSPORT_TABINDEX.CCEPASSPORT_CHANGEPASSWORD:
                     // If the tab index if greater than zero then directly change the wizard's index to appropriate tab page.
                     drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)CCEPASSPORT_TABINDEX.CCEPASSPORT_CHANGEPASSWORD];
                     break;

@@ -150,7 +150,7 @@ namespace DRARINIX.DocumentManager
             if (m_userID == null && m_sessionID == null)
                 return false;
 
-            DRARINIXLoginWizard form = new DRARINIXLoginWizard(m_userID, m_sessionID, CCEPASSORTWIZARD.CCEPASSPORT_CHANGEPASSWORD, m_appInterface);
+            DRARINIXLoginWizard form = new DRARINIXLoginWizard(m_userID, m_sessionID, DRARINIXLoginWizard.CCEPASSPORT_TABINDEX.CCEPASSPORT_CHANGEPASSWORD, m_appInterface);
             form.SetProductName(m_appName);
             form.SetProductIconPath(m_appIcon);
             form.SetProductLoginUrlPath(m_appLicenseUrlPath);

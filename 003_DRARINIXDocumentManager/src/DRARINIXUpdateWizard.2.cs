@@ -23,7 +23,7 @@ using DRARINIX.DRARINIXControls;
 
 namespace DRARINIX.DocumentManager
 {
-    public partial class DRARINIXUpdateWizard : DRARINIXWizard
+    public partial class DRARINIXUpdateWizard : DRARINIXTabbedForm
     {
 
         /// <summary>

@@ -10,11 +10,10 @@ using System.Threading;
 using System.Security.Principal;
 using DRARINIX.EnSuiteUIUtility;
 using System.Diagnostics;
-using DRARINIX.DRARINIXInstall;
 
 namespace DRARINIX.DocumentManager
 {
-    public partial class DRARINIXUpdateWizard : DRARINIXWizard
+    public partial class DRARINIXUpdateWizard : DRARINIXTabbedForm
     {
         #region Labels
       

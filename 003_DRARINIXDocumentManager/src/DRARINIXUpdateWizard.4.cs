@@ -8,7 +8,7 @@ namespace DRARINIX.DocumentManager
 	/// <summary>
 	/// Summary description for DRARINIXUpdateWizard.
 	/// </summary>
-	public partial class DRARINIXUpdateWizard : DRARINIX.DRARINIXControls.DRARINIXWizard
+	public partial class DRARINIXUpdateWizard : DRARINIX.EnSuiteUIUtility.DRARINIXTabbedForm
 	{
 		public delegate void ChangeUpdateMenuItemStatus (string menuName,bool bMenuStatus);
 

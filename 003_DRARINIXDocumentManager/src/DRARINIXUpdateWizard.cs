@@ -10,7 +10,7 @@ using System.Text;
 using System.ComponentModel;
 
 namespace DRARINIX.DocumentManager  {
-    public partial class DRARINIXUpdateWizard : DRARINIXControls.DRARINIXWizard {
+    public partial class DRARINIXUpdateWizard : DRARINIX.EnSuiteUIUtility.DRARINIXTabbedForm {
         private System.ComponentModel.IContainer components;
         private System.Collections.ArrayList DownloadList;
         string productName;
@@ -27,111 +27,12 @@ namespace DRARINIX.DocumentManager  {
         private string m_strApplicationName;
         private string m_strInstallerXMLFilePath;
         private string m_strUninstallerXMLFilePath;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl4;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
-        private DRARINIX.DRARINIXControls.DRARINIXLabel drarinixTabHeaderLabel1;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private DRARINIXLabel drarinixTitleLabel1;
-        private DRARINIXLabel drarinixLabel4;
-        private PictureBox pictureBox2;
-        private DRARINIXLabel drarinixLabel5;
-        private DRARINIXLabel drarinixLabel6;
-        private PictureBox pictureBox3;
-        private DRARINIXLabel drarinixLabel7;
-        private DRARINIXLabel drarinixLabel8;
-        private PictureBox pictureBox4;
-        private DRARINIXLabel drarinixLabel9;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl7;
-        private DRARINIXLabel drarinixLabel10;
-        private PictureBox pictureBox5;
-        private DRARINIXLabel drarinixLabel12;
-        private DRARINIXLabel drarinixLabel13;
-        private PictureBox pictureBox6;
-        private DRARINIXLabel drarinixLabel15;
-        private DRARINIXLabel drarinixUpdateRequestLabel;
-        private DRARINIXLabel drarinixResumeUpdateLabel;
-        private DRARINIXLabel drarinixServerConnectionLabel;
-        private DRARINIXLabel drarinixAutoUpdateLabel;
-        private DRARINIXLabel drarinixDownloadTimeLabel;
-        private DRARINIXLabel drarinixLabel18;
-        private DRARINIXLabel drarinixDownloadSizeLabel;
-        private DRARINIXLabel drarinixLabel19;
-        private DRARINIXLabel drarinixUpdateAvailableLabel;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl8;
-        private PictureBox pictureBox7;
-        private DRARINIXLinkLabel drarinixLinkLabel2;
-        private DRARINIXLinkLabel drarinixLinkLabel1;
-        private DRARINIXLabel drarinixLabel16;
-        private DRARINIXLabel drarinixLabel27;
-        private PictureBox pictureBox8;
-        private DRARINIXLabel drarinixLabel28;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl9;
-        private DRARINIXLabel drarinixLabel29;
-        private DRARINIXLinkLabel drarinixLinkLabel4;
-        private DRARINIXLinkLabel drarinixLinkLabel3;
-        private DRARINIXLinkLabel drarinixLinkLabel5;
-        private DRARINIXLinkLabel drarinixLinkLabel7;
-        private DRARINIXLinkLabel drarinixLinkLabel8;
-        private DRARINIXLinkLabel drarinixLinkLabel9;
-        private DRARINIXLabel drarinixImageDownloadLabel;
-        private PictureBox pictureBox9;
-        private DRARINIXLabel drarinixLabel2;
-        private DRARINIXLinkLabel drarinixLinkLabel10;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl11;
-        private ErrorProvider updateErrorProvider;
-        private PictureBox pictureBox10;
-        private DRARINIXLabel drarinixLabel3;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl10;
         bool m_bIsShowNext;
         bool IsOfflineUpdate;
-        private DRARINIXControlListView ccecompaddremoveListView;
-        private ColumnHeader ComponentName;
-        private ColumnHeader CompSize;
-        private DRARINIXLinkLabel addorremoveUpdaterequestTabAdminNoteLinkLbl;
         private BackgroundWorker UpdateCheckWorker;
         private BackgroundWorker DownloadWorker;
         private UPDATE_TABINDEX m_CurrentTabIndex;
-        private DRARINIXLinkLabel addorremovecomplistTabAdminNoteLinkLbl;
-        private DRARINIXLinkLabel drarinixUpdateLatestlinkLabel;
-        private PictureBox pictureBox11;
-        private DRARINIXLabel drarinixLabel11;
-        private DRARINIXLinkLabel drarinixLinkLabel6;
-        private WebBrowser NewsWebBrowser;
-        private Panel browserPanel;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl12;
-        private PictureBox pictureBox12;
-        private DRARINIXLabel drarinixLabel14;
-        private DRARINIXLabel drarinixLabel17;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl13;
-        private DRARINIXLinkLabel drarinixAdminLinkLabel;
-        private DRARINIXLabel drarinixNonAdminLbl;
-        private PictureBox pictureBox13;
-        private DRARINIXLabel drarinixLabel21;
-        private DRARINIXLabel drarinixLabel22;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl14;
-        private Panel panel1;
-        private DRARINIXLabel drarinixLabel20;
-        private DRARINIXButton drarinixBtnDownload;
         int m_iIsAddRemove;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl15;
-        private DRARINIXLabel drarinixUpdateAvailableContinueLabel;
-        private DRARINIXLinkLabel drarinixLinkLabel11;
-        private PictureBox pictureBox14;
-        private DRARINIXLabel drarinixLabel23;
-        private DRARINIXLabel drarinixLabel24;
-        private DRARINIXLabel drarinixLabel25;
-        private DRARINIXLabel drarinixDownloadTime;
-        private DRARINIXLabel drarinixDownloadSize;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl16;
-        private PictureBox pictureBox15;
-        private DRARINIXLabel drarinixTitleLabel4;
-        private DRARINIXRichTextBox drarinixDisclaimerRichTextBox;
-        protected DRARINIXButton CCInstButton;
-        private DRARINIXLinkLabel InstallCustCompLinkLabel;
         private String CustomCompName = "";
         /*Constructor For Update*/
         public DRARINIXUpdateWizard(IAppInterface MainApp, UPDATE_TABINDEX UpdateTabIndex, UPDATE_TYPE UpdateType, int UpdateOption,string sInstallerXmlFile, string sUninstallerXMLFile)
@@ -358,7 +259,7 @@ namespace DRARINIX.DocumentManager  {
                 e.Cancel = true;
             }
         }
-        public delegate void ChangeUpdateMenuItemStatus();
+        private ChangeUpdateMenuItemStatus fnAppMenuEnable { get { return ChangeMenuStatus; } }
         public event ChangeUpdateMenuItemStatus ChangeMenuStatus;
 
         private void Updatemanager_ServerConnectionEvent(string strConnectionMessage)

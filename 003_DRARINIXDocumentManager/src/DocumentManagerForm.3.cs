@@ -144,9 +144,9 @@ namespace DRARINIX.DocumentManager {
             // This is the only place File Properties gets enabled. The types listed must match
             // those in GetCompareSupportedDocList.
             switch (idoc.GetDocumentType()) {
-                case EnSuiteUIUtility.DOCUMENTTYPE.CAD3D:
-                case EnSuiteUIUtility.DOCUMENTTYPE.TESSELATION:
-                case EnSuiteUIUtility.DOCUMENTTYPE.POINTCLOUD:
+                case short docType when docType == EnSuiteUIUtility.DOCUMENTTYPE.CAD3D
+                    || docType == EnSuiteUIUtility.DOCUMENTTYPE.TESSELATION
+                    || docType == EnSuiteUIUtility.DOCUMENTTYPE.POINTCLOUD:
                     //code for the ribbon group
                     ToolbarUtility.SetToolEnableState(m_toolbarsManager, "File Properties", true);
                     break;

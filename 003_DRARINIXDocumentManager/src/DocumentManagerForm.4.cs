@@ -59,14 +59,14 @@ namespace DRARINIX.DocumentManager
 						// The Tag must hold a boxed int icon id for this cast to work. A Tag of
 						// any other type throws here.
 						int iconId = (int)m_toolbarsManager.Tools[t.Key].Tag;
-						string sCmdIconReferenceName = AppProfiles.GetAppProfileObj().GetIconOfSize(iconId, AppProfiles.ICONSIZE.MEDIUM);
+						string sCmdIconReferenceName = AppProfiles.GetAppProfileObj().GetIconOfSize(iconId, AppProfiles.ICONSIZE.SIZE24);
 						// The profile decides where the icon bitmap comes from. Enabled tools get
 						// a black caption and the normal image. Disabled tools get a gray caption
 						// and an image from GetDisabledImage.
 						switch (AppProfiles.GetAppProfileObj().GetIconLoadLocation(iconId))
 						{
 							//load from app images
-							case AppProfiles.LOADICON.APPIMAGES:
+							case AppProfiles.LOADICON.APPLICATION:
 								ImageList ilApp = ((ApplicationBase)m_pMainApp).GetAppDocsImageList();
 								if (t.SharedProps.Enabled)
 								{
@@ -87,7 +87,7 @@ namespace DRARINIX.DocumentManager
 								break;
 
 							//load dll from path
-							case AppProfiles.LOADICON.DLLFROMPATH:
+							case AppProfiles.LOADICON.APPLICATION_RESOURCE:
 								if (t.SharedProps.Enabled)
 								{
 									t.SharedProps.AppearancesSmall.Appearance.ForeColor = Color.Black;
@@ -107,7 +107,7 @@ namespace DRARINIX.DocumentManager
 								break;
 
 							//load from drive
-							case AppProfiles.LOADICON.DRIVE:
+							case AppProfiles.LOADICON.DISC:
 								string sIconPath = AppProfiles.GetAppProfileObj().GetActionUrl(iconId);
 
 								// The DRIVE location stores a path relative to the executable's
@@ -133,7 +133,7 @@ namespace DRARINIX.DocumentManager
 								break;
 
 							//load with standard images
-							case AppProfiles.LOADICON.STANDARD:
+							case AppProfiles.LOADICON.INFRASTRUCTURE:
 								// In this branch the caption color is only set when an image is
 								// found. A STANDARD tool without a matching image keeps its
 								// previous color.

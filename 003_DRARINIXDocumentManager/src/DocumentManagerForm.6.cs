@@ -11,8 +11,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabbedMdi;
-using CCEUIUtility;
-using DRARINIXControls;
 
 namespace DRARINIX.DocumentManager
 {

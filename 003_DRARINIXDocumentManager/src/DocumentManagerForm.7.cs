@@ -190,7 +190,7 @@ namespace DRARINIX.DocumentManager
 				}
 				
 				//Set the Image
-				string imageSmall = AppProfiles.GetAppProfileObj().GetIconOfSize( featID, AppProfiles.ICONSIZE.ICON_SMALL );
+				string imageSmall = AppProfiles.GetAppProfileObj().GetIconOfSize( featID, AppProfiles.ICONSIZE.SIZE16 );
 				SetImagetoTool( oTool, featID );
 				// The feature ID is kept in the Tag so click handling can map the tool back to its
 				// feature.
@@ -238,8 +238,8 @@ namespace DRARINIX.DocumentManager
 		/// <param name="featID"></param>
 		private void SetImagetoTool( ToolBase Tool, int featID )
 		{
-			string imageSmall = AppProfiles.GetAppProfileObj().GetIconOfSize( featID, AppProfiles.ICONSIZE.ICON_SMALL );
-			string imageLarge = AppProfiles.GetAppProfileObj().GetIconOfSize( featID, AppProfiles.ICONSIZE.ICON_LARGE );
+			string imageSmall = AppProfiles.GetAppProfileObj().GetIconOfSize( featID, AppProfiles.ICONSIZE.SIZE16 );
+			string imageLarge = AppProfiles.GetAppProfileObj().GetIconOfSize( featID, AppProfiles.ICONSIZE.SIZE24 );
 			AppProfiles.LOADICON lICONLocation = AppProfiles.GetAppProfileObj().GetIconLoadLocation( featID );
 
 			// The load location from the profile decides where the icon comes from; dynamic
@@ -250,7 +250,7 @@ namespace DRARINIX.DocumentManager
 				//--
 				// Load from STANDARD DOCUMENT MANAGER IMAGE LIST
 				//--
-				case AppProfiles.LOADICON.CONSTANT:
+				case AppProfiles.LOADICON.APPLICATION:
 				{
 					ImageList docMgrImageList = ( m_pMainApp as ApplicationBase ).GetAppDocsImageList();
 					// The name must exist in the document image list; a missing name leaves the
@@ -265,7 +265,7 @@ namespace DRARINIX.DocumentManager
 				//--
 				// Load from Application's IMAGE LIST
 				//--
-				case AppProfiles.LOADICON.APP_IMAGE_LIST:
+				case AppProfiles.LOADICON.APPLICATION_RESOURCE:
 				{
 					if ( imageSmall != null )
 						Tool.SharedProps.AppearancesSmall.Appearance.Image = ( m_pMainApp as ApplicationBase ).GetAppImageFromResource( imageSmall );
@@ -277,7 +277,7 @@ namespace DRARINIX.DocumentManager
 				//--
 				// Load from a external resource
 				//--
-				case AppProfiles.LOADICON.EXTERNAL:
+				case AppProfiles.LOADICON.DISC:
 				{
 					string imageFilePath = AppProfiles.GetAppProfileObj().GetActionUrl( featID );
 					// The action URL is read as a path relative to the startup folder, e.g.
@@ -290,7 +290,7 @@ namespace DRARINIX.DocumentManager
 
 					break;
 				}
-				case AppProfiles.LOADICON.SAME_AS_STANDARD:
+				case AppProfiles.LOADICON.INFRASTRUCTURE:
 				{
 					if ( imageSmall != null && docMgrImageList.Images[imageSmall] != null )
 					{
@@ -302,7 +302,7 @@ namespace DRARINIX.DocumentManager
 				//--
 				// DYNAMIC LOADING REQUIRED
 				//--
-				case AppProfiles.LOADICON.DYNAMIC_LOADING:
+				case AppProfiles.LOADICON.UNDEFINED:
 				{
 					break;
 				}

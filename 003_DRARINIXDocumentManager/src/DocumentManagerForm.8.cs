@@ -75,7 +75,7 @@ namespace DRARINIX.DocumentManager
             // The small icon key is looked up first as an application resource, then in the
             // infrastructure image list, then in the document image list; if none has it the item
             // shows no image.
-            string strlargeImages = profiles.GetIconOfSize(Convert.ToInt16(FeatID), AppProfiles.ICONSIZE.SMALL);
+            string strlargeImages = profiles.GetIconOfSize(Convert.ToInt16(FeatID), AppProfiles.ICONSIZE.SIZE16);
             // Sets the height of the whole list, not just this item, so every row has room for the
             // 24x24 image.
             item.ValueList.ItemHeight = 40;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using DRARINIX.EnSuiteUIUtility;
+using SInstallDetails = DRARINIX.DocumentManager.UpdateManager.SInstallDetails;
 
 using DRARINIX.DRARINIXControls;
 namespace DRARINIX.DocumentManager

@@ -13,7 +13,7 @@ namespace DRARINIX.DocumentManager
     /// result lets the dialog close with OK.
     /// </summary>
     public delegate bool SaveSettings(ArrayList objsettingsui);
-    public partial class Preferences : DRARINIXWizard
+    public partial class Preferences : DRARINIXTabbedForm
     {
         SaveSettings h;
       private ArrayList ArrSaveSettings;

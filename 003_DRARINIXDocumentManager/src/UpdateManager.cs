@@ -10,7 +10,7 @@ using System.Security.Principal;
 using System.Threading;
 using System.Runtime.InteropServices;
 using DRARINIX.EnSuiteUIUtility;
-using DRARINIXUpdateWizard;
+using UpdateManagerList = DRARINIX.DocumentManager.DRARINIXUpdateWizard.UpdateManagerList;
 
 
 namespace DRARINIX.DocumentManager
@@ -57,6 +57,7 @@ namespace DRARINIX.DocumentManager
             // Command line arguments to be used while invoking installer if there are any.
             public string m_CommandLineOptions;
             public string m_InstallationFilePath;
+            public string ComponentName;
         }
 
         // Structure used to store information about the component which is to

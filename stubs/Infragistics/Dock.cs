@@ -226,7 +226,7 @@ namespace Infragistics.Win.UltraWinDock
                     HostControl.Controls.SetChildIndex(area, 0);
                     foreach (Control child in HostControl.Controls)
                     {
-                        if (child.Dock == DockStyle.Fill || child is MdiClient)
+                        if (child is Infragistics.Win.UltraWinTabbedMdi.MdiTabStrip)
                         {
                             HostControl.Controls.SetChildIndex(child, 0);
                             break;

@@ -210,7 +210,11 @@ namespace Infragistics.Win.FormattedLinkLabel
                     font = style == Font.Style ? Font : new Font(Font, style);
                     fonts[style] = font;
                 }
-                Size size = TextRenderer.MeasureText(e.Graphics, run.Text, font, new Size(int.MaxValue, int.MaxValue), flags);
+                string word = run.Text.TrimEnd(' ');
+                Size size = TextRenderer.MeasureText(e.Graphics, word.Length == 0 ? "x" : word, font, new Size(int.MaxValue, int.MaxValue), flags);
+                int space = TextRenderer.MeasureText(e.Graphics, "x x", font, new Size(int.MaxValue, int.MaxValue), flags).Width
+                    - TextRenderer.MeasureText(e.Graphics, "xx", font, new Size(int.MaxValue, int.MaxValue), flags).Width;
+                size.Width = (word.Length == 0 ? 0 : size.Width) + space * (run.Text.Length - word.Length);
                 if (x > pad.Width && x + size.Width > Width - pad.Width)
                 {
                     x = pad.Width;

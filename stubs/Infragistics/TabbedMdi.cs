@@ -303,7 +303,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             strip = new MdiTabStrip(this);
             mdiParent.Controls.Add(strip);
-            mdiParent.Controls.SetChildIndex(strip, mdiParent.Controls.GetChildIndex(mdiClient) + 1);
+            mdiParent.Controls.SetChildIndex(strip, 0);
             mdiParent.MdiChildActivate += delegate { SyncActive(); };
             mdiClient.ControlAdded += delegate(object s, ControlEventArgs e) { AddForm(e.Control as Form); };
             mdiClient.ControlRemoved += delegate(object s, ControlEventArgs e) { RemoveForm(e.Control as Form); };
@@ -470,6 +470,19 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         private MdiTab closeTab;
         private readonly ToolTip toolTip = new ToolTip();
         private MdiTab toolTipTab;
+        private Font boldFont;
+
+        private Font BoldFont
+        {
+            get
+            {
+                if (boldFont == null || boldFont.Size != Font.Size)
+                {
+                    boldFont = new Font(Font, FontStyle.Bold);
+                }
+                return boldFont;
+            }
+        }
 
         internal MdiTabStrip(UltraTabbedMdiManager manager)
         {
@@ -504,7 +517,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 g.FillRectangle(active ? SystemBrushes.Window : SystemBrushes.Control, r);
                 g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height);
                 Rectangle textBounds = new Rectangle(r.X + 8, r.Y, r.Width - 16 - (showClose ? 16 : 0), r.Height);
-                TextRenderer.DrawText(g, text, active ? new Font(Font, FontStyle.Bold) : Font, textBounds,
+                TextRenderer.DrawText(g, text, active ? BoldFont : Font, textBounds,
                     tab.IsFormEnabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                 if (showClose)
                 {

@@ -103,6 +103,17 @@ namespace DRARINIX.MathUtil
     }
     public class EsVector
     {
+        /// <summary>
+        /// Positions in coord.
+        /// </summary>
+        public enum Coord
+        {
+            X = 0,
+            Y,
+            Z,
+            SIZE
+        }
+
         protected double l;
         protected double m;
         protected double n;

@@ -37,6 +37,7 @@ namespace DRARINIX.MathUtil
         /// </summary>
         ES_AXIS2_REF_DIRECTION = 0x00000000,
         ES_AXIS2_Y = 0x00000001,
-        ES_AXIS2_AXIS = 0x00000002
+        ES_AXIS2_AXIS = 0x00000002,
+        ES_AXIS2_X = ES_AXIS2_REF_DIRECTION
     }
 }
