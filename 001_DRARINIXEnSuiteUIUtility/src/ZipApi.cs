@@ -171,11 +171,10 @@ namespace DRARINIX.EnSuiteUIUtility
         private void AddFileToZip(IntPtr handle, string filenameonly, string fileName)
         {
             zipFileInfo info = new zipFileInfo();
-            info.date = 0;
-            info.dosDate = DateTime.Now;
-            info.flag = 0;
-            info.externalFileAttributes = 0;
-            info.internalFileAttributes = 0;
+            DateTime now = DateTime.Now;
+            info.dosDate = (UIntPtr)(uint)(((now.Year - 1980) << 25) | (now.Month << 21) | (now.Day << 16) | (now.Hour << 11) | (now.Minute << 5) | (now.Second / 2));
+            info.externalFileAttributes = UIntPtr.Zero;
+            info.internalFileAttributes = UIntPtr.Zero;
 
             // Create place where file will be placed in the zip hierarchy
             zipOpenNewFileInZip(
@@ -203,13 +202,14 @@ namespace DRARINIX.EnSuiteUIUtility
         #endregion
 
         #region internal structures
+        // Layout of minizip's zip_fileinfo: tm_zip (six C unsigned ints), then three C unsigned longs
+        // (pointer-sized on 32-bit Windows and 64-bit Linux). A non-zero dosDate is used as the stamp.
         private struct zipFileInfo
         {
-            public long date;
-            public DateTime dosDate;
-            public long flag;
-            public long internalFileAttributes;
-            public long externalFileAttributes;
+            public uint tm_sec, tm_min, tm_hour, tm_mday, tm_mon, tm_year;
+            public UIntPtr dosDate;
+            public UIntPtr internalFileAttributes;
+            public UIntPtr externalFileAttributes;
         }
         #endregion
 
