@@ -679,7 +679,7 @@ namespace DRARINIX.DocumentManager
                 fsRead.Close();
                 pstrFile.Close();
 
-                GeneralUtility.GrantAccess(strFile);
+                try { GeneralUtility.GrantAccess(strFile); } catch (PlatformNotSupportedException) { } // no file ACLs under Mono
                 if (System.IO.File.Exists(strtempFile))
                 {
                     System.IO.File.Delete(strtempFile);
@@ -909,7 +909,7 @@ namespace DRARINIX.DocumentManager
         {
             DateTime dt = strLocaltime;
             string xtemp = TimeZoneInfo.Local.ToString();
-            string tzone1 = "Eastern Standard Time";
+            string tzone1 = Environment.OSVersion.Platform == PlatformID.Unix ? "America/New_York" : "Eastern Standard Time"; // Mono on Linux knows only IANA ids
 
             TimeZoneInfo esttzone;
             esttzone = TimeZoneInfo.FindSystemTimeZoneById(tzone1);

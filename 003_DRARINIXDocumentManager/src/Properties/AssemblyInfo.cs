@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests assembly (signed with the same key) reaches the shell's internal members.
+[assembly: InternalsVisibleTo("DRARINIX.Tests, PublicKey=0024000004800000940000000602000000240000525341310004000001000100a5f8c2a8549561ae9311be5707ae3922574705440df4c5f35170345b5318b605d46da43017ee8d057db1bf67d62076e1e20d29799f024be96b0b6c8beff876ee1ea618bbf96a27b8b9ad0c55b126c1066944c5877904447e0f41758a8fda535378af0baa3cf9bbea14e714d52182cf377cfe62c8c1eb9e4ca8a61cf5b1f832e0")]
