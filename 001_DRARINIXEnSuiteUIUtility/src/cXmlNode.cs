@@ -73,8 +73,16 @@ namespace DRARINIX.EnSuiteUIUtility
 						return types[i];
 				}
 			}
-			catch(ReflectionTypeLoadException)
-			{}
+			catch(ReflectionTypeLoadException e)
+			{
+				// Types that did load are still searched; under Mono the WPF types of this library
+				// cannot load.
+				foreach (Type type in e.Types)
+				{
+					if (type != null && type.FullName == AssmName)
+						return type;
+				}
+			}
 			return null;
 		}
 	}

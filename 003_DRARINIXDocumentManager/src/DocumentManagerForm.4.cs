@@ -949,7 +949,7 @@ namespace DRARINIX.DocumentManager
 						{
 							// Settings classes are built with the application name and their own
 							// XML node. The object is added to the list before ReadSettings runs.
-							aSettings = Activator.CreateInstance(settingsClassType, new object[] { m_pMainApp.GetApplicationName(), nlSettingsNodes[counter] }) as ISettings;
+							aSettings = Activator.CreateInstance(settingsClassType, new object[] { m_pMainApp.GetApplicationName(), m_pMainApp.GetApplicationCategory(), nlSettingsNodes[counter] }) as ISettings;
 							m_SettingsUIInterfaces.Add(aSettings);
 							aSettings.ReadSettings();
 						}
