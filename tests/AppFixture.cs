@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DRARINIX.DocumentManager;
+using DRARINIX.EnSuiteUIUtility;
+using DRARINIX.Express3D;
+using Xunit;
+
+namespace DRARINIX.Tests
+{
+    /// <summary>
+    /// The product built once per test run as Main builds it (the shell's main form is one per process), with its
+    /// settings under a temp folder and a registered profile, so that the first-run registration does not stop it.
+    /// The licence stays refused until a test opens the gate by its own call.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        public readonly string ConfigHome = Path.Combine(Path.GetTempPath(), "e3d-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly Express3DClass App;
+
+        public AppFixture()
+        {
+            Directory.CreateDirectory(ConfigHome);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+            GeneralUtility.APPDATAFOLDER = "DRARINIX\\Express3D";
+            DRARINIXSettings.GetUICFGpath();
+            DRARINIXSettings.ProfileSettings.ReadSettings();
+            DRARINIXSettings.ProfileSettings.userName = "Test User";
+            DRARINIXSettings.ProfileSettings.userEmail = "test.user@example.com";
+            DRARINIXSettings.ProfileSettings.SaveSettings();
+            App = new Express3DClass(new object[] { "", "", "", "", "", "", "", "xpress" });
+            Shell.Show();
+            Application.DoEvents();
+        }
+
+        internal DocumentManagerForm Shell
+        {
+            get { return (DocumentManagerForm)typeof(ApplicationBase).GetField("m_pAppOwner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null); }
+        }
+
+        public Express3DForm ProductForm
+        {
+            get { return (Express3DForm)App.GetApplicationUI(); }
+        }
+
+        /// <summary>The test's own call that sets the licence status; nothing in the program does this.</summary>
+        public void SetLicenceValid(bool valid)
+        {
+            FieldInfo checkField = typeof(ApplicationBase).GetField("licenseCheckObj", BindingFlags.Static | BindingFlags.NonPublic);
+            if (checkField.GetValue(null) == null)
+                checkField.SetValue(null, new DRARINIXLicenseCheck(App, App));
+            typeof(DRARINIXLicenseCheck).GetField("m_LicenseStatus", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(checkField.GetValue(null), valid ? DRARINIXLicenseCheck.LICENSE_STATUS.ValidKeys : DRARINIXLicenseCheck.LICENSE_STATUS.InvalidKeys);
+        }
+
+        /// <summary>
+        /// Answers the next window that opens on top of the ones open now (a modal dialog blocks the test's thread, so a
+        /// timer on the same thread answers it) and returns the texts it showed; call it right before the call that opens
+        /// the window, and read the result after that call returns.
+        /// </summary>
+        public static System.Collections.Generic.List<string> AnswerNextWindow(Action<Form> answer)
+        {
+            System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<Form> before = new System.Collections.Generic.List<Form>();
+            foreach (Form f in Application.OpenForms)
+                before.Add(f);
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!before.Contains(f) && f.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        CollectTexts(f, seen);
+                        answer(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return seen;
+        }
+
+        private static void CollectTexts(Control control, System.Collections.Generic.List<string> seen)
+        {
+            if (!string.IsNullOrEmpty(control.Text))
+                seen.Add(control.Text);
+            foreach (Control child in control.Controls)
+                CollectTexts(child, seen);
+        }
+
+        public void Dispose()
+        {
+            SetLicenceValid(false);
+        }
+    }
+
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+    }
+}
