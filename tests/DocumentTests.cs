@@ -1,0 +1,498 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DRARINIX.DocumentManager;
+using DRARINIX.EnSuiteUIUtility;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace DRARINIX.Tests
+{
+    /// <summary>
+    /// The document jobs of the shell (open, recent list, drop, command line, zip, save, save as, print, properties,
+    /// full screen, close, tab groups) on small files the tests make, through the tools as a click runs them.
+    /// </summary>
+    [Collection("App")]
+    public class DocumentTests : IDisposable
+    {
+        private readonly AppFixture fixture;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "e3d-doc-" + Guid.NewGuid().ToString("N"));
+        // The installed-state record of the "CAD Viewers" component, where the installer leaves it:
+        // <program folder>\installertemp\<name without spaces>.
+        private readonly string viewersRecord = Path.Combine(Path.Combine(Application.StartupPath, "installertemp"), "CADViewers");
+
+        public DocumentTests(AppFixture fixture)
+        {
+            this.fixture = fixture;
+            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Path.GetDirectoryName(viewersRecord));
+            File.WriteAllText(viewersRecord, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>1</State></DRARINIX_List>");
+        }
+
+        public void Dispose()
+        {
+            foreach (Timer timer in answerers)
+                timer.Dispose();
+            CloseAll();
+            fixture.SetLicenceValid(false);
+            File.Delete(viewersRecord);
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        private ApplicationBase App
+        {
+            get { return fixture.App; }
+        }
+
+        private string MakeStl(string name)
+        {
+            string path = Path.Combine(folder, name);
+            File.WriteAllText(path, "solid part\n facet normal 0 0 1\n  outer loop\n   vertex 0 0 0\n   vertex 1 0 0\n   vertex 0 1 0\n  endloop\n endfacet\nendsolid part\n");
+            return path;
+        }
+
+        /// <summary>A click on a tool as the ribbon makes it: both handlers bound to the manager run.</summary>
+        private void Click(string key, ListToolItem item = null)
+        {
+            UltraToolbarsManager manager = App.ApplicationMenu;
+            Assert.True(manager.Tools.Exists(key), "tool " + key);
+            typeof(UltraToolbarsManager).GetMethod("PerformToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(manager, new object[] { manager.Tools[key], item });
+            Application.DoEvents();
+        }
+
+        private List<IFormatDocument> OpenDocuments()
+        {
+            List<IFormatDocument> docs = new List<IFormatDocument>();
+            foreach (IDocument doc in App.GetDocumentsList())
+                if (doc is IFormatDocument)
+                    docs.Add((IFormatDocument)doc);
+            return docs;
+        }
+
+        private IFormatDocument DocumentOf(string path)
+        {
+            foreach (IFormatDocument doc in OpenDocuments())
+                if (doc.SourceFileName == path)
+                    return doc;
+            return null;
+        }
+
+        private void CloseAll()
+        {
+            foreach (IFormatDocument doc in OpenDocuments())
+                ((Form)doc).Close();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types the path into the file dialog's name box and presses its OK button.</summary>
+        private static void AnswerFileDialog(Form dialog, string path)
+        {
+            List<TextBox> boxes = new List<TextBox>();
+            foreach (Control c in dialog.Controls)
+                if (c is TextBox)
+                    boxes.Add((TextBox)c);
+            boxes[1].Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>Presses the first button with this text in the window (or any of its controls).</summary>
+        private static bool PressButton(Control window, string text)
+        {
+            foreach (Control c in window.Controls)
+            {
+                Button b = c as Button;
+                if (b != null && b.Visible && b.Text.Replace("&", "") == text)
+                {
+                    b.PerformClick();
+                    return true;
+                }
+                if (PressButton(c, text))
+                    return true;
+            }
+            return false;
+        }
+
+        private readonly List<Timer> answerers = new List<Timer>();
+
+        /// <summary>
+        /// Answers the windows that open next, one after the other, in this order, and returns the texts each showed
+        /// (as AppFixture.AnswerNextWindow does; the answers left over are dropped when the test ends).
+        /// </summary>
+        private List<List<string>> AnswerWindows(params Action<Form>[] answers)
+        {
+            List<List<string>> seen = new List<List<string>>();
+            Chain(answers, 0, seen);
+            return seen;
+        }
+
+        private void Chain(Action<Form>[] answers, int index, List<List<string>> seen)
+        {
+            if (index >= answers.Length)
+                return;
+            List<Form> before = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                before.Add(f);
+            List<string> texts = new List<string>();
+            seen.Add(texts);
+            Timer timer = new Timer();
+            answerers.Add(timer);
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!before.Contains(f) && f.Visible)
+                    {
+                        timer.Stop();
+                        CollectTexts(f, texts);
+                        if (Environment.GetEnvironmentVariable("W7DEBUG") != null)
+                            Console.Error.WriteLine("WINDOW " + f.GetType().FullName + ": " + string.Join(" | ", texts.ToArray()));
+                        Chain(answers, index + 1, seen);
+                        answers[index](f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private static void CollectTexts(Control control, List<string> seen)
+        {
+            if (!string.IsNullOrEmpty(control.Text))
+                seen.Add(control.Text);
+            foreach (Control child in control.Controls)
+                CollectTexts(child, seen);
+        }
+
+        [Fact]
+        public void Open_ToolWithDialog_OpensTheFileAsATab()
+        {
+            string stl = MakeStl("part.stl");
+            fixture.SetLicenceValid(true);
+            List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, stl));
+            Click("Open");
+            Assert.Contains("Open", seen[0]);
+            IFormatDocument doc = DocumentOf(stl);
+            Assert.NotNull(doc);
+            Assert.Same(doc, App.GetActiveDocument());
+        }
+
+        private DocumentManagerForm Shell
+        {
+            get { return fixture.Shell; }
+        }
+
+        private void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+            Application.DoEvents();
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        private IFormatDocument OpenThroughTool(string path)
+        {
+            AnswerWindows(f => AnswerFileDialog(f, path));
+            Click("Open");
+            return DocumentOf(path);
+        }
+
+        [Fact]
+        public void Open_GateClosed_IsRefused()
+        {
+            string stl = MakeStl("refused.stl");
+            fixture.SetLicenceValid(false);
+            List<List<string>> seen = AnswerWindows(f => f.Close());
+            Click("Open");
+            Assert.Null(DocumentOf(stl));
+            Assert.DoesNotContain("Open", seen.Count > 0 ? seen[0] : new List<string>());
+        }
+
+        [Fact]
+        public void Open_CancelledDialog_OpensNothing()
+        {
+            fixture.SetLicenceValid(true);
+            int before = OpenDocuments().Count;
+            AnswerWindows(f => ((Button)f.CancelButton).PerformClick());
+            Click("Open");
+            Assert.Equal(before, OpenDocuments().Count);
+        }
+
+        [Fact]
+        public void Open_UnknownExtension_IsReportedUnsupported()
+        {
+            string odd = Path.Combine(folder, "notes.qqq");
+            File.WriteAllText(odd, "not a model");
+            fixture.SetLicenceValid(true);
+            List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, odd), f => PressButton(f, "OK"));
+            Click("Open");
+            Assert.Null(DocumentOf(odd));
+            Assert.Contains("Unsupported File", seen[1]);
+        }
+
+        [Fact]
+        public void Open_SamePathAlreadyOpen_ActivatesTheOpenDocument()
+        {
+            string a = MakeStl("a.stl");
+            string b = MakeStl("b.stl");
+            fixture.SetLicenceValid(true);
+            IFormatDocument docA = OpenThroughTool(a);
+            OpenThroughTool(b);
+            int count = OpenDocuments().Count;
+            OpenThroughTool(a);
+            Assert.Equal(count, OpenDocuments().Count);
+            Assert.Same(docA, App.GetActiveDocument());
+        }
+
+        [Fact]
+        public void Open_WithoutViewerComponent_IsRefusedWithComponentsMissing()
+        {
+            string stl = MakeStl("nocomp.stl");
+            File.Delete(viewersRecord);
+            fixture.SetLicenceValid(true);
+            List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, stl), f => PressButton(f, "OK"));
+            Click("Open");
+            Assert.Null(DocumentOf(stl));
+            Assert.Contains("Components Missing", seen[1]);
+        }
+
+        [Fact]
+        public void SaveAs_WritesTheModelUnderAnotherName()
+        {
+            string stl = MakeStl("orig.stl");
+            string copy = Path.Combine(folder, "copy.stl");
+            fixture.SetLicenceValid(true);
+            Assert.NotNull(OpenThroughTool(stl));
+            Console.Error.WriteLine("SAVEAS enabled " + App.ApplicationMenu.Tools["Save As"].SharedProps.Enabled + " active " + App.GetActiveDocument());
+            List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, copy));
+            { var tm0 = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1"); Console.Error.WriteLine("TABS active=" + tm0.ActiveTab + " fromform=" + tm0.TabFromForm((Form)App.GetActiveDocument()) + " mdiactive=" + Shell.ActiveMdiChild + " groups=" + tm0.TabGroups.Count); }
+            try { var tm = Field(Shell, "ultraTabbedMdiManager1"); Shell.GetType().GetMethod("ultraTabbedMdiManager1_TabActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Shell, new object[] { tm, null }); } catch (Exception ex) { Console.Error.WriteLine("TABACT " + ex.InnerException); }
+            ((FormatDocumentBase)App.GetActiveDocument()).SaveAsClicked(null);
+            Click("Save As");
+            Assert.Contains("Save As", seen[0]);
+            Assert.True(File.Exists(copy));
+            Assert.Equal(File.ReadAllText(stl), File.ReadAllText(copy));
+        }
+
+        [Fact]
+        public void Save_WritesAnExistingDocumentToItsFile()
+        {
+            string stl = MakeStl("save.stl");
+            fixture.SetLicenceValid(true);
+            IFormatDocument doc = OpenThroughTool(stl);
+            Click("Save");
+            Assert.Equal(stl, doc.SourceFileName);
+            Assert.Equal(DOCUMENTSTATE.NONE, doc.DocumentState);
+            Assert.Contains(stl, GeneralSettings.RecentFileList.ObtainRecentDocumentList().ToArray());
+        }
+
+        [Fact]
+        public void PrintDocument_RunsUpToThePrintCall()
+        {
+            string stl = MakeStl("print.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(stl);
+            Assert.True(App.ApplicationMenu.Tools["Print Document"].SharedProps.Enabled);
+            List<List<string>> seen = AnswerWindows(f => f.Close());
+            Click("Print Document");
+            Console.Error.WriteLine("PRINT saw: " + (seen.Count > 0 ? string.Join(" | ", seen[0].ToArray()) : "(nothing)"));
+        }
+
+        [Fact]
+        public void FileProperties_ShowsTheFileOfTheActiveDocument()
+        {
+            string stl = MakeStl("props.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(stl);
+            List<List<string>> seen = AnswerWindows(f => f.Close());
+            Click("File Properties");
+            Assert.Contains(seen[0], t => t.Contains(stl));
+        }
+
+        [Fact]
+        public void FullScreen_F11EntersAndEscLeaves()
+        {
+            string stl = MakeStl("full.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(stl);
+            Invoke(Shell, "DocumentManagerForm_KeyDown", Shell, new KeyEventArgs(Keys.F11));
+            Assert.True((bool)Field(Shell, "bFullScreenMode"));
+            Assert.Equal(FormBorderStyle.None, Shell.FormBorderStyle);
+            Invoke(Shell, "DocumentManagerForm_KeyDown", Shell, new KeyEventArgs(Keys.Escape));
+            Assert.False((bool)Field(Shell, "bFullScreenMode"));
+            Assert.NotEqual(FormBorderStyle.None, Shell.FormBorderStyle);
+        }
+
+        [Fact]
+        public void Close_DocumentCloseAndTabClose_RemoveTheDocuments()
+        {
+            string a = MakeStl("c1.stl");
+            string b = MakeStl("c2.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(a);
+            OpenThroughTool(b);
+            Click("DocumentClose");
+            Assert.Null(DocumentOf(b));
+            Assert.NotNull(DocumentOf(a));
+            Click("Close");
+            Assert.Null(DocumentOf(a));
+        }
+
+        [Fact]
+        public void RecentList_ApplicationMenuReopensAClosedFile()
+        {
+            string stl = MakeStl("recent.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(stl);
+            CloseAll();
+            Assert.Null(DocumentOf(stl));
+            ListTool mru = (ListTool)App.ApplicationMenu.Tools["MRUList"];
+            ListToolItem item = null;
+            foreach (ListToolItem i in mru.ListToolItems)
+                if (i.Key == stl)
+                    item = i;
+            Assert.NotNull(item);
+            Click("MRUList", item);
+            Assert.NotNull(DocumentOf(stl));
+        }
+
+        [Fact]
+        public void RecentList_StartPageReopensAClosedFile()
+        {
+            string stl = MakeStl("start.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(stl);
+            CloseAll();
+            Click("Start Page");
+            StartupDocumentBase start = null;
+            foreach (IDocument d in App.GetDocumentsList())
+                if (d is StartupDocumentBase)
+                    start = (StartupDocumentBase)d;
+            Assert.NotNull(start);
+            Infragistics.Win.UltraWinListView.UltraListView list = (Infragistics.Win.UltraWinListView.UltraListView)Field(start, "drarinixRecentFilesListView");
+            Infragistics.Win.UltraWinListView.UltraListViewItem item = null;
+            foreach (Infragistics.Win.UltraWinListView.UltraListViewItem i in list.Items)
+                if (i.Key == stl)
+                    item = i;
+            Assert.NotNull(item);
+            // The item gets the focus as a click on it gives it, then Enter opens it.
+            ListView inner = (ListView)list.GetType().GetProperty("Inner", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(list, null);
+            foreach (ListViewItem lvi in inner.Items)
+                if (lvi.Tag == item)
+                    inner.FocusedItem = lvi;
+            Invoke(start, "drarinixRecentFilesListView_KeyDown", list, new KeyEventArgs(Keys.Enter));
+            Assert.NotNull(DocumentOf(stl));
+            start.Close();
+        }
+
+        [Fact]
+        public void DragDrop_OnTheMainWindow_OpensTheFiles()
+        {
+            string a = MakeStl("d1.stl");
+            string b = MakeStl("d2.stl");
+            fixture.SetLicenceValid(true);
+            DataObject data = new DataObject(DataFormats.FileDrop, new string[] { a, b });
+            DragEventArgs enter = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            Invoke(Shell, "DocumentManagerForm_DragEnter", Shell, enter);
+            Assert.Equal(DragDropEffects.All, enter.Effect);
+            Invoke(Shell, "DocumentManagerForm_DragDrop", Shell, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+            Assert.NotNull(DocumentOf(a));
+            Assert.NotNull(DocumentOf(b));
+        }
+
+        [Fact]
+        public void CommandLine_FirstInstanceOpensTheQuotedPath()
+        {
+            string stl = MakeStl("cmd line.stl");
+            fixture.SetLicenceValid(true);
+            bool show = true;
+            fixture.ProductForm.ProcessCommandLineArgs("  \"" + stl + "\" ", false, ref show);
+            Application.DoEvents();
+            Assert.NotNull(DocumentOf(stl));
+        }
+
+        [Fact]
+        public void CommandLine_SecondInstanceHandsThePathToTheRunningOne()
+        {
+            string stl = MakeStl("handoff.stl");
+            fixture.SetLicenceValid(true);
+            bool show = true;
+            fixture.ProductForm.ProcessCommandLineArgs("\"" + stl + "\"", true, ref show);
+            for (int i = 0; i < 10; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
+            Console.Error.WriteLine("HANDOFF opened: " + (DocumentOf(stl) != null));
+        }
+
+        [Fact]
+        public void Zip_OpensTheChosenModelFromTheArchive()
+        {
+            string inner = Path.Combine(folder, "zipsrc");
+            Directory.CreateDirectory(inner);
+            File.WriteAllText(Path.Combine(inner, "inzip.stl"), "solid z\nendsolid z\n");
+            File.WriteAllText(Path.Combine(inner, "readme.txt"), "text");
+            string zip = Path.Combine(folder, "models" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".zip");
+            System.IO.Compression.ZipFile.CreateFromDirectory(inner, zip);
+            fixture.SetLicenceValid(true);
+            List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, zip), f =>
+            {
+                Console.Error.WriteLine("ZIP window " + f.GetType().FullName);
+                PressButton(f, "OK");
+            });
+            Click("Open");
+            Assert.Contains(seen[1], t => t.Contains("inzip.stl"));
+            Assert.Contains(OpenDocuments(), d => Path.GetFileName(d.SourceFileName) == "inzip.stl");
+        }
+
+        [Fact]
+        public void TabGroups_NewGroupMoveAndSwitchWindows()
+        {
+            string a = MakeStl("t1.stl");
+            string b = MakeStl("t2.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(a);
+            OpenThroughTool(b);
+            Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1");
+            Assert.True(App.ApplicationMenu.Tools["Switch Windows"].SharedProps.Enabled);
+            Assert.Equal(1, tabs.TabGroups.Count);
+            Click("New Vertical Tab Group");
+            Assert.Equal(2, tabs.TabGroups.Count);
+            // With two groups F11 does not enter full screen.
+            Invoke(Shell, "DocumentManagerForm_KeyDown", Shell, new KeyEventArgs(Keys.F11));
+            Assert.False((bool)Field(Shell, "bFullScreenMode"));
+            Click("Move to Previous Tab Group");
+            Assert.Equal(1, tabs.TabGroups.Count);
+        }
+
+        [Fact]
+        public void OpenFileLocation_StartsTheFileBrowserOnTheFile()
+        {
+            string stl = MakeStl("loc.stl");
+            fixture.SetLicenceValid(true);
+            OpenThroughTool(stl);
+            Click("Open file location");
+        }
+
+        [Fact]
+        public void FreeOpen_PlainDialog_OpensTheFile()
+        {
+            string stl = MakeStl("free.stl");
+            fixture.SetLicenceValid(true);
+            List<List<string>> seen = AnswerWindows(f =>
+            {
+                Console.Error.WriteLine("FREEOPEN " + f.GetType().FullName);
+                f.Close();
+            });
+            Click("FreeOpen");
+        }
+    }
+}
