@@ -118,7 +118,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraComboEditor()
         {
-            DropDownStyle = ComboBoxStyle.DropDownList;
+            DropDownStyle = ComboBoxStyle.DropDown;
             valueList.ValueListItems.Changed += delegate { SyncItems(); };
         }
 
@@ -138,6 +138,17 @@ namespace Infragistics.Win.UltraWinEditors
         public ValueList ValueList { get { return valueList; } }
         public new ValueListItemsCollection Items { get { return valueList.ValueListItems; } }
         public new ValueListItem SelectedItem { get { return base.SelectedItem as ValueListItem; } set { base.SelectedItem = value; } }
+        /// <summary>Empty text also clears the selected item (Mono's combo box keeps it).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value))
+                    SelectedIndex = -1;
+                base.Text = value;
+            }
+        }
         public EditorButtonsCollection ButtonsRight { get { return buttonsRight; } }
         public bool AlwaysInEditMode { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
