@@ -511,29 +511,39 @@ namespace DRARINIX.Tests
                 { "Product.Resources.TestFeatures.xml", features },
             });
 
-            AppProfiles ap = AppProfiles.CreateAppProfileObj(product, "TestProfiles.xml", "TestFeatures.xml", true);
-            Assert.Same(ap, AppProfiles.GetAppProfileObj());
-            ap.ActiveProfile = "Viewer";
-            Assert.Equal(new[] { "Viewer" }, ap.GetApplicationProfiles().Cast<string>());
-            Assert.Equal(new[] { new KeyValuePair<string, string>("Standard", "Home") }, ap.GetApplicationToolbars());
-            Assert.Equal(new[] { "101", "102" }, ap.GetApplicationTools("Standard").Cast<string>());
-            Assert.True(ap.isApplicationTool(101));
-            Assert.False(ap.isApplicationTool(201));
+            // The profile object is one per process: the product's own one (the App collection's) is put back at the end.
+            FieldInfo shared = typeof(AppProfiles).GetField("appProfilesObj", BindingFlags.Static | BindingFlags.NonPublic);
+            object productProfiles = shared.GetValue(null);
+            try
+            {
+                AppProfiles ap = AppProfiles.CreateAppProfileObj(product, "TestProfiles.xml", "TestFeatures.xml", true);
+                Assert.Same(ap, AppProfiles.GetAppProfileObj());
+                ap.ActiveProfile = "Viewer";
+                Assert.Equal(new[] { "Viewer" }, ap.GetApplicationProfiles().Cast<string>());
+                Assert.Equal(new[] { new KeyValuePair<string, string>("Standard", "Home") }, ap.GetApplicationToolbars());
+                Assert.Equal(new[] { "101", "102" }, ap.GetApplicationTools("Standard").Cast<string>());
+                Assert.True(ap.isApplicationTool(101));
+                Assert.False(ap.isApplicationTool(201));
 
-            ap.ActiveDocType = 20;
-            Assert.Equal(new[] { new KeyValuePair<string, string>("Measure", "Tools") }, ap.GetDocumentToolbars());
-            Assert.Equal("201", ap.GetFeatureID("Distance"));
-            Assert.Equal(new object[] { (short)0, (short)20 }, ap.GetFeatureDocumentType("201").Cast<object>());
+                ap.ActiveDocType = 20;
+                Assert.Equal(new[] { new KeyValuePair<string, string>("Measure", "Tools") }, ap.GetDocumentToolbars());
+                Assert.Equal("201", ap.GetFeatureID("Distance"));
+                Assert.Equal(new object[] { (short)0, (short)20 }, ap.GetFeatureDocumentType("201").Cast<object>());
 
-            Assert.Equal("Open file", ap.GetFeatureDisplayName(101));
-            Assert.Equal("Open24.png", ap.GetIconOfSize(101, AppProfiles.ICONSIZE.SIZE24));
-            Assert.Equal(AppProfiles.LOADICON.APPLICATION, ap.GetIconLoadLocation(101));
-            Assert.Equal("Measure.dll", ap.GetAssemblyDll(201));
-            Assert.Equal("Measure.Distance", ap.GetAssemblyName(201));
-            Assert.True(ap.IsTreeFeatureTool(201));
-            Assert.True(ap.IsLicensedFeature(101));
-            Assert.False(ap.IsLicensedFeature(102));
-            Assert.Null(ap.GetFeatureName(999));
+                Assert.Equal("Open file", ap.GetFeatureDisplayName(101));
+                Assert.Equal("Open24.png", ap.GetIconOfSize(101, AppProfiles.ICONSIZE.SIZE24));
+                Assert.Equal(AppProfiles.LOADICON.APPLICATION, ap.GetIconLoadLocation(101));
+                Assert.Equal("Measure.dll", ap.GetAssemblyDll(201));
+                Assert.Equal("Measure.Distance", ap.GetAssemblyName(201));
+                Assert.True(ap.IsTreeFeatureTool(201));
+                Assert.True(ap.IsLicensedFeature(101));
+                Assert.False(ap.IsLicensedFeature(102));
+                Assert.Null(ap.GetFeatureName(999));
+            }
+            finally
+            {
+                shared.SetValue(null, productProfiles);
+            }
         }
     }
 }
