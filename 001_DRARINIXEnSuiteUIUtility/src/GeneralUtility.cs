@@ -131,7 +131,8 @@ namespace DRARINIX.EnSuiteUIUtility
         {
             get
             {
-                return 0x401;
+                // WM_APP + 1: Mono's own WM_MOUSE_ENTER is 0x401 (WM_USER + 1), which reached the main form's WndProc as a file name.
+                return 0x8001;
             }
         }
         public static int WM_QUERYENDSESSION
