@@ -96,6 +96,9 @@ namespace DRARINIX.Tests
         public void Dispose()
         {
             SetLicenceValid(false);
+            // The shell stays open for the tests that run after this collection; its Dispose (which touches the X
+            // connection) must not run from the finalizer at process exit, where it throws.
+            GC.SuppressFinalize(Shell);
         }
     }
 
