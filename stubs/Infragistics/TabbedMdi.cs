@@ -447,8 +447,13 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         {
         }
 
+        /// <summary>The designer sets MdiParent before IsMdiContainer: attach again once both are set.</summary>
         public void EndInit()
         {
+            if (mdiParent != null)
+            {
+                Attach();
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -505,7 +510,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 bool active = tab == manager.ActiveTab;
                 string text = tab.Text;
-                int width = TextRenderer.MeasureText(text, Font).Width + 16;
+                int width = TextRenderer.MeasureText(text, active ? BoldFont : Font).Width + 16;
                 TabCloseButtonVisibility closeVisibility = tab.SettingsResolved.CloseButtonVisibility;
                 bool showClose = tab.SettingsResolved.AllowClose && closeVisibility != TabCloseButtonVisibility.Never
                     && (active || closeVisibility == TabCloseButtonVisibility.Always);

@@ -88,7 +88,7 @@ namespace DRARINIX.EnSuiteUIUtility
         {
             if (!string.IsNullOrEmpty(imagePath) && File.Exists(imagePath))
             {
-                m_logo.Image = Image.FromFile(imagePath);
+                m_logo.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagePath)));
             }
         }
 
