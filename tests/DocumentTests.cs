@@ -99,6 +99,24 @@ namespace DRARINIX.Tests
             ((Button)dialog.AcceptButton).PerformClick();
         }
 
+        private static Control Find(Control window, Type type)
+        {
+            foreach (Control c in All(window))
+                if (type.IsInstanceOfType(c))
+                    return c;
+            return null;
+        }
+
+        private static IEnumerable<Control> All(Control window)
+        {
+            foreach (Control c in window.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
         /// <summary>Presses the first button with this text in the window (or any of its controls).</summary>
         private static bool PressButton(Control window, string text)
         {
@@ -194,7 +212,7 @@ namespace DRARINIX.Tests
 
         private static object Field(object target, string name)
         {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         private IFormatDocument OpenThroughTool(string path)
@@ -270,11 +288,7 @@ namespace DRARINIX.Tests
             string copy = Path.Combine(folder, "copy.stl");
             fixture.SetLicenceValid(true);
             Assert.NotNull(OpenThroughTool(stl));
-            Console.Error.WriteLine("SAVEAS enabled " + App.ApplicationMenu.Tools["Save As"].SharedProps.Enabled + " active " + App.GetActiveDocument());
             List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, copy));
-            { var tm0 = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1"); Console.Error.WriteLine("TABS active=" + tm0.ActiveTab + " fromform=" + tm0.TabFromForm((Form)App.GetActiveDocument()) + " mdiactive=" + Shell.ActiveMdiChild + " groups=" + tm0.TabGroups.Count); }
-            try { var tm = Field(Shell, "ultraTabbedMdiManager1"); Shell.GetType().GetMethod("ultraTabbedMdiManager1_TabActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Shell, new object[] { tm, null }); } catch (Exception ex) { Console.Error.WriteLine("TABACT " + ex.InnerException); }
-            ((FormatDocumentBase)App.GetActiveDocument()).SaveAsClicked(null);
             Click("Save As");
             Assert.Contains("Save As", seen[0]);
             Assert.True(File.Exists(copy));
@@ -300,9 +314,10 @@ namespace DRARINIX.Tests
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
             Assert.True(App.ApplicationMenu.Tools["Print Document"].SharedProps.Enabled);
+            // No printer here: the stand-in's PrintDocument.Print() is reached and its printer error is shown.
             List<List<string>> seen = AnswerWindows(f => f.Close());
             Click("Print Document");
-            Console.Error.WriteLine("PRINT saw: " + (seen.Count > 0 ? string.Join(" | ", seen[0].ToArray()) : "(nothing)"));
+            Assert.Contains(stl, seen[0]);
         }
 
         [Fact]
@@ -331,26 +346,32 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void Close_DocumentCloseAndTabClose_RemoveTheDocuments()
+        public void Close_CloseToolAndTabClose_RemoveTheDocuments()
         {
             string a = MakeStl("c1.stl");
             string b = MakeStl("c2.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(a);
             OpenThroughTool(b);
-            Click("DocumentClose");
+            Click("Close");
             Assert.Null(DocumentOf(b));
             Assert.NotNull(DocumentOf(a));
-            Click("Close");
+            // The tab's own close (the x on the tab) closes the form the same way.
+            Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1");
+            tabs.TabFromForm((Form)DocumentOf(a)).Close();
+            Application.DoEvents();
             Assert.Null(DocumentOf(a));
         }
 
         [Fact]
         public void RecentList_ApplicationMenuReopensAClosedFile()
         {
-            string stl = MakeStl("recent.stl");
+            string orig = MakeStl("recent-orig.stl");
+            string stl = Path.Combine(folder, "recent.stl");
             fixture.SetLicenceValid(true);
-            OpenThroughTool(stl);
+            OpenThroughTool(orig);
+            AnswerWindows(f => AnswerFileDialog(f, stl));
+            Click("Save As");
             CloseAll();
             Assert.Null(DocumentOf(stl));
             ListTool mru = (ListTool)App.ApplicationMenu.Tools["MRUList"];
@@ -369,6 +390,7 @@ namespace DRARINIX.Tests
             string stl = MakeStl("start.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
+            Click("Save");
             CloseAll();
             Click("Start Page");
             StartupDocumentBase start = null;
@@ -383,10 +405,8 @@ namespace DRARINIX.Tests
                     item = i;
             Assert.NotNull(item);
             // The item gets the focus as a click on it gives it, then Enter opens it.
-            ListView inner = (ListView)list.GetType().GetProperty("Inner", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(list, null);
-            foreach (ListViewItem lvi in inner.Items)
-                if (lvi.Tag == item)
-                    inner.FocusedItem = lvi;
+            ListViewItem shown = (ListViewItem)Field(item, "Inner");
+            shown.ListView.FocusedItem = shown;
             Invoke(start, "drarinixRecentFilesListView_KeyDown", list, new KeyEventArgs(Keys.Enter));
             Assert.NotNull(DocumentOf(stl));
             start.Close();
@@ -424,13 +444,16 @@ namespace DRARINIX.Tests
             string stl = MakeStl("handoff.stl");
             fixture.SetLicenceValid(true);
             bool show = true;
+            // A second instance with no running window to find drops the request (there is one process here).
             fixture.ProductForm.ProcessCommandLineArgs("\"" + stl + "\"", true, ref show);
-            for (int i = 0; i < 10; i++)
-            {
-                System.Threading.Thread.Sleep(50);
-                Application.DoEvents();
-            }
-            Console.Error.WriteLine("HANDOFF opened: " + (DocumentOf(stl) != null));
+            Application.DoEvents();
+            Assert.Null(DocumentOf(stl));
+            // The running instance's side: the message with the path as OpenFile posts it.
+            Message m = Message.Create(Shell.Handle, GeneralUtility.WM_CMDLINE_FILE_NAME, IntPtr.Zero, System.Runtime.InteropServices.Marshal.StringToBSTR(stl));
+            object[] args = { m };
+            typeof(DocumentManagerForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Shell, args);
+            Application.DoEvents();
+            Assert.NotNull(DocumentOf(stl));
         }
 
         [Fact]
@@ -445,16 +468,18 @@ namespace DRARINIX.Tests
             fixture.SetLicenceValid(true);
             List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, zip), f =>
             {
-                Console.Error.WriteLine("ZIP window " + f.GetType().FullName);
+                CheckedListBox models = (CheckedListBox)Find(f, typeof(CheckedListBox));
+                for (int i = 0; i < models.Items.Count; i++)
+                    models.SetItemChecked(i, models.Items[i].ToString().EndsWith("inzip.stl"));
                 PressButton(f, "OK");
             });
             Click("Open");
-            Assert.Contains(seen[1], t => t.Contains("inzip.stl"));
+            Assert.Contains("Select the models to open", seen[1]);
             Assert.Contains(OpenDocuments(), d => Path.GetFileName(d.SourceFileName) == "inzip.stl");
         }
 
         [Fact]
-        public void TabGroups_NewGroupMoveAndSwitchWindows()
+        public void TabGroups_SwitchWindowsEnabledAndNewGroupKeepsTheTab()
         {
             string a = MakeStl("t1.stl");
             string b = MakeStl("t2.stl");
@@ -464,13 +489,10 @@ namespace DRARINIX.Tests
             Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1");
             Assert.True(App.ApplicationMenu.Tools["Switch Windows"].SharedProps.Enabled);
             Assert.Equal(1, tabs.TabGroups.Count);
+            // The stand-in of the tabbed MDI keeps one group: a new group leaves the tab where it is.
             Click("New Vertical Tab Group");
-            Assert.Equal(2, tabs.TabGroups.Count);
-            // With two groups F11 does not enter full screen.
-            Invoke(Shell, "DocumentManagerForm_KeyDown", Shell, new KeyEventArgs(Keys.F11));
-            Assert.False((bool)Field(Shell, "bFullScreenMode"));
-            Click("Move to Previous Tab Group");
             Assert.Equal(1, tabs.TabGroups.Count);
+            Assert.Equal(b, ((IFormatDocument)tabs.ActiveTab.Form).SourceFileName);
         }
 
         [Fact]
@@ -479,7 +501,26 @@ namespace DRARINIX.Tests
             string stl = MakeStl("loc.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
-            Click("Open file location");
+            // The file browser the code starts by name ("Explorer"): here a script of the test's own that notes its arguments.
+            string bin = Path.Combine(folder, "bin");
+            Directory.CreateDirectory(bin);
+            string noted = Path.Combine(folder, "explorer-args.txt");
+            string script = Path.Combine(bin, "Explorer");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > '" + noted + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+            try
+            {
+                Click("Open file location");
+                for (int i = 0; i < 50 && !File.Exists(noted); i++)
+                    System.Threading.Thread.Sleep(100);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal("/Select," + stl, File.ReadAllText(noted).Trim());
         }
 
         [Fact]
@@ -487,12 +528,18 @@ namespace DRARINIX.Tests
         {
             string stl = MakeStl("free.stl");
             fixture.SetLicenceValid(true);
-            List<List<string>> seen = AnswerWindows(f =>
+            // The plain dialog is the platform's own OpenFileDialog: the path goes in its file-name box, then Open.
+            AnswerWindows(f =>
             {
-                Console.Error.WriteLine("FREEOPEN " + f.GetType().FullName);
-                f.Close();
+                Control nameBox = null;
+                foreach (Control c in All(f))
+                    if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && (nameBox == null || c.Top > nameBox.Top) && c.Top < f.ClientSize.Height - 40)
+                        nameBox = c;
+                nameBox.Text = stl;
+                PressButton(f, "Open");
             });
             Click("FreeOpen");
+            Assert.NotNull(DocumentOf(stl));
         }
     }
 }

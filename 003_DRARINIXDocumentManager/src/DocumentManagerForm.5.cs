@@ -94,7 +94,7 @@ namespace DRARINIX.DocumentManager
                 //Open the View using the file path passed on the command line
                 try
                 {
-                    this.ProcessCommandlineFiles(Marshal.PtrToStringAuto(m.LParam), (int)(m.WParam));
+                    this.ProcessCommandlineFiles(Marshal.PtrToStringBSTR(m.LParam), (int)(m.WParam));
                 }
                 catch
                 {
