@@ -296,7 +296,19 @@ namespace Infragistics.Win
             }
         }
 
-        internal static void Track(Control control, ref AppearanceBase field, AppearanceBase value, EventHandler handler)
+        /// <summary>The appearance in field; on first use a new one, set through the owner's property.</summary>
+        internal static AppearanceBase OrNew(AppearanceBase field, Action<Appearance> set)
+        {
+            if (field != null)
+            {
+                return field;
+            }
+            Appearance made = new Appearance();
+            set(made);
+            return made;
+        }
+
+        internal static void Track(object owner, ref AppearanceBase field, AppearanceBase value, EventHandler handler)
         {
             if (field != null)
             {
@@ -307,7 +319,48 @@ namespace Infragistics.Win
             {
                 field.Changed += handler;
             }
-            handler(control, EventArgs.Empty);
+            handler(owner, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>Lookup by key shared by the keyed collections (case ignored unless told otherwise).</summary>
+    internal static class KeyedItems
+    {
+        internal static T Find<T>(IEnumerable<T> items, Func<T, string> keyOf, string key, StringComparison comparison = StringComparison.OrdinalIgnoreCase)
+            where T : class
+        {
+            foreach (T item in items)
+            {
+                if (string.Equals(keyOf(item), key, comparison))
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>As Find; a missing key is an error.</summary>
+        internal static T Get<T>(IEnumerable<T> items, Func<T, string> keyOf, string key, StringComparison comparison = StringComparison.OrdinalIgnoreCase)
+            where T : class
+        {
+            T item = Find(items, keyOf, key, comparison);
+            if (item == null)
+            {
+                throw new ArgumentException("Key not found: " + key);
+            }
+            return item;
+        }
+    }
+
+    internal static class ComponentHelper
+    {
+        /// <summary>Joins the component to the designer's container, if any.</summary>
+        internal static void AddTo(IContainer container, IComponent component)
+        {
+            if (container != null)
+            {
+                container.Add(component);
+            }
         }
     }
 

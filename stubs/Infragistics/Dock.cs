@@ -175,10 +175,7 @@ namespace Infragistics.Win.UltraWinDock
         public UltraDockManager(IContainer container)
             : this()
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            ComponentHelper.AddTo(container, this);
         }
 
         public DockableControlPanesCollection ControlPanes { get; private set; }
@@ -317,10 +314,7 @@ namespace Infragistics.Win.UltraWinToolTip
 
         public UltraToolTipManager(IContainer container)
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            ComponentHelper.AddTo(container, this);
         }
 
         public Control ContainingControl { get; set; }

@@ -38,17 +38,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public EditorButton this[string key]
         {
-            get
-            {
-                foreach (EditorButton button in buttons)
-                {
-                    if (button.Key == key)
-                    {
-                        return button;
-                    }
-                }
-                throw new ArgumentException("Key not found: " + key);
-            }
+            get { return KeyedItems.Get(buttons, button => button.Key, key, StringComparison.Ordinal); }
         }
 
         public int Add(EditorButton button)
@@ -81,14 +71,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, delegate { AppearanceHelper.Apply(this, appearance); }); }
         }
 
@@ -124,14 +107,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, delegate { AppearanceHelper.Apply(this, appearance); }); }
         }
 
@@ -212,14 +188,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, delegate { AppearanceHelper.Apply(this, appearance); }); }
         }
 

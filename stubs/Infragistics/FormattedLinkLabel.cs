@@ -48,14 +48,7 @@ namespace Infragistics.Win.FormattedLinkLabel
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, OnAppearanceChanged); }
         }
 

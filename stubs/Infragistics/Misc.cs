@@ -24,14 +24,7 @@ namespace Infragistics.Win.Misc
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, OnAppearanceChanged); }
         }
 
@@ -152,10 +145,7 @@ namespace Infragistics.Win.Misc
 
         public UltraPopupControlContainer(IContainer container)
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            ComponentHelper.AddTo(container, this);
         }
 
         public Control PopupControl { get; set; }
@@ -210,14 +200,7 @@ namespace Infragistics.Win.Misc
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, OnAppearanceChanged); }
         }
 

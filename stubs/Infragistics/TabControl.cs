@@ -96,29 +96,12 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public UltraTab this[string key]
         {
-            get
-            {
-                foreach (UltraTab tab in tabs)
-                {
-                    if (string.Equals(tab.Key, key, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return tab;
-                    }
-                }
-                throw new ArgumentException("Key not found: " + key);
-            }
+            get { return KeyedItems.Get(tabs, tab => tab.Key, key); }
         }
 
         public bool Exists(string key)
         {
-            foreach (UltraTab tab in tabs)
-            {
-                if (string.Equals(tab.Key, key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return KeyedItems.Find(tabs, tab => tab.Key, key) != null;
         }
 
         public int IndexOf(UltraTab tab)
@@ -197,14 +180,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return (Appearance)appearance;
-            }
+            get { return (Appearance)AppearanceHelper.OrNew(appearance, made => Appearance = made); }
             set { AppearanceHelper.Track(this, ref appearance, value, delegate { AppearanceHelper.Apply(this, appearance); Invalidate(); }); }
         }
 

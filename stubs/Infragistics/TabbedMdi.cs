@@ -225,10 +225,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public UltraTabbedMdiManager(IContainer container)
             : this()
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            ComponentHelper.AddTo(container, this);
         }
 
         public MdiTabGroupsCollection TabGroups { get; private set; }

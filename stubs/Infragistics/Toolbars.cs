@@ -76,27 +76,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public AppearanceBase Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    Appearance = new Appearance();
-                }
-                return appearance;
-            }
-            set
-            {
-                if (appearance != null)
-                {
-                    appearance.Changed -= OnChanged;
-                }
-                appearance = value;
-                if (appearance != null)
-                {
-                    appearance.Changed += OnChanged;
-                }
-                owner.OnChanged();
-            }
+            get { return AppearanceHelper.OrNew(appearance, made => Appearance = made); }
+            set { AppearanceHelper.Track(this, ref appearance, value, OnChanged); }
         }
 
         private void OnChanged(object sender, EventArgs e)
@@ -504,15 +485,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public ToolBase this[string key]
         {
-            get
-            {
-                ToolBase tool = Find(key);
-                if (tool == null)
-                {
-                    throw new ArgumentException("Key not found: " + key);
-                }
-                return tool;
-            }
+            get { return KeyedItems.Get(tools, tool => tool.Key, key); }
         }
 
         public ToolBase this[int index] { get { return tools[index]; } }
@@ -529,14 +502,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal ToolBase Find(string key)
         {
-            foreach (ToolBase tool in tools)
-            {
-                if (string.Equals(tool.Key, key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return tool;
-                }
-            }
-            return null;
+            return KeyedItems.Find(tools, tool => tool.Key, key);
         }
 
         public int IndexOf(ToolBase tool)
@@ -708,29 +674,12 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public UltraToolbar this[string key]
         {
-            get
-            {
-                foreach (UltraToolbar toolbar in toolbars)
-                {
-                    if (string.Equals(toolbar.Key, key, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return toolbar;
-                    }
-                }
-                throw new ArgumentException("Key not found: " + key);
-            }
+            get { return KeyedItems.Get(toolbars, toolbar => toolbar.Key, key); }
         }
 
         public bool Exists(string key)
         {
-            foreach (UltraToolbar toolbar in toolbars)
-            {
-                if (string.Equals(toolbar.Key, key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return KeyedItems.Find(toolbars, toolbar => toolbar.Key, key) != null;
         }
 
         public void Add(UltraToolbar toolbar)
@@ -854,27 +803,12 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public RibbonGroup this[string key]
         {
-            get
-            {
-                RibbonGroup group = Find(key);
-                if (group == null)
-                {
-                    throw new ArgumentException("Key not found: " + key);
-                }
-                return group;
-            }
+            get { return KeyedItems.Get(groups, group => group.Key, key); }
         }
 
         private RibbonGroup Find(string key)
         {
-            foreach (RibbonGroup group in groups)
-            {
-                if (string.Equals(group.Key, key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return group;
-                }
-            }
-            return null;
+            return KeyedItems.Find(groups, group => group.Key, key);
         }
 
         public bool Exists(string key)
@@ -990,27 +924,12 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public RibbonTab this[string key]
         {
-            get
-            {
-                RibbonTab tab = Find(key);
-                if (tab == null)
-                {
-                    throw new ArgumentException("Key not found: " + key);
-                }
-                return tab;
-            }
+            get { return KeyedItems.Get(tabs, tab => tab.Key, key); }
         }
 
         private RibbonTab Find(string key)
         {
-            foreach (RibbonTab tab in tabs)
-            {
-                if (string.Equals(tab.Key, key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return tab;
-                }
-            }
-            return null;
+            return KeyedItems.Find(tabs, tab => tab.Key, key);
         }
 
         public bool Exists(string key)
@@ -1232,10 +1151,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public UltraToolbarsManager(IContainer container)
             : this()
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            ComponentHelper.AddTo(container, this);
         }
 
         public RootToolsCollection Tools { get; private set; }
