@@ -447,6 +447,13 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void WorkOffline_BorrowRefusedByService_IsNotActivated()
+        {
+            // The session service's answer decides: a refused borrow must not count as a borrowed licence.
+            Assert.False(fixture.Shell.ActivateBorrow(3));
+        }
+
+        [Fact]
         public void NoSignInServer_BorrowFails_SessionCheckDropsLicence()
         {
             WithPassportUrl("http://127.0.0.1:" + ClosedPort() + "/EnsuitePassport.asmx", delegate

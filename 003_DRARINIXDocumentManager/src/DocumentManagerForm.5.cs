@@ -767,8 +767,6 @@ namespace DRARINIX.DocumentManager
                                             compName,
                                             iBorrowDays
                                         );
-
-                bRet = true;
             }
             catch (Exception ex)
             {
