@@ -53,6 +53,32 @@ namespace DRARINIX.EnSuiteUIUtility
         }
 
         /// <summary>
+        /// Sends the files as attachments of a plain-text mail through the same web service; false
+        /// when a file cannot be read or the service call fails.
+        /// </summary>
+        public static bool SendEmailWithAttachments(string ToAddress, string UserName, string cc, string Subject, string EmailBody, string[] files)
+        {
+            try
+            {
+                byte[][] contents = new byte[files.Length][];
+                string[] names = new string[files.Length];
+                for (int i = 0; i < files.Length; i++)
+                {
+                    contents[i] = System.IO.File.ReadAllBytes(files[i]);
+                    names[i] = System.IO.Path.GetFileName(files[i]);
+                }
+                DRARINIXLabsEmailWebReference.DRARINIX_Email drarinixLabsEmail = new DRARINIXLabsEmailWebReference.DRARINIX_Email();
+                SetProxyInformation(drarinixLabsEmail);
+                drarinixLabsEmail.drarinix_SendEmail_Plain_Attach(ToAddress, UserName, cc, Subject, EmailBody, contents, names);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Method to set the proxy information if available
         /// </summary>
         /// <param name="PassportObj"></param>

@@ -1099,20 +1099,8 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             else if (featureAssemblyName == "DRARINIX.EnSuiteUIUtility.WPFModelCompare")
             {
-                WPFModelCompare windowObj = compareWindow as WPFModelCompare;
-
-                if(windowObj != null)
-                {
-                    windowObj.InitializeControls();
-                    windowObj.ShowDialog();
-                    l_sFirstFile = windowObj.FIRSTDOC;
-                    l_sFirstModelNo = windowObj.FIRSTDOCMODELNO;
-                    l_sSecondFile = windowObj.SECONDDOC;
-                    l_iSecModelNo = windowObj.SECONDDOCMODELNO;
-                    dialogResult = windowObj.DialogResult;
-                    windowObj = null;
-                }
-                
+                // In its own method, so that WindowsFormsIntegration is loaded only for this dialog.
+                dialogResult = ShowWPFModelCompare(compareWindow, ref l_sFirstFile, ref l_sFirstModelNo, ref l_sSecondFile, ref l_iSecModelNo);
             }
             
             // Succeeds only when the dialog closed with OK and both file names were filled; an
@@ -1121,6 +1109,25 @@ namespace DRARINIX.EnSuiteUIUtility
                 return false;            
                         
             return true;
+        }
+
+        private static DialogResult ShowWPFModelCompare(object compareWindow, ref string l_sFirstFile, ref int l_sFirstModelNo, ref string l_sSecondFile, ref int l_iSecModelNo)
+        {
+            DialogResult dialogResult = DialogResult.None;
+            WPFModelCompare windowObj = compareWindow as WPFModelCompare;
+
+            if(windowObj != null)
+            {
+                windowObj.InitializeControls();
+                windowObj.ShowDialog();
+                l_sFirstFile = windowObj.FIRSTDOC;
+                l_sFirstModelNo = windowObj.FIRSTDOCMODELNO;
+                l_sSecondFile = windowObj.SECONDDOC;
+                l_iSecModelNo = windowObj.SECONDDOCMODELNO;
+                dialogResult = windowObj.DialogResult;
+                windowObj = null;
+            }
+            return dialogResult;
         }
 
         /// <summary>

@@ -627,6 +627,8 @@ namespace DRARINIX.DocumentManager {
         {
             // The current feature is reset before anything else. Unchecking a state button
             // therefore only ends the running feature, because the method then returns.
+            if (fDoc == null)
+                return;
             fDoc.ResetFeature();
             StateButtonTool stTool = e.Tool as StateButtonTool;
 
@@ -726,13 +728,13 @@ namespace DRARINIX.DocumentManager {
                 ArrayList documentsList = m_pMainApp.GetDocumentsList();
                 // get the supported file details generic
                 string l_sFirstFile = "";
-                string l_sModelName = "";
+                string l_sSecondFile = "";
                 int l_iSrcModelNumber = -1;
-                int doctypeActiveDoc = -1;
-                // PrepareCompareFiles fills the first file, its model number, the model name and
-                // the active document type through the ref arguments. The rest runs only when it
+                int l_iSecModelNumber = -1;
+                // PrepareCompareFiles fills the first file, its model number, the second file and
+                // its model number through the ref arguments. The rest runs only when it
                 // returns true.
-                bool prepareResult = GeneralUtility.PrepareCompareFiles(documentsList, featureAssemblyName, featureAssemblyDll, ref l_sFirstFile, ref l_iSrcModelNumber, ref l_sModelName, ref doctypeActiveDoc);
+                bool prepareResult = GeneralUtility.PrepareCompareFiles(documentsList, featureAssemblyName, featureAssemblyDll, ref l_sFirstFile, ref l_iSrcModelNumber, ref l_sSecondFile, ref l_iSecModelNumber);
                 // The list is emptied once preparation is done and is not used afterwards.
                 documentsList.Clear();
                 documentsList = null;
@@ -744,12 +746,12 @@ namespace DRARINIX.DocumentManager {
                         l_iDoc2 = CollectScrCompareDoc(l_sFirstFile, l_iSrcModelNumber);
                     if (null == l_iDoc2)
                         return;
-                    // The argument order is fixed as the source document, the model name, then the
-                    // active document type.
+                    // The argument order is fixed as the source document, the second file, then its
+                    // model number.
                     object[] objArgs = new object[3];
                     objArgs[0] = l_iDoc2;
-                    objArgs[1] = l_sModelName;
-                    objArgs[2] = doctypeActiveDoc;
+                    objArgs[1] = l_sSecondFile;
+                    objArgs[2] = l_iSecModelNumber;
 
                     // Only a format document can run the compare feature. For any other document
                     // nothing happens.

@@ -299,6 +299,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             if (mdiClient == null)
             {
+                // Mono keeps the MdiClient out of Controls: follow the MDI children as they activate.
+                mdiParent.MdiChildActivate += delegate { SyncActive(); };
                 return;
             }
             strip = new MdiTabStrip(this);
@@ -368,6 +370,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         private void SyncActive()
         {
             Form active = mdiParent.ActiveMdiChild;
+            if (active != null && mdiClient == null)
+            {
+                AddForm(active);
+            }
             MdiTab tab = TabFromForm(active);
             if (tab == null || tab == activeTab)
             {

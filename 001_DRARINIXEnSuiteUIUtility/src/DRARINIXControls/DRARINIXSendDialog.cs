@@ -3,63 +3,22 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace DRARINIX.DRARINIXControls
 {
     /// <summary>
     /// Sends open files by e-mail. The list page shows the files, all ticked, with the active
-    /// one highlighted; Send hands the ticked files as attachments to the user's e-mail program
-    /// (Simple MAPI), which opens a new message for the user to address and send. The error page
-    /// shows a message and a Close button only.
+    /// one highlighted, and the address to send to; Send mails the ticked files as attachments
+    /// through the e-mail web service (EMail). The error page shows a message and a Close button only.
     /// </summary>
     public class DRARINIXSendDialog : Form
     {
-        #region Simple MAPI
-
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
-        private class MapiMessage
-        {
-            public int reserved;
-            public string subject;
-            public string noteText;
-            public string messageType;
-            public string dateReceived;
-            public string conversationID;
-            public int flags;
-            public IntPtr originator;
-            public int recipCount;
-            public IntPtr recips;
-            public int fileCount;
-            public IntPtr files;
-        }
-
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
-        private class MapiFileDesc
-        {
-            public int reserved;
-            public int flags;
-            public int position;
-            public string path;
-            public string name;
-            public IntPtr type;
-        }
-
-        private const int MAPI_LOGON_UI = 0x00000001;
-        private const int MAPI_DIALOG = 0x00000008;
-        private const int SUCCESS_SUCCESS = 0;
-        private const int MAPI_USER_ABORT = 1;
-
-        [DllImport("MAPI32.DLL", CharSet = CharSet.Ansi)]
-        private static extern int MAPISendMail(IntPtr session, IntPtr hwnd, MapiMessage message, int flags, int reserved);
-
-        #endregion
-
         private readonly Panel m_listPage;
         private readonly Panel m_errorPage;
         private readonly ListView m_fileList;
         private readonly Label m_errorLabel;
+        private readonly TextBox m_toBox;
         private ArrayList m_filePaths = new ArrayList();
         private ArrayList m_tabDocuments = new ArrayList();
 
@@ -78,14 +37,24 @@ namespace DRARINIX.DRARINIXControls
             m_listPage = new Panel();
             m_listPage.Dock = DockStyle.Fill;
 
+            Label toLabel = new Label();
+            toLabel.Text = "To:";
+            toLabel.Location = new Point(12, 15);
+            toLabel.Size = new Size(30, 18);
+
+            m_toBox = new TextBox();
+            m_toBox.Name = "toBox";
+            m_toBox.Location = new Point(46, 12);
+            m_toBox.Size = new Size(362, 20);
+
             Label listLabel = new Label();
             listLabel.Text = "Select the files to send by e-mail:";
-            listLabel.Location = new Point(12, 12);
+            listLabel.Location = new Point(12, 42);
             listLabel.Size = new Size(396, 18);
 
             m_fileList = new ListView();
-            m_fileList.Location = new Point(12, 34);
-            m_fileList.Size = new Size(396, 216);
+            m_fileList.Location = new Point(12, 62);
+            m_fileList.Size = new Size(396, 188);
             m_fileList.View = View.Details;
             m_fileList.CheckBoxes = true;
             m_fileList.FullRowSelect = true;
@@ -109,6 +78,8 @@ namespace DRARINIX.DRARINIXControls
             cancelButton.Location = new Point(328, 264);
             cancelButton.DialogResult = DialogResult.Cancel;
 
+            m_listPage.Controls.Add(toLabel);
+            m_listPage.Controls.Add(m_toBox);
             m_listPage.Controls.Add(listLabel);
             m_listPage.Controls.Add(m_fileList);
             m_listPage.Controls.Add(sendButton);
@@ -240,65 +211,23 @@ namespace DRARINIX.DRARINIXControls
             if (files.Count == 0)
                 return;
 
-            int result;
-            try
+            if (!DRARINIX.EnSuiteUIUtility.GeneralUtility.ValidateEmailID(m_toBox.Text.Trim()))
             {
-                result = SendMail(files);
-            }
-            catch (DllNotFoundException)
-            {
-                result = -1;
-            }
-            catch (EntryPointNotFoundException)
-            {
-                result = -1;
+                MessageBox.Show(this, "Please enter a valid e-mail address to send the files to.", this.Text);
+                return;
             }
 
-            if (result == SUCCESS_SUCCESS)
+            string subject = files.Count == 1 ? Path.GetFileName(files[0]) : "Files";
+            string body = "Attached: " + string.Join(", ", files.ConvertAll(Path.GetFileName).ToArray());
+            if (DRARINIX.EnSuiteUIUtility.EMail.SendEmailWithAttachments(m_toBox.Text.Trim(), DRARINIX.EnSuiteUIUtility.DRARINIXSettings.ProfileSettings.userEmail,
+                string.Empty, subject, body, files.ToArray()))
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
-            else if (result != MAPI_USER_ABORT)
+            else
             {
-                ShowErrorPage("The files could not be handed to an e-mail program. Please check that an e-mail program is installed and set as the default e-mail program, or attach the files to a message yourself.");
-            }
-        }
-
-        /// <summary>
-        /// Opens a new message of the default e-mail program with the files attached; returns the
-        /// Simple MAPI result code.
-        /// </summary>
-        private int SendMail(List<string> files)
-        {
-            int size = Marshal.SizeOf(typeof(MapiFileDesc));
-            IntPtr fileBlock = Marshal.AllocHGlobal(size * files.Count);
-            try
-            {
-                for (int i = 0; i < files.Count; i++)
-                {
-                    MapiFileDesc desc = new MapiFileDesc();
-                    desc.position = -1;
-                    desc.path = files[i];
-                    desc.name = Path.GetFileName(files[i]);
-                    Marshal.StructureToPtr(desc, new IntPtr(fileBlock.ToInt64() + i * size), false);
-                }
-
-                MapiMessage message = new MapiMessage();
-                message.subject = files.Count == 1 ? Path.GetFileName(files[0]) : "Files";
-                message.noteText = string.Empty;
-                message.fileCount = files.Count;
-                message.files = fileBlock;
-
-                return MAPISendMail(IntPtr.Zero, this.Handle, message, MAPI_LOGON_UI | MAPI_DIALOG, 0);
-            }
-            finally
-            {
-                for (int i = 0; i < files.Count; i++)
-                {
-                    Marshal.DestroyStructure(new IntPtr(fileBlock.ToInt64() + i * size), typeof(MapiFileDesc));
-                }
-                Marshal.FreeHGlobal(fileBlock);
+                ShowErrorPage("The files could not be sent. Please check the network connection and the proxy settings, and try again.");
             }
         }
     }

@@ -36,6 +36,19 @@ namespace DRARINIX.EnSuiteUIUtility.DRARINIXLabsEmailWebReference {
                         EmailBody});
             return ((int)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://email-service.example/DRARINIX_Email/drarinix_SendEmail_Plain_Attach", RequestNamespace="http://email-service.example/DRARINIX_Email", ResponseNamespace="http://email-service.example/DRARINIX_Email", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void drarinix_SendEmail_Plain_Attach(string ToAddress, string UserName, string cc, string Subject, string EmailBody, byte[][] AttachFiles, string[] AttachFileNames) {
+            this.Invoke("drarinix_SendEmail_Plain_Attach", new object[] {
+                        ToAddress,
+                        UserName,
+                        cc,
+                        Subject,
+                        EmailBody,
+                        AttachFiles,
+                        AttachFileNames});
+        }
     }
     
     /// <remarks/>
