@@ -261,7 +261,7 @@ namespace DRARINIX.Tests
 
         #region Export, Batch Conversion, New, New Publish Document, Product Information
 
-        [Fact(Skip = "GetExportFileNames lists only filters of DOCTYPE 0 and DOCSUBTYPE 2; the product data has none, so dlgFilterList[FilterIndex - 1] throws once a file is chosen (lead: which subtype is 2?)")]
+        [Fact]
         public void Export_WithTranslators_OpensBatchDocumentWithChosenFile()
         {
             string file = Model("export.stp", "EXPORT");
@@ -278,7 +278,7 @@ namespace DRARINIX.Tests
                 Assert.Contains("Export", seen);
                 IDocument batch = Assert.Single(NewDocuments());
                 Assert.Equal(DOCUMENTTYPE.BATCH, batch.GetDocumentType());
-                Assert.Contains(file, Texts((Control)batch));
+                Assert.Contains(file, ((ListBox)Find((Control)batch, c => c is ListBox)).Items.Cast<object>().Select(o => o.ToString()));
             }
         }
 

@@ -29,15 +29,16 @@ namespace DRARINIX.EnSuiteUIUtility
     }
 
     /// <summary>
-    /// Kind of CAD document; 0 in the extension lists means unspecified.
+    /// Kind of CAD document; 0 in the extension lists means unspecified. CAD is 2: the export list
+    /// (FileDialogs.GetExportFileNames) offers the formats of that subtype.
     /// </summary>
     public enum CADDOCSUBTYPE
     {
         NONE = 0,
-        CAD,
-        CAD2D,
-        NATIVE,
-        TESSELATION,
-        CLOUD
+        NATIVE = 1,
+        CAD = 2,
+        CAD2D = 3,
+        TESSELATION = 4,
+        CLOUD = 5
     }
 }
