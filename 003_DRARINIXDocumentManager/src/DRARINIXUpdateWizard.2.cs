@@ -747,7 +747,7 @@ namespace DRARINIX.DocumentManager
             {
                 case UPDATE_TABINDEX.UPDATE_MANUAL:
                 case UPDATE_TABINDEX.UPDATE_AUTO:
-                    drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_LATEST_OR_FORCE_UPDATE];                   
+                    drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_CONNECTION];                   
                     break;
                 // Starting over from the resume tab first cancels the pending download job. It
                 // then removes the installer XML, so the next run does not offer to resume again.
@@ -762,7 +762,7 @@ namespace DRARINIX.DocumentManager
                     {
                         File.Delete(m_strInstallerXMLFilePath);
                     }
-                    drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_LATEST_OR_FORCE_UPDATE];                   
+                    drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_CONNECTION];                   
                     break;
                 case UPDATE_TABINDEX.UPDATE_AVAILABLE:
                     StartDownloadThread();

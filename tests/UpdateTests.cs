@@ -1,0 +1,207 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRARINIX.DocumentManager;
+using DRARINIX.EnSuiteUIUtility;
+using Xunit;
+
+namespace DRARINIX.Tests
+{
+    /// <summary>
+    /// Update Software, Add/Remove Components and the update check at start, through the shell's own code against the
+    /// local update server (stubs/UpdateServer on 127.0.0.1:8731). The installed-state record of the product
+    /// (installertemp\Express3D, state 1) is put in the program folder for each test and taken away afterwards.
+    /// </summary>
+    [Collection("App")]
+    public class UpdateTests : IDisposable
+    {
+        private const BindingFlags Inst = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly AppFixture fixture;
+        private readonly string m_record = Path.Combine(Application.StartupPath, "installertemp", "Express3D");
+        private readonly List<string> m_created = new List<string>();
+
+        public UpdateTests(AppFixture fixture)
+        {
+            this.fixture = fixture;
+            foreach (string folder in new[] { "installertemp", "update" })
+            {
+                string path = Path.Combine(Application.StartupPath, folder);
+                if (!Directory.Exists(path))
+                {
+                    Directory.CreateDirectory(path);
+                    m_created.Add(path);
+                }
+            }
+            File.WriteAllText(m_record, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>1</State><BuildNumber>20260101</BuildNumber></DRARINIX_List>");
+        }
+
+        public void Dispose()
+        {
+            fixture.SetLicenceValid(false);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f is UpdateDocument || f is DRARINIXUpdateWizard)
+                    f.Close();
+            }
+            File.Delete(m_record);
+            File.Delete(((ApplicationBase)fixture.App).GetInstallerXMLFile());
+            foreach (string path in m_created)
+                Directory.Delete(path, true);
+        }
+
+        [Fact]
+        public void UpdateSoftware_FindsSampleUpdate_ThenDownloadStopsWithoutBits()
+        {
+            fixture.SetLicenceValid(true);
+            List<string> available = new List<string>();
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_AVAILABLE)
+                {
+                    available.AddRange(Texts(w));
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    available.Add("tab " + tab + ": " + string.Join(" | ", Texts(w)));
+                    w.Close();
+                }
+            });
+
+            fixture.Shell.UpdateClick(2);
+            timer.Dispose();
+            UpdateDocument doc = null;
+            string shown = WaitFor(delegate
+            {
+                doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return doc == null ? null : string.Join(" | ", Texts(doc));
+            }, s => s.Contains("BITS"));
+
+            Assert.Contains("Update is available for the installed Express3D components.", available);
+            Assert.NotNull(doc);
+            // The download goes through BITS (COM), which cannot be created here: the document says so and no
+            // download list is written for the installer.
+            Assert.Contains("Required version of BITS is not available", shown);
+            Assert.False(File.Exists(((ApplicationBase)fixture.App).GetInstallerXMLFile()));
+        }
+
+        [Fact]
+        public void AddRemoveComponents_ListsSampleComponentAsNotInstalled()
+        {
+            fixture.SetLicenceValid(true);
+            List<string> seen = new List<string>();
+            ArrayList components = null;
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    seen.Add("tab " + tab);
+                    seen.AddRange(Texts(w));
+                    components = (ArrayList)typeof(DRARINIXUpdateWizard).GetField("m_ComponentList", Inst).GetValue(w);
+                    w.Close();
+                }
+            });
+
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
+
+            Assert.Contains("tab " + (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST, seen);
+            UpdateManager.CompoententsList sample = components.Cast<UpdateManager.CompoententsList>().Single();
+            Assert.Equal("Sample Files", sample.ComponentName);
+            Assert.False(sample.IsInstalled);
+        }
+
+        [Fact]
+        public void UpdateCheckAtStart_RefusesWhileLicenceInvalid_FindsUpdateOnceValid()
+        {
+            MethodInfo run = typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst);
+
+            fixture.SetLicenceValid(false);
+            Assert.Equal(UPDATE_MESSAGE.UPDATE_LICENSE_NOTAVALIABLE, (UPDATE_MESSAGE)run.Invoke(fixture.Shell, null));
+
+            fixture.SetLicenceValid(true);
+            UPDATE_MESSAGE found = (UPDATE_MESSAGE)run.Invoke(fixture.Shell, null);
+            Assert.Contains(found, new[] { UPDATE_MESSAGE.UPDATE_AVAILABLE, UPDATE_MESSAGE.UPDATE_FULLY_AUTOMATIC, UPDATE_MESSAGE.UPDATE_NOTIFY });
+        }
+
+        [Fact]
+        public void UpdateCheckAtStart_PendingInstallation_IsOfferedForResume()
+        {
+            DRARINIXSettings.CommonSettings.updateState = DRARINIXSettings.UpdateState.NOTIFY;
+            File.WriteAllText(((ApplicationBase)fixture.App).GetInstallerXMLFile(),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed></DRARINIX_LIST>");
+            fixture.SetLicenceValid(true);
+
+            UPDATE_MESSAGE found = (UPDATE_MESSAGE)typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst).Invoke(fixture.Shell, null);
+
+            Assert.Equal(UPDATE_MESSAGE.UPDATE_RESUME, found);
+        }
+
+        #region Helpers
+
+        /// <summary>Acts on the update wizard (modal) each time its tab changes, on the test's thread.</summary>
+        private static Timer DriveWizard(Action<DRARINIXUpdateWizard, int> onTab)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            int lastTab = -1;
+            DateTime end = DateTime.Now.AddSeconds(20);
+            timer.Tick += delegate
+            {
+                DRARINIXUpdateWizard w = Application.OpenForms.OfType<DRARINIXUpdateWizard>().FirstOrDefault(f => f.Visible);
+                if (w == null)
+                    return;
+                int tab = w.drarinixTabControl1.SelectedTab.Index;
+                if (DateTime.Now > end)
+                    w.Close();
+                else if (tab != lastTab)
+                {
+                    lastTab = tab;
+                    onTab(w, tab);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static string WaitFor(Func<string> read, Func<string, bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            string value = null;
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                value = read();
+                if (value != null && done(value))
+                    break;
+                System.Threading.Thread.Sleep(50);
+            }
+            return value ?? "";
+        }
+
+        private static void Click(Form w, string handler)
+        {
+            w.GetType().GetMethod(handler, Inst).Invoke(w, new object[] { w, EventArgs.Empty });
+        }
+
+        private static List<string> Texts(Control c)
+        {
+            List<string> l = new List<string>();
+            if (c.Visible && !string.IsNullOrEmpty(c.Text))
+                l.Add(c.Text);
+            foreach (Control child in c.Controls)
+                l.AddRange(Texts(child));
+            return l;
+        }
+
+        #endregion
+    }
+}
