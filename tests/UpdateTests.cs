@@ -22,23 +22,20 @@ namespace DRARINIX.Tests
         private const BindingFlags Inst = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly AppFixture fixture;
         private readonly string m_record = Path.Combine(Application.StartupPath, "installertemp", "Express3D");
-        private readonly List<string> m_created = new List<string>();
+        private readonly HashSet<string> m_before;
+        private static readonly string ServerFolder = Environment.GetEnvironmentVariable("UPDATE_DIR")
+            ?? Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", "..", "stubs", "UpdateServer"));
 
         public UpdateTests(AppFixture fixture)
         {
             this.fixture = fixture;
-            foreach (string folder in new[] { "installertemp", "update" })
-            {
-                string path = Path.Combine(Application.StartupPath, folder);
-                if (!Directory.Exists(path))
-                {
-                    Directory.CreateDirectory(path);
-                    m_created.Add(path);
-                }
-            }
-            File.WriteAllText(m_record, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>1</State><BuildNumber>20260101</BuildNumber></DRARINIX_List>");
+            m_before = new HashSet<string>(Directory.GetFileSystemEntries(Application.StartupPath));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "installertemp"));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "update"));
+            SetInstalledState(1);
         }
 
+        /// <summary>Closes the update windows and takes away what the test and the code left in the program folder.</summary>
         public void Dispose()
         {
             fixture.SetLicenceValid(false);
@@ -47,10 +44,15 @@ namespace DRARINIX.Tests
                 if (f is UpdateDocument || f is DRARINIXUpdateWizard)
                     f.Close();
             }
-            File.Delete(m_record);
-            File.Delete(((ApplicationBase)fixture.App).GetInstallerXMLFile());
-            foreach (string path in m_created)
-                Directory.Delete(path, true);
+            foreach (string path in Directory.GetFileSystemEntries(Application.StartupPath))
+            {
+                if (m_before.Contains(path))
+                    continue;
+                if (Directory.Exists(path))
+                    Directory.Delete(path, true);
+                else
+                    File.Delete(path);
+            }
         }
 
         [Fact]
@@ -120,6 +122,95 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void AddRemoveComponents_AddsSampleComponent_ThenRemovesIt()
+        {
+            ApplicationBase app = (ApplicationBase)fixture.App;
+            SetInstalledState(2);
+            fixture.SetLicenceValid(true);
+            string package = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles.zip");
+            string record = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles");
+            List<string> seen = new List<string>();
+
+            // Add: Sample Files ticked in the list; the wizard hands the download to the update document.
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                seen.Add("tab " + tab);
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                {
+                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
+                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
+                    list.Items[0].Checked = true;
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            });
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
+            string shown = WaitFor(delegate
+            {
+                UpdateDocument d = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return d == null ? null : string.Join(" | ", Texts(d));
+            }, s => s.Contains("BITS"));
+            Assert.Contains("Sample Files False", seen);
+            Assert.Contains("Required version of BITS is not available", shown);
+            Application.OpenForms.OfType<UpdateDocument>().First().Close();
+
+            // The install step, from where the download leaves it: the package in installertemp and the add-installer
+            // list naming it (as DRARINIXUpdate writes it once its download job is made).
+            File.Copy(Path.Combine(ServerFolder, "SampleFiles.zip"), package, true);
+            File.WriteAllText(app.GetAddInstallerXMLFile(), "<DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed><DRARINIX_COMPONENTS><DRARINIX_COMP>"
+                + "<DRARINIX_COMPONENT_NAME>Sample Files</DRARINIX_COMPONENT_NAME><DRARINIX_PATH>" + package + "</DRARINIX_PATH><DRARINIX_STATUS>Not Installed</DRARINIX_STATUS>"
+                + "<DRARINIX_CommandLineOptions></DRARINIX_CommandLineOptions><DRARINIX_Restart>0</DRARINIX_Restart></DRARINIX_COMP></DRARINIX_COMPONENTS></DRARINIX_LIST>");
+            new AddRemoveProgressDlg(app.GetApplicationName(), app.GetAddInstallerXMLFile(), app.GetUninstallerXMLFile(), fixture.App).StartInstallation(fixture.Shell);
+
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Sample Files", "readme.txt")));
+            Assert.True(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
+            Assert.False(File.Exists(app.GetAddInstallerXMLFile()));
+
+            // Remove: Sample Files unticked; the update document offers Proceed, which uninstalls it.
+            seen.Clear();
+            timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                {
+                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
+                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
+                    list.Items[0].Checked = false;
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            });
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
+            UpdateDocument doc = null;
+            shown = WaitFor(delegate
+            {
+                doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return doc == null ? null : string.Join(" | ", Texts(doc));
+            }, s => s.Contains("Proceed"));
+            File.WriteAllLines("/tmp/w10/addremove.log", seen.Concat(new[] { "DOC " + shown }));
+            Assert.Contains("Sample Files True", seen);
+            Assert.True(File.Exists(app.GetUninstallerXMLFile()));
+            Click(doc, "drarinixButtonPause_Click");
+
+            Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "Sample Files")));
+            Assert.False(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
+            Assert.False(File.Exists(app.GetUninstallerXMLFile()));
+        }
+
+        [Fact]
         public void UpdateCheckAtStart_RefusesWhileLicenceInvalid_FindsUpdateOnceValid()
         {
             MethodInfo run = typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst);
@@ -146,6 +237,11 @@ namespace DRARINIX.Tests
         }
 
         #region Helpers
+
+        private void SetInstalledState(int state)
+        {
+            File.WriteAllText(m_record, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>" + state + "</State><BuildNumber>20260101</BuildNumber></DRARINIX_List>");
+        }
 
         /// <summary>Acts on the update wizard (modal) each time its tab changes, on the test's thread.</summary>
         private static Timer DriveWizard(Action<DRARINIXUpdateWizard, int> onTab)

@@ -50,9 +50,9 @@ namespace DRARINIX.EnSuiteUIUtility
         private const int NAME_BUFFER_SIZE = 1024;
 
         /// <summary>
-        /// Extraction option: extract into the folder that holds the zip file (for packages whose
-        /// root folder has the name of the zip file). Without it, the files go to the temporary
-        /// folder, in a folder named after the zip file.
+        /// Extraction option: extract into the program folder (component packages: the entries are paths
+        /// under the program folder, which MSIClassUpDateManager's uninstall removes again). Without it,
+        /// the files go to the temporary folder, in a folder named after the zip file.
         /// </summary>
         public const int EXTRACT_BESIDE_ZIP = 1;
 
@@ -71,7 +71,7 @@ namespace DRARINIX.EnSuiteUIUtility
 
             string outputFolder;
             if (options != null && Array.IndexOf(options, EXTRACT_BESIDE_ZIP) >= 0)
-                outputFolder = Path.GetDirectoryName(Path.GetFullPath(zipFilePath));
+                outputFolder = System.Windows.Forms.Application.StartupPath;
             else
                 outputFolder = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(zipFilePath));
 

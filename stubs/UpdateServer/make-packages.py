@@ -5,7 +5,9 @@
                          place under the program folder, with the package properties (ProductCode=, ProductName=,
                          ProductVersion=, ComponentName=, State=) as text in the zip comment, where the msi.dll stand-in
                          (stubs/Msi) reads them. DRARINIXInstall (stubs/DRARINIXInstall) unpacks it into the program folder.
-  SampleFiles.zip        extra component "Sample Files": one root folder named like the zip (the layout MSIClassUpdateManager expects).
+  SampleFiles.zip        extra component "Sample Files": entries are paths under the program folder (UnZipApi extracts a
+                         component zip there): the folder "Sample Files" (named like the component, which
+                         MSIClassUpdateManager's uninstall removes) and the installed record installertemp/SampleFiles.
   Highlights_2.png       blank highlight image named by MGR_AuxiliaryFiles.
 Run: python3 make-packages.py (deterministic output)."""
 import os
@@ -30,6 +32,12 @@ STATE2_RECORD = """<?xml version="1.0" encoding="utf-8"?>
     <MGR_PID>""" + PRODUCT_CODE + """</MGR_PID>
     <MGR_InstallStatus>Yes</MGR_InstallStatus>
   </DRARINIX_MGR>
+</DRARINIX_List>
+"""
+
+SAMPLE_RECORD = """<?xml version="1.0" encoding="utf-8"?>
+<DRARINIX_List>
+  <State>1</State>
 </DRARINIX_List>
 """
 
@@ -64,5 +72,6 @@ write_zip("Express3DUpdate_2.msi",
           ("\nProductCode=" + PRODUCT_CODE + "\nProductName=Express3D\nProductVersion=1.0.2\n"
            "ComponentName=Express3D\nState=2\n").encode("ascii"))
 write_zip("SampleFiles.zip",
-          [("SampleFiles/readme.txt", "Sample Files component (sample package of the local update server).\n")])
+          [("Sample Files/readme.txt", "Sample Files component (sample package of the local update server).\n"),
+           ("installertemp/SampleFiles", SAMPLE_RECORD)])
 write_png("Highlights_2.png")
