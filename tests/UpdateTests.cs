@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using DRARINIX.DocumentManager;
 using DRARINIX.EnSuiteUIUtility;
 using Xunit;
@@ -236,7 +237,121 @@ namespace DRARINIX.Tests
             Assert.Equal(UPDATE_MESSAGE.UPDATE_RESUME, found);
         }
 
+        [Fact]
+        public void PendingInstallation_AtExit_IsHandedToTheInstaller()
+        {
+            ApplicationBase app = (ApplicationBase)fixture.App;
+            string package = Path.Combine(Application.StartupPath, "update", "Express3DUpdate_2.msi");
+            File.Copy(Path.Combine(ServerFolder, "Express3DUpdate_2.msi"), package, true);
+            // The installer list as DRARINIXUpdate leaves it once the download is over (DRARINIX_InstallProceed Yes).
+            File.WriteAllText(app.GetInstallerXMLFile(), "<DRARINIX_LIST><DRARINIX_CFGFormatVersion>1.0</DRARINIX_CFGFormatVersion><DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>"
+                + "<DRARINIX_UpdateCase>No</DRARINIX_UpdateCase><DRARINIX_InstallationCount>0</DRARINIX_InstallationCount><DRARINIX_COMPONENTS><DRARINIX_COMP>"
+                + "<DRARINIX_COMPONENT_NAME>Express3D</DRARINIX_COMPONENT_NAME><DRARINIX_PATH>" + package + "</DRARINIX_PATH><DRARINIX_STATUS>Not Installed</DRARINIX_STATUS>"
+                + "<DRARINIX_CommandLineOptions></DRARINIX_CommandLineOptions><DRARINIX_Restart>0</DRARINIX_Restart><DRARINIX_FixCompNode>0</DRARINIX_FixCompNode></DRARINIX_COMP>"
+                + "</DRARINIX_COMPONENTS></DRARINIX_LIST>");
+            try
+            {
+                typeof(DocumentManagerForm).GetMethod("Application_ApplicationExit", Inst).Invoke(fixture.Shell, new object[] { null, EventArgs.Empty });
+
+                // The shell found the installer it started (by name, in its folder) and gave it the list over remoting.
+                Assert.NotEmpty(Installers());
+                string log = File.ReadAllText(Path.Combine(Application.StartupPath, "DRARINIXInstall.log"));
+                Assert.Contains("install details: " + app.GetInstallerXMLFile() + " update=False app=Express3D", log);
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process p in Installers())
+                {
+                    p.Kill();
+                    p.WaitForExit(5000);
+                }
+            }
+        }
+
+        [Fact]
+        public void UpdateSoftware_StateListDownloadFails_WizardOffersOnlyClose()
+        {
+            XmlNode info = (XmlNode)typeof(ApplicationBase).GetField("m_pAppInfoNode", Inst).GetValue(fixture.App);
+            // The state list is missing on the server (404); the shell reads StateInfoXMLURL or StateInfoXMLURL_X64.
+            XmlNode[] stateUrls = { info.SelectSingleNode("StateInfoXMLURL"), info.SelectSingleNode("StateInfoXMLURL_X64") };
+            string[] urls = stateUrls.Select(n => n.InnerText).ToArray();
+            foreach (XmlNode n in stateUrls)
+                n.InnerText = n.InnerText.Replace("StateInfo.xml", "Missing.xml");
+            fixture.SetLicenceValid(true);
+            List<string> seen = new List<string>();
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else
+                    seen.Add("tab " + tab);
+            });
+            Timer closer = new Timer();
+            closer.Interval = 100;
+            closer.Tick += delegate
+            {
+                DRARINIXUpdateWizard w = Application.OpenForms.OfType<DRARINIXUpdateWizard>().FirstOrDefault(f => f.Visible);
+                if (w != null && Texts(w).Contains("Close") && w.drarinixTabControl1.SelectedTab.Index == (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    closer.Stop();
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            };
+            closer.Start();
+            try
+            {
+                fixture.Shell.UpdateClick(2);
+            }
+            finally
+            {
+                timer.Dispose();
+                closer.Dispose();
+                stateUrls[0].InnerText = urls[0];
+                stateUrls[1].InnerText = urls[1];
+            }
+
+            // The check ends in an error: the wizard stays on the connecting tab with Close, and never offers the update.
+            Assert.Equal(new[] { "tab " + (int)UPDATE_TABINDEX.UPDATE_CONNECTION }, seen.Where(t => t.StartsWith("tab ")));
+            Assert.Contains("Close", seen);
+            Assert.DoesNotContain("Update is available for the installed Express3D components.", seen);
+        }
+
+        [Fact]
+        public void CommandLineInstall_IsRefusedWithoutAuthorisedCpuId()
+        {
+            fixture.SetLicenceValid(true);
+            List<string> shown = AppFixture.AnswerNextWindow(f => f.Close());
+            // The worker's completion comes back on the window thread, as in the program.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string component;
+            try
+            {
+                Assert.Equal(0, fixture.App.SetAddRemoveComponentArgs("-install Sample Files -ABCDEF0123"));
+                component = WaitFor(() => shown.Count > 0 ? fixture.App.GetCustomComponentName() : null, s => s == "");
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                fixture.App.bIsAppFromCompInstallCmdLine = false;
+                fixture.App.ClearCustomComponentArgs();
+            }
+
+            // The licence component gives no CPU ID here, so no authorised list can match; no wizard opens.
+            Assert.Contains(shown, t => t.Contains("sample files is not authorised to be installed on this computer"));
+            Assert.Equal("", component);
+            Assert.Empty(Application.OpenForms.OfType<DRARINIXUpdateWizard>());
+        }
+
         #region Helpers
+
+        /// <summary>The installer processes started from the program folder (the ones the tests start).</summary>
+        private static List<System.Diagnostics.Process> Installers()
+        {
+            return System.Diagnostics.Process.GetProcessesByName("DRARINIXInstall")
+                .Where(p => Path.GetDirectoryName(p.MainModule.FileName) == Application.StartupPath).ToList();
+        }
 
         private void SetInstalledState(int state)
         {

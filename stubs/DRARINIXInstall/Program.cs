@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Text;
 using System.Threading;
 using System.Xml;
 
@@ -18,9 +19,9 @@ namespace DRARINIXInstall
     /// object under tcp://localhost:8678/CCEFWInstaller and /CADCAM-E; after SetInstallDetails and
     /// StartInstallation it waits for the application to end, installs each pending component of the
     /// installer XML (DRARINIX_LIST/DRARINIX_COMPONENTS/DRARINIX_COMP) and starts the application again.
-    /// Under Mono the application cannot see this process by name (it runs as "mono"), so it never
-    /// calls; a run started with arguments that gets no call within ContactWaitSeconds installs from
-    /// its arguments. Installing: a .zip is unpacked into the program folder; a .msi goes to
+    /// Under Mono it runs again under its own name (RunUnderOwnName), so that the application finds it
+    /// by name; a run started with arguments that gets no call within ContactWaitSeconds still installs
+    /// from its arguments. Installing: a .zip is unpacked into the program folder; a .msi goes to
     /// MsiInstallProduct (msi.dll, under Mono the stand-in libmsi_stub.so) and, being a zip archive
     /// in the stand-in package format, is unpacked into the program folder too. Each package is
     /// kept in installertemp, the component's record installertemp\&lt;name without spaces&gt; is
@@ -35,6 +36,7 @@ namespace DRARINIXInstall
         private const int ContactWaitSeconds = 20;
         private const int IdleExitSeconds = 120;
         private const int LingerSeconds = 15;
+        private const string RuntimeVariable = "DRARINIXINSTALL_RUNTIME";
         private static Thread s_Worker;
         private static Timer s_KillTimer;
 
@@ -62,6 +64,10 @@ namespace DRARINIXInstall
 
         private static int Main(string[] args)
         {
+            if (RunUnderOwnName(args))
+            {
+                return 0;
+            }
             if (args.Length >= 1)
             {
                 InstallerXmlFile = args[0];
@@ -115,6 +121,45 @@ namespace DRARINIXInstall
             }
             Log("exiting");
             return 0;
+        }
+
+        /// <summary>
+        /// Under Mono a process bears the name of the runtime's file (mono-sgen), so the application's
+        /// Process.GetProcessesByName("DRARINIXInstall") would not see this program. The first run starts
+        /// the program again through a copy of the runtime named DRARINIXInstall in this folder (the name
+        /// and folder the application looks for) and ends; the original runtime is passed on for restarting
+        /// the application.
+        /// </summary>
+        private static bool RunUnderOwnName(string[] args)
+        {
+            string runtime = Process.GetCurrentProcess().MainModule.FileName;
+            if (Type.GetType("Mono.Runtime") == null || Path.GetFileNameWithoutExtension(runtime) == "DRARINIXInstall")
+            {
+                return false;
+            }
+            try
+            {
+                string named = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRARINIXInstall");
+                if (!File.Exists(named))
+                {
+                    File.Copy(runtime, named);
+                }
+                StringBuilder arguments = new StringBuilder("\"" + typeof(InstallerProgram).Assembly.Location + "\"");
+                foreach (string arg in args)
+                {
+                    arguments.Append(" \"" + arg + "\"");
+                }
+                ProcessStartInfo info = new ProcessStartInfo(named, arguments.ToString());
+                info.UseShellExecute = false;
+                info.EnvironmentVariables[RuntimeVariable] = runtime;
+                Process.Start(info);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("cannot run as DRARINIXInstall: " + ex.Message);
+                return false;
+            }
         }
 
         internal static void StartInstallationThread()
@@ -390,7 +435,7 @@ namespace DRARINIXInstall
             if (Type.GetType("Mono.Runtime") != null && ApplicationPath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
             {
                 // Under Mono the application is started the way this program runs: through the runtime.
-                info = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName, "\"" + ApplicationPath + "\"");
+                info = new ProcessStartInfo(Environment.GetEnvironmentVariable(RuntimeVariable) ?? Process.GetCurrentProcess().MainModule.FileName, "\"" + ApplicationPath + "\"");
             }
             else
             {
