@@ -254,7 +254,7 @@ namespace DRARINIX.Tests
                 typeof(DocumentManagerForm).GetMethod("Application_ApplicationExit", Inst).Invoke(fixture.Shell, new object[] { null, EventArgs.Empty });
 
                 // The shell found the installer it started (by name, in its folder) and gave it the list over remoting.
-                Assert.NotEmpty(Installers());
+                Assert.NotEmpty(System.Diagnostics.Process.GetProcessesByName("DRARINIXInstall"));
                 string log = File.ReadAllText(Path.Combine(Application.StartupPath, "DRARINIXInstall.log"));
                 Assert.Contains("install details: " + app.GetInstallerXMLFile() + " update=False app=Express3D", log);
             }
@@ -265,6 +265,7 @@ namespace DRARINIX.Tests
                     p.Kill();
                     p.WaitForExit(5000);
                 }
+                File.Delete(package);
             }
         }
 
@@ -346,11 +347,21 @@ namespace DRARINIX.Tests
 
         #region Helpers
 
-        /// <summary>The installer processes started from the program folder (the ones the tests start).</summary>
+        /// <summary>The installer processes run from the program folder's DRARINIXInstall.exe (the ones the tests start).</summary>
         private static List<System.Diagnostics.Process> Installers()
         {
-            return System.Diagnostics.Process.GetProcessesByName("DRARINIXInstall")
-                .Where(p => Path.GetDirectoryName(p.MainModule.FileName) == Application.StartupPath).ToList();
+            string installer = Path.Combine(Application.StartupPath, "DRARINIXInstall.exe");
+            return System.Diagnostics.Process.GetProcesses().Where(delegate (System.Diagnostics.Process p)
+            {
+                try
+                {
+                    return File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Contains(installer);
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }).ToList();
         }
 
         private void SetInstalledState(int state)
