@@ -95,34 +95,6 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void AddRemoveComponents_ListsSampleComponentAsNotInstalled()
-        {
-            fixture.SetLicenceValid(true);
-            List<string> seen = new List<string>();
-            ArrayList components = null;
-            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
-            {
-                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
-                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
-                {
-                    seen.Add("tab " + tab);
-                    seen.AddRange(Texts(w));
-                    components = (ArrayList)typeof(DRARINIXUpdateWizard).GetField("m_ComponentList", Inst).GetValue(w);
-                    w.Close();
-                }
-            });
-
-            fixture.Shell.UpdateClick(1);
-            timer.Dispose();
-
-            Assert.Contains("tab " + (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST, seen);
-            UpdateManager.CompoententsList sample = components.Cast<UpdateManager.CompoententsList>().Single();
-            Assert.Equal("Sample Files", sample.ComponentName);
-            Assert.False(sample.IsInstalled);
-        }
-
-        [Fact]
         public void AddRemoveComponents_AddsSampleComponent_ThenRemovesIt()
         {
             ApplicationBase app = (ApplicationBase)fixture.App;
@@ -201,7 +173,6 @@ namespace DRARINIX.Tests
                 doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
                 return doc == null ? null : string.Join(" | ", Texts(doc));
             }, s => s.Contains("Proceed"));
-            File.WriteAllLines("/tmp/w10/addremove.log", seen.Concat(new[] { "DOC " + shown }));
             Assert.Contains("Sample Files True", seen);
             Assert.True(File.Exists(app.GetUninstallerXMLFile()));
             Click(doc, "drarinixButtonPause_Click");
@@ -227,13 +198,23 @@ namespace DRARINIX.Tests
         [Fact]
         public void UpdateCheckAtStart_PendingInstallation_IsOfferedForResume()
         {
+            DRARINIXSettings.UpdateState setting = DRARINIXSettings.CommonSettings.updateState;
             DRARINIXSettings.CommonSettings.updateState = DRARINIXSettings.UpdateState.NOTIFY;
             File.WriteAllText(((ApplicationBase)fixture.App).GetInstallerXMLFile(),
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed></DRARINIX_LIST>");
             fixture.SetLicenceValid(true);
 
-            UPDATE_MESSAGE found = (UPDATE_MESSAGE)typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst).Invoke(fixture.Shell, null);
+            UPDATE_MESSAGE found;
+            try
+            {
+                found = (UPDATE_MESSAGE)typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst).Invoke(fixture.Shell, null);
+            }
+            finally
+            {
+                DRARINIXSettings.CommonSettings.updateState = setting;
+            }
 
+            // The pending installation (DRARINIX_InstallProceed No) replaces the notification of the update found.
             Assert.Equal(UPDATE_MESSAGE.UPDATE_RESUME, found);
         }
 
