@@ -198,7 +198,7 @@ namespace DRARINIX.Tests
         [Fact]
         public void UpdateCheckAtStart_PendingInstallation_IsOfferedForResume()
         {
-            DRARINIXSettings.UpdateState setting = DRARINIXSettings.CommonSettings.updateState;
+            GeneralSettings.UpdateState setting = DRARINIXSettings.CommonSettings.updateState;
             DRARINIXSettings.CommonSettings.updateState = DRARINIXSettings.UpdateState.NOTIFY;
             File.WriteAllText(((ApplicationBase)fixture.App).GetInstallerXMLFile(),
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed></DRARINIX_LIST>");
