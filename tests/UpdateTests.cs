@@ -1,0 +1,410 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using DRARINIX.DocumentManager;
+using DRARINIX.EnSuiteUIUtility;
+using Xunit;
+
+namespace DRARINIX.Tests
+{
+    /// <summary>
+    /// Update Software, Add/Remove Components and the update check at start, through the shell's own code against the
+    /// local update server (stubs/UpdateServer on 127.0.0.1:8731). The installed-state record of the product
+    /// (installertemp\Express3D, state 1) is put in the program folder for each test and taken away afterwards.
+    /// </summary>
+    [Collection("App")]
+    public class UpdateTests : IDisposable
+    {
+        private const BindingFlags Inst = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly AppFixture fixture;
+        private readonly string m_record = Path.Combine(Application.StartupPath, "installertemp", "Express3D");
+        private readonly HashSet<string> m_before;
+        private static readonly string ServerFolder = Environment.GetEnvironmentVariable("UPDATE_DIR")
+            ?? Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", "..", "stubs", "UpdateServer"));
+
+        public UpdateTests(AppFixture fixture)
+        {
+            this.fixture = fixture;
+            m_before = new HashSet<string>(Directory.GetFileSystemEntries(Application.StartupPath));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "installertemp"));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "update"));
+            SetInstalledState(1);
+        }
+
+        /// <summary>Closes the update windows and takes away what the test and the code left in the program folder.</summary>
+        public void Dispose()
+        {
+            fixture.SetLicenceValid(false);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f is UpdateDocument || f is DRARINIXUpdateWizard)
+                    f.Close();
+            }
+            foreach (string path in Directory.GetFileSystemEntries(Application.StartupPath))
+            {
+                if (m_before.Contains(path))
+                    continue;
+                if (Directory.Exists(path))
+                    Directory.Delete(path, true);
+                else
+                    File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void UpdateSoftware_FindsSampleUpdate_ThenDownloadStopsWithoutBits()
+        {
+            fixture.SetLicenceValid(true);
+            List<string> available = new List<string>();
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_AVAILABLE)
+                {
+                    available.AddRange(Texts(w));
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    available.Add("tab " + tab + ": " + string.Join(" | ", Texts(w)));
+                    w.Close();
+                }
+            });
+
+            fixture.Shell.UpdateClick(2);
+            timer.Dispose();
+            UpdateDocument doc = null;
+            string shown = WaitFor(delegate
+            {
+                doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return doc == null ? null : string.Join(" | ", Texts(doc));
+            }, s => s.Contains("BITS"));
+
+            Assert.Contains("Update is available for the installed Express3D components.", available);
+            Assert.NotNull(doc);
+            // The download goes through BITS (COM), which cannot be created here: the document says so and no
+            // download list is written for the installer.
+            Assert.Contains("Required version of BITS is not available", shown);
+            Assert.False(File.Exists(((ApplicationBase)fixture.App).GetInstallerXMLFile()));
+        }
+
+        [Fact]
+        public void AddRemoveComponents_AddsSampleComponent_ThenRemovesIt()
+        {
+            ApplicationBase app = (ApplicationBase)fixture.App;
+            SetInstalledState(2);
+            fixture.SetLicenceValid(true);
+            string package = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles.zip");
+            string record = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles");
+            List<string> seen = new List<string>();
+
+            // Add: Sample Files ticked in the list; the wizard hands the download to the update document.
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                seen.Add("tab " + tab);
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                {
+                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
+                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
+                    list.Items[0].Checked = true;
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            });
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
+            string shown = WaitFor(delegate
+            {
+                UpdateDocument d = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return d == null ? null : string.Join(" | ", Texts(d));
+            }, s => s.Contains("BITS"));
+            Assert.Contains("Sample Files False", seen);
+            Assert.Contains("Required version of BITS is not available", shown);
+            Application.OpenForms.OfType<UpdateDocument>().First().Close();
+
+            // The install step, from where the download leaves it: the package in installertemp and the add-installer
+            // list naming it (as DRARINIXUpdate writes it once its download job is made).
+            File.Copy(Path.Combine(ServerFolder, "SampleFiles.zip"), package, true);
+            File.WriteAllText(app.GetAddInstallerXMLFile(), "<DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed><DRARINIX_COMPONENTS><DRARINIX_COMP>"
+                + "<DRARINIX_COMPONENT_NAME>Sample Files</DRARINIX_COMPONENT_NAME><DRARINIX_PATH>" + package + "</DRARINIX_PATH><DRARINIX_STATUS>Not Installed</DRARINIX_STATUS>"
+                + "<DRARINIX_CommandLineOptions></DRARINIX_CommandLineOptions><DRARINIX_Restart>0</DRARINIX_Restart></DRARINIX_COMP></DRARINIX_COMPONENTS></DRARINIX_LIST>");
+            new AddRemoveProgressDlg(app.GetApplicationName(), app.GetAddInstallerXMLFile(), app.GetUninstallerXMLFile(), fixture.App).StartInstallation(fixture.Shell);
+
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Sample Files", "readme.txt")));
+            Assert.True(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
+            Assert.False(File.Exists(app.GetAddInstallerXMLFile()));
+
+            // Remove: Sample Files unticked; the update document offers Proceed, which uninstalls it.
+            seen.Clear();
+            timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                {
+                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
+                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
+                    list.Items[0].Checked = false;
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            });
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
+            UpdateDocument doc = null;
+            shown = WaitFor(delegate
+            {
+                doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return doc == null ? null : string.Join(" | ", Texts(doc));
+            }, s => s.Contains("Proceed"));
+            Assert.Contains("Sample Files True", seen);
+            Assert.True(File.Exists(app.GetUninstallerXMLFile()));
+            Click(doc, "drarinixButtonPause_Click");
+
+            Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "Sample Files")));
+            Assert.False(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
+            Assert.False(File.Exists(app.GetUninstallerXMLFile()));
+        }
+
+        [Fact]
+        public void UpdateCheckAtStart_RefusesWhileLicenceInvalid_FindsUpdateOnceValid()
+        {
+            MethodInfo run = typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst);
+
+            fixture.SetLicenceValid(false);
+            Assert.Equal(UPDATE_MESSAGE.UPDATE_LICENSE_NOTAVALIABLE, (UPDATE_MESSAGE)run.Invoke(fixture.Shell, null));
+
+            fixture.SetLicenceValid(true);
+            UPDATE_MESSAGE found = (UPDATE_MESSAGE)run.Invoke(fixture.Shell, null);
+            Assert.Contains(found, new[] { UPDATE_MESSAGE.UPDATE_AVAILABLE, UPDATE_MESSAGE.UPDATE_FULLY_AUTOMATIC, UPDATE_MESSAGE.UPDATE_NOTIFY });
+        }
+
+        [Fact]
+        public void UpdateCheckAtStart_PendingInstallation_IsOfferedForResume()
+        {
+            GeneralSettings.UpdateState setting = DRARINIXSettings.CommonSettings.updateState;
+            DRARINIXSettings.CommonSettings.updateState = DRARINIXSettings.UpdateState.NOTIFY;
+            File.WriteAllText(((ApplicationBase)fixture.App).GetInstallerXMLFile(),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed></DRARINIX_LIST>");
+            fixture.SetLicenceValid(true);
+
+            UPDATE_MESSAGE found;
+            try
+            {
+                found = (UPDATE_MESSAGE)typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst).Invoke(fixture.Shell, null);
+            }
+            finally
+            {
+                DRARINIXSettings.CommonSettings.updateState = setting;
+            }
+
+            // The pending installation (DRARINIX_InstallProceed No) replaces the notification of the update found.
+            Assert.Equal(UPDATE_MESSAGE.UPDATE_RESUME, found);
+        }
+
+        [Fact]
+        public void PendingInstallation_AtExit_IsHandedToTheInstaller()
+        {
+            ApplicationBase app = (ApplicationBase)fixture.App;
+            string package = Path.Combine(Application.StartupPath, "update", "Express3DUpdate_2.msi");
+            File.Copy(Path.Combine(ServerFolder, "Express3DUpdate_2.msi"), package, true);
+            // The installer list as DRARINIXUpdate leaves it once the download is over (DRARINIX_InstallProceed Yes).
+            File.WriteAllText(app.GetInstallerXMLFile(), "<DRARINIX_LIST><DRARINIX_CFGFormatVersion>1.0</DRARINIX_CFGFormatVersion><DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>"
+                + "<DRARINIX_UpdateCase>No</DRARINIX_UpdateCase><DRARINIX_InstallationCount>0</DRARINIX_InstallationCount><DRARINIX_COMPONENTS><DRARINIX_COMP>"
+                + "<DRARINIX_COMPONENT_NAME>Express3D</DRARINIX_COMPONENT_NAME><DRARINIX_PATH>" + package + "</DRARINIX_PATH><DRARINIX_STATUS>Not Installed</DRARINIX_STATUS>"
+                + "<DRARINIX_CommandLineOptions></DRARINIX_CommandLineOptions><DRARINIX_Restart>0</DRARINIX_Restart><DRARINIX_FixCompNode>0</DRARINIX_FixCompNode></DRARINIX_COMP>"
+                + "</DRARINIX_COMPONENTS></DRARINIX_LIST>");
+            try
+            {
+                typeof(DocumentManagerForm).GetMethod("Application_ApplicationExit", Inst).Invoke(fixture.Shell, new object[] { null, EventArgs.Empty });
+
+                // The shell found the installer it started (by name, in its folder) and gave it the list over remoting.
+                Assert.NotEmpty(System.Diagnostics.Process.GetProcessesByName("DRARINIXInstall"));
+                string log = File.ReadAllText(Path.Combine(Application.StartupPath, "DRARINIXInstall.log"));
+                Assert.Contains("install details: " + app.GetInstallerXMLFile() + " update=False app=Express3D", log);
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process p in Installers())
+                {
+                    p.Kill();
+                    p.WaitForExit(5000);
+                }
+                File.Delete(package);
+            }
+        }
+
+        [Fact]
+        public void UpdateSoftware_StateListDownloadFails_WizardOffersOnlyClose()
+        {
+            XmlNode info = (XmlNode)typeof(ApplicationBase).GetField("m_pAppInfoNode", Inst).GetValue(fixture.App);
+            // The state list is missing on the server (404); the shell reads StateInfoXMLURL or StateInfoXMLURL_X64.
+            XmlNode[] stateUrls = { info.SelectSingleNode("StateInfoXMLURL"), info.SelectSingleNode("StateInfoXMLURL_X64") };
+            string[] urls = stateUrls.Select(n => n.InnerText).ToArray();
+            foreach (XmlNode n in stateUrls)
+                n.InnerText = n.InnerText.Replace("StateInfo.xml", "Missing.xml");
+            fixture.SetLicenceValid(true);
+            List<string> seen = new List<string>();
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else
+                    seen.Add("tab " + tab);
+            });
+            Timer closer = new Timer();
+            closer.Interval = 100;
+            closer.Tick += delegate
+            {
+                DRARINIXUpdateWizard w = Application.OpenForms.OfType<DRARINIXUpdateWizard>().FirstOrDefault(f => f.Visible);
+                if (w != null && Texts(w).Contains("Close") && w.drarinixTabControl1.SelectedTab.Index == (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    closer.Stop();
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            };
+            closer.Start();
+            try
+            {
+                fixture.Shell.UpdateClick(2);
+            }
+            finally
+            {
+                timer.Dispose();
+                closer.Dispose();
+                stateUrls[0].InnerText = urls[0];
+                stateUrls[1].InnerText = urls[1];
+            }
+
+            // The check ends in an error: the wizard stays on the connecting tab with Close, and never offers the update.
+            Assert.Equal(new[] { "tab " + (int)UPDATE_TABINDEX.UPDATE_CONNECTION }, seen.Where(t => t.StartsWith("tab ")));
+            Assert.Contains("Close", seen);
+            Assert.DoesNotContain("Update is available for the installed Express3D components.", seen);
+        }
+
+        [Fact]
+        public void CommandLineInstall_IsRefusedWithoutAuthorisedCpuId()
+        {
+            fixture.SetLicenceValid(true);
+            List<string> shown = AppFixture.AnswerNextWindow(f => f.Close());
+            // The worker's completion comes back on the window thread, as in the program.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string component;
+            try
+            {
+                Assert.Equal(0, fixture.App.SetAddRemoveComponentArgs("-install Sample Files -ABCDEF0123"));
+                component = WaitFor(() => shown.Count > 0 ? fixture.App.GetCustomComponentName() : null, s => s == "");
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                fixture.App.bIsAppFromCompInstallCmdLine = false;
+                fixture.App.ClearCustomComponentArgs();
+            }
+
+            // The licence component gives no CPU ID here, so no authorised list can match; no wizard opens.
+            Assert.Contains(shown, t => t.Contains("sample files is not authorised to be installed on this computer"));
+            Assert.Equal("", component);
+            Assert.Empty(Application.OpenForms.OfType<DRARINIXUpdateWizard>());
+        }
+
+        #region Helpers
+
+        /// <summary>The installer processes run from the program folder's DRARINIXInstall.exe (the ones the tests start).</summary>
+        private static List<System.Diagnostics.Process> Installers()
+        {
+            string installer = Path.Combine(Application.StartupPath, "DRARINIXInstall.exe");
+            return System.Diagnostics.Process.GetProcesses().Where(delegate (System.Diagnostics.Process p)
+            {
+                try
+                {
+                    return File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Contains(installer);
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }).ToList();
+        }
+
+        private void SetInstalledState(int state)
+        {
+            File.WriteAllText(m_record, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>" + state + "</State><BuildNumber>20260101</BuildNumber></DRARINIX_List>");
+        }
+
+        /// <summary>Acts on the update wizard (modal) each time its tab changes, on the test's thread.</summary>
+        private static Timer DriveWizard(Action<DRARINIXUpdateWizard, int> onTab)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            int lastTab = -1;
+            DateTime end = DateTime.Now.AddSeconds(20);
+            timer.Tick += delegate
+            {
+                DRARINIXUpdateWizard w = Application.OpenForms.OfType<DRARINIXUpdateWizard>().FirstOrDefault(f => f.Visible);
+                if (w == null)
+                    return;
+                int tab = w.drarinixTabControl1.SelectedTab.Index;
+                if (DateTime.Now > end)
+                    w.Close();
+                else if (tab != lastTab)
+                {
+                    lastTab = tab;
+                    onTab(w, tab);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static string WaitFor(Func<string> read, Func<string, bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            string value = null;
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                value = read();
+                if (value != null && done(value))
+                    break;
+                System.Threading.Thread.Sleep(50);
+            }
+            return value ?? "";
+        }
+
+        private static void Click(Form w, string handler)
+        {
+            w.GetType().GetMethod(handler, Inst).Invoke(w, new object[] { w, EventArgs.Empty });
+        }
+
+        private static List<string> Texts(Control c)
+        {
+            List<string> l = new List<string>();
+            if (c.Visible && !string.IsNullOrEmpty(c.Text))
+                l.Add(c.Text);
+            foreach (Control child in c.Controls)
+                l.AddRange(Texts(child));
+            return l;
+        }
+
+        #endregion
+    }
+}
