@@ -98,6 +98,7 @@ namespace DRARINIX.Tests
         public void AddRemoveComponents_AddsSampleComponent_ThenRemovesIt()
         {
             ApplicationBase app = (ApplicationBase)fixture.App;
+            CloseOpenDocuments();
             SetInstalledState(2);
             fixture.SetLicenceValid(true);
             string package = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles.zip");
@@ -406,5 +407,30 @@ namespace DRARINIX.Tests
         }
 
         #endregion
+
+        /// <summary>
+        /// Add/Remove proceeds only with every document closed (UpdateDocument.CheckForDocumentsOpened): documents that
+        /// other tests left open are closed, answering No to their save questions.
+        /// </summary>
+        private void CloseOpenDocuments()
+        {
+            foreach (Form document in fixture.Shell.MdiChildren)
+            {
+                if (document is UpdateDocument || document is IStartupDocument)
+                    continue;
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                Timer answer = new Timer();
+                answer.Interval = 100;
+                answer.Tick += delegate
+                {
+                    foreach (Form window in Application.OpenForms.Cast<Form>().ToList())
+                        if (!before.Contains(window) && window.Visible && window.Modal)
+                            window.DialogResult = DialogResult.No;
+                };
+                answer.Start();
+                document.Close();
+                answer.Dispose();
+            }
+        }
     }
 }
