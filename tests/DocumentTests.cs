@@ -533,7 +533,7 @@ namespace DRARINIX.Tests
             {
                 Control nameBox = null;
                 foreach (Control c in All(f))
-                    if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && (nameBox == null || c.Top > nameBox.Top) && c.Top < f.ClientSize.Height - 40)
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
                         nameBox = c;
                 nameBox.Text = stl;
                 PressButton(f, "Open");
