@@ -1,14 +1,40 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRARINIX.DocumentManager;
 using DRARINIX.EnSuiteUIUtility;
 using DRARINIX.Express3D;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: TestCaseOrderer("DRARINIX.Tests.ByNameOrderer", "DRARINIX.Tests")]
+[assembly: TestCollectionOrderer("DRARINIX.Tests.ByNameOrderer", "DRARINIX.Tests")]
+[assembly: DRARINIX.Tests.StopAnswers]
 
 namespace DRARINIX.Tests
 {
+    /// <summary>
+    /// Runs the tests in the order of their names: xunit's own order follows a hash that changes with the folder the
+    /// tests are built in, and the App collection's tests share one main window.
+    /// </summary>
+    public sealed class ByNameOrderer : ITestCaseOrderer, ITestCollectionOrderer
+    {
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+        {
+            return testCases.OrderBy(t => t.TestMethod.TestClass.Class.Name, StringComparer.Ordinal)
+                .ThenBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal).ThenBy(t => t.DisplayName, StringComparer.Ordinal);
+        }
+
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+        }
+    }
+
     /// <summary>
     /// The product built once per test run as Main builds it (the shell's main form is one per process), with its
     /// settings under a temp folder and a registered profile, so that the first-run registration does not stop it.
@@ -22,6 +48,9 @@ namespace DRARINIX.Tests
         public AppFixture()
         {
             Directory.CreateDirectory(ConfigHome);
+            // Mono's file dialog starts on the desktop and refuses a typed path with a message box while that folder
+            // does not exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
             GeneralUtility.APPDATAFOLDER = "DRARINIX\\Express3D";
             DRARINIXSettings.GetUICFGpath();
@@ -66,6 +95,7 @@ namespace DRARINIX.Tests
             foreach (Form f in Application.OpenForms)
                 before.Add(f);
             Timer timer = new Timer();
+            answerTimers.Add(timer);
             timer.Interval = 100;
             timer.Tick += delegate
             {
@@ -85,6 +115,16 @@ namespace DRARINIX.Tests
             return seen;
         }
 
+        private static readonly List<Timer> answerTimers = new List<Timer>();
+
+        /// <summary>Stops the answers still waiting when a test ends, so that a window that never came answers nothing later.</summary>
+        internal static void StopAnswers()
+        {
+            foreach (Timer timer in answerTimers)
+                timer.Dispose();
+            answerTimers.Clear();
+        }
+
         private static void CollectTexts(Control control, System.Collections.Generic.List<string> seen)
         {
             if (!string.IsNullOrEmpty(control.Text))
@@ -99,6 +139,14 @@ namespace DRARINIX.Tests
             // The shell stays open for the tests that run after this collection; its Dispose (which touches the X
             // connection) must not run from the finalizer at process exit, where it throws.
             GC.SuppressFinalize(Shell);
+        }
+    }
+
+    public sealed class StopAnswersAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            AppFixture.StopAnswers();
         }
     }
 

@@ -522,5 +522,24 @@ namespace DRARINIX.Tests
             }
             Assert.Equal("/Select," + stl, File.ReadAllText(noted).Trim());
         }
+
+        [Fact]
+        public void FreeOpen_PlainDialog_OpensTheFile()
+        {
+            string stl = MakeStl("free.stl");
+            fixture.SetLicenceValid(true);
+            // The plain dialog is the platform's own OpenFileDialog: the path goes in its file-name box, then Open.
+            AnswerWindows(f =>
+            {
+                Control nameBox = null;
+                foreach (Control c in All(f))
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                        nameBox = c;
+                nameBox.Text = stl;
+                PressButton(f, "Open");
+            });
+            Click("FreeOpen");
+            Assert.NotNull(DocumentOf(stl));
+        }
     }
 }

@@ -126,9 +126,12 @@ namespace DRARINIX.Tests
             ClickRibbon("Start Page");
             Assert.IsType<StartupDocumentBase>(shell.ActiveMdiChild);
 
-            // "Close" closes the active tab of the tabbed MDI manager; "Start Page" creates the page again.
+            // "Close" closes the active tab of the tabbed MDI manager; "Start Page" creates the page again. (A page that
+            // becomes active brings the Home tab forward.)
+            ClickRibbon("Window");
             ClickRibbon("Close");
             Assert.DoesNotContain(shell.MdiChildren, f => f is StartupDocumentBase);
+            ClickRibbon("Window");
             ClickRibbon("Start Page");
             Form start = shell.MdiChildren.Single(f => f is StartupDocumentBase);
             Assert.Same(start, shell.ActiveMdiChild);

@@ -56,7 +56,8 @@ namespace DRARINIX.Tests
                 Assert.Equal(Path.Combine(Path.GetFullPath(Application.StartupPath), "DRARINIXSafe.dll"), Path.GetFullPath(safe.GetType().Assembly.Location));
 
                 LicenseSettings.m_LicSettings.licensetype.LicTypeSelected = (int)GeneralSettings.LicenseType.SUBSCRIPTION;
-                List<string> seen = AppFixture.AnswerNextWindow(f => f.Close());
+                // Closed through its own Close button, which drops the wizard (the licence tests that follow make it anew).
+                List<string> seen = AppFixture.AnswerNextWindow(f => ((Button)f.GetType().GetField("drarinixButtonFinish", Any).GetValue(f)).PerformClick());
                 fixture.App.InitLicSettings();
                 Assert.Contains("Express3D License", seen);
                 Assert.False(fixture.App.CheckAppLicense_Status());
