@@ -57,7 +57,7 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void UpdateSoftware_FindsSampleUpdate_ThenDownloadStopsWithoutBits()
+        public void UpdateSoftware_FindsSampleUpdate_DownloadsItAndLeavesItToInstallAtExit()
         {
             fixture.SetLicenceValid(true);
             List<string> available = new List<string>();
@@ -84,13 +84,55 @@ namespace DRARINIX.Tests
             {
                 doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
                 return doc == null ? null : string.Join(" | ", Texts(doc));
-            }, s => s.Contains("BITS"));
+            }, s => s.Contains("Install now"));
 
             Assert.Contains("Update is available for the installed Express3D components.", available);
             Assert.NotNull(doc);
-            // The download goes through BITS (COM), which cannot be created here: the document says so and no
-            // download list is written for the installer.
-            Assert.Contains("Required version of BITS is not available", shown);
+            // BITS (COM) cannot be created here: the code's WebClient path downloads the package from the local server.
+            Assert.Contains("Download is completed successfully.", shown);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(ServerFolder, "Express3DUpdate_2.msi")),
+                File.ReadAllBytes(Path.Combine(Application.StartupPath, "Update", "Express3DUpdate_2.msi")));
+            // Install at exit keeps the download list for the installer that the exit starts.
+            string installerXml = ((ApplicationBase)fixture.App).GetInstallerXMLFile();
+            Click(doc, "drarinixButtonDownload_Click");
+            string list = File.ReadAllText(installerXml);
+            Assert.Contains("<DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>", list);
+            Assert.Contains("Express3DUpdate_2.msi", list);
+        }
+
+        [Fact]
+        public void UpdateSoftware_PackageMissingOnServer_DownloadFailsWithItsMessage()
+        {
+            string package = Path.Combine(ServerFolder, "Express3DUpdate_2.msi");
+            File.Move(package, package + ".away");
+            fixture.SetLicenceValid(true);
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL || tab == (int)UPDATE_TABINDEX.UPDATE_AVAILABLE)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                    w.Close();
+            });
+            string shown;
+            try
+            {
+                fixture.Shell.UpdateClick(2);
+                shown = WaitFor(delegate
+                {
+                    UpdateDocument d = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                    return d == null ? null : string.Join(" | ", Texts(d));
+                }, s => s.Contains("Unknown error"));
+            }
+            finally
+            {
+                timer.Dispose();
+                File.Move(package + ".away", package);
+            }
+
+            // The server answers 404: the document says so, offers only Close, and no list is left for the installer.
+            Assert.Contains("Unknown error occured during Update.", shown);
+            Assert.Contains("Close", shown);
+            Assert.DoesNotContain("Install now", shown);
             Assert.False(File.Exists(((ApplicationBase)fixture.App).GetInstallerXMLFile()));
         }
 
@@ -101,11 +143,10 @@ namespace DRARINIX.Tests
             CloseOpenDocuments();
             SetInstalledState(2);
             fixture.SetLicenceValid(true);
-            string package = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles.zip");
-            string record = Path.Combine(Application.StartupPath, "installertemp", "SampleFiles");
             List<string> seen = new List<string>();
 
-            // Add: Sample Files ticked in the list; the wizard hands the download to the update document.
+            // Add: Sample Files ticked in the list; the wizard hands the download to the update document, and Proceed
+            // installs what came down.
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 seen.Add("tab " + tab);
@@ -126,22 +167,15 @@ namespace DRARINIX.Tests
             });
             fixture.Shell.UpdateClick(1);
             timer.Dispose();
+            UpdateDocument added = null;
             string shown = WaitFor(delegate
             {
-                UpdateDocument d = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
-                return d == null ? null : string.Join(" | ", Texts(d));
-            }, s => s.Contains("BITS"));
+                added = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return added == null ? null : string.Join(" | ", Texts(added));
+            }, s => s.Contains("Proceed"));
             Assert.Contains("Sample Files False", seen);
-            Assert.Contains("Required version of BITS is not available", shown);
-            Application.OpenForms.OfType<UpdateDocument>().First().Close();
-
-            // The install step, from where the download leaves it: the package in installertemp and the add-installer
-            // list naming it (as DRARINIXUpdate writes it once its download job is made).
-            File.Copy(Path.Combine(ServerFolder, "SampleFiles.zip"), package, true);
-            File.WriteAllText(app.GetAddInstallerXMLFile(), "<DRARINIX_LIST><DRARINIX_InstallProceed>No</DRARINIX_InstallProceed><DRARINIX_COMPONENTS><DRARINIX_COMP>"
-                + "<DRARINIX_COMPONENT_NAME>Sample Files</DRARINIX_COMPONENT_NAME><DRARINIX_PATH>" + package + "</DRARINIX_PATH><DRARINIX_STATUS>Not Installed</DRARINIX_STATUS>"
-                + "<DRARINIX_CommandLineOptions></DRARINIX_CommandLineOptions><DRARINIX_Restart>0</DRARINIX_Restart></DRARINIX_COMP></DRARINIX_COMPONENTS></DRARINIX_LIST>");
-            new AddRemoveProgressDlg(app.GetApplicationName(), app.GetAddInstallerXMLFile(), app.GetUninstallerXMLFile(), fixture.App).StartInstallation(fixture.Shell);
+            Assert.Contains("Download is completed successfully.", shown);
+            Click(added, "drarinixButtonPause_Click");
 
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Sample Files", "readme.txt")));
             Assert.True(GeneralUtility.CheckComponentInstallStatus("Sample Files"));

@@ -183,8 +183,9 @@ namespace DRARINIX.EnSuiteUIUtility
                     }
                 }
                 this.FixComponent = FixBadComponents;
+                bool bitsAvailable = IsBITSAvailable();
                 IBackgroundCopyJob2 tempBITSJob = null;
-                if (this.m_downloadImageList.Count > 0)
+                if (bitsAvailable && this.m_downloadImageList.Count > 0)
                 {
                     ArrayList list2 = new ArrayList();
                     for (int i = 0; i < this.m_downloadImageList.Count; i++)
@@ -218,6 +219,10 @@ namespace DRARINIX.EnSuiteUIUtility
                         m_DownloadedFilePath.Add(m_FixComponentXMLFilePath);
                         bUpdateCase = true;
                     }
+                }
+                if (!bitsAvailable)
+                {
+                    return this.DownloadUsingWebClient(m_strDownloadURL, m_DownloadedFilePath, bUpdateCase);
                 }
                 msg = this.CreateBITSJob(m_strDownloadURL, m_DownloadedFilePath, ref tempBITSJob);
                 if (msg == UPDATE_MESSAGE.UPDATE_JOBCREATED)
@@ -264,6 +269,62 @@ namespace DRARINIX.EnSuiteUIUtility
                 msg = this.BITSDownload(this.m_pImageJob);
             }
             return msg;
+        }
+        /// <summary>BITS is Windows COM: where its manager can't be created, the files come down through WebClient.</summary>
+        private static bool IsBITSAvailable()
+        {
+            try
+            {
+                new BackgroundCopyManager();
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Downloads the images and packages with DownloadFiles, each into the folder that BITS would have put it in,
+        /// writes the installer XML as the BITS path does, and reports the end of the download after the call has
+        /// returned, as BITS does.
+        /// </summary>
+        private UPDATE_MESSAGE DownloadUsingWebClient(ArrayList packageURLs, ArrayList packagePaths, bool bUpdateCase)
+        {
+            ArrayList urls = new ArrayList(this.m_downloadImageList);
+            urls.AddRange(packageURLs);
+            ArrayList folders = new ArrayList();
+            foreach (object url in this.m_downloadImageList)
+            {
+                folders.Add(this.m_strDownloadFolderPath);
+            }
+            foreach (string path in packagePaths)
+            {
+                folders.Add(Path.GetDirectoryName(path));
+            }
+            string downloadFolder = this.m_strDownloadFolderPath;
+            UPDATE_MESSAGE msg = UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER;
+            for (int i = 0; (i < urls.Count) && (msg == UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER); i++)
+            {
+                this.m_strDownloadFolderPath = folders[i].ToString();
+                msg = this.DownloadFiles(new ArrayList { urls[i] });
+            }
+            this.m_strDownloadFolderPath = downloadFolder;
+            if (msg != UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER)
+            {
+                return msg;
+            }
+            if (!this.FixComponent)
+            {
+                this.WriteDownloadListInInstallerXMLFile(bUpdateCase, Guid.Empty, Guid.Empty);
+            }
+            else
+            {
+                this.WriteDownloadListInFixComponentXMLFile(Path.Combine(Application.StartupPath, this.m_strInstallerXMLFilePath), bUpdateCase);
+            }
+            this.ChangeImageInstallationStatusInXML();
+            this.m_bProceedComponentDownload = false;
+            SynchronizationContext.Current.Post(delegate { this.DownloadOver(msg); }, null);
+            return UPDATE_MESSAGE.UPDATE_DOWNLOAD_STARTED;
         }
         private bool IsDownloadImageOver()
         {
@@ -1260,6 +1321,7 @@ namespace DRARINIX.EnSuiteUIUtility
                         if (this.ServerConnectionEvent != null)
                         {
                             string str2 = "Unknown error occured during Update.\n" + "Try Update after some time.";
+                            this.ServerConnectionEvent(str2);
                         }
                         break;
 

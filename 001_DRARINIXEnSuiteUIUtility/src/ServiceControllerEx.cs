@@ -44,6 +44,10 @@ namespace DRARINIX.EnSuiteUIUtility
 		/// <returns></returns>
 		public bool IsServiceStarted()
 		{
+			// Outside Windows (Mono) there is no service manager and no service to start: what waits for one goes on.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				return true;
+
 			//Check for ServiceName
 			if (ServiceName == null)
 				return false;
