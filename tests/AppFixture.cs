@@ -115,6 +115,29 @@ namespace DRARINIX.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Answers Mono's own file dialog: the path goes in its file-name box (its one plain drop-down combo box; the
+        /// other is the file-type list), then Open.
+        /// </summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            Control nameBox = FindControl(dialog, c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+            nameBox.Text = path;
+            ((Button)FindControl(dialog, c => c is Button && c.Text.Replace("&", "") == "Open")).PerformClick();
+        }
+
+        /// <summary>The first control under the parent, at any depth, that matches.</summary>
+        public static Control FindControl(Control parent, Func<Control, bool> match)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                Control found = match(child) ? child : FindControl(child, match);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         private static readonly List<Timer> answerTimers = new List<Timer>();
 
         /// <summary>Stops the answers still waiting when a test ends, so that a window that never came answers nothing later.</summary>

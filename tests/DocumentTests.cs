@@ -528,16 +528,8 @@ namespace DRARINIX.Tests
         {
             string stl = MakeStl("free.stl");
             fixture.SetLicenceValid(true);
-            // The plain dialog is the platform's own OpenFileDialog: the path goes in its file-name box, then Open.
-            AnswerWindows(f =>
-            {
-                Control nameBox = null;
-                foreach (Control c in All(f))
-                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                        nameBox = c;
-                nameBox.Text = stl;
-                PressButton(f, "Open");
-            });
+            // The plain dialog is the platform's own OpenFileDialog.
+            AnswerWindows(f => AppFixture.ChooseFile(f, stl));
             Click("FreeOpen");
             Assert.NotNull(DocumentOf(stl));
         }

@@ -125,19 +125,6 @@ namespace DRARINIX.Tests
             return (T)owner.GetType().GetField(name, Inst).GetValue(owner);
         }
 
-        private static Control Find(Control parent, Func<Control, bool> match)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (match(child))
-                    return child;
-                Control found = Find(child, match);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
         #endregion
 
         #region Feature and application tools
@@ -159,7 +146,7 @@ namespace DRARINIX.Tests
             Assert.Contains("Model: BRACKET", shown);
 
             // The pane's Close button ends the feature through the document's ResetFeature.
-            ((Button)Find(pane, c => c is Button && c.Text == "Close")).PerformClick();
+            ((Button)AppFixture.FindControl(pane, c => c is Button && c.Text == "Close")).PerformClick();
             Application.DoEvents();
             Assert.Null(((FormatDocumentBase)doc).ActiveFeature);
             Assert.True(pane.IsDisposed);
@@ -267,18 +254,13 @@ namespace DRARINIX.Tests
             string file = Model("export.stp", "EXPORT");
             InstallComponent("CAD Translators");
             {
-                List<string> seen = AppFixture.AnswerNextWindow(f =>
-                {
-                    // The file name box (the other combo box is the file type list).
-                    Find(f, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    ((Button)Find(f, c => c is Button && c.Text.Replace("&", "") == "Open")).PerformClick();
-                });
+                List<string> seen = AppFixture.AnswerNextWindow(f => AppFixture.ChooseFile(f, file));
                 Click("Export");
 
                 Assert.Contains("Export", seen);
                 IDocument batch = Assert.Single(NewDocuments());
                 Assert.Equal(DOCUMENTTYPE.BATCH, batch.GetDocumentType());
-                Assert.Contains(file, ((ListBox)Find((Control)batch, c => c is ListBox)).Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Contains(file, ((ListBox)AppFixture.FindControl((Control)batch, c => c is ListBox)).Items.Cast<object>().Select(o => o.ToString()));
             }
         }
 
@@ -353,10 +335,10 @@ namespace DRARINIX.Tests
             List<string> listed = new List<string>();
             AppFixture.AnswerNextWindow(f =>
             {
-                foreach (ListViewItem item in ((ListView)Find(f, c => c is ListView)).Items)
+                foreach (ListViewItem item in ((ListView)AppFixture.FindControl(f, c => c is ListView)).Items)
                     listed.Add(item.Text + (item.Checked ? " (ticked)" : ""));
-                Find(f, c => c.Name == "toBox").Text = "colleague@example.com";
-                ((Button)Find(f, c => c.Name == "sendButton")).PerformClick();
+                AppFixture.FindControl(f, c => c.Name == "toBox").Text = "colleague@example.com";
+                ((Button)AppFixture.FindControl(f, c => c.Name == "sendButton")).PerformClick();
             });
             Click("Send");
 

@@ -218,6 +218,43 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void AddRemoveComponents_CustomComponentFile_IsReadAndItsUnknownComponentRefused()
+        {
+            SetInstalledState(2);
+            fixture.SetLicenceValid(true);
+            // A custom component file (.escomp) is its XML with every byte shifted up by 40.
+            string file = Path.Combine(Application.StartupPath, "extra.escomp");
+            File.WriteAllBytes(file, System.Text.Encoding.ASCII.GetBytes(
+                "<?xml-ccecomponents version=\"1.0\"?><DRARINIX_List><MGR_Component>Extra Tools</MGR_Component></DRARINIX_List>")
+                .Select(b => (byte)(b + 40)).ToArray());
+            List<string> error = null;
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                {
+                    // Add Component: the file is chosen in the open dialog; the error window that follows is closed.
+                    AppFixture.AnswerNextWindow(f =>
+                    {
+                        error = AppFixture.AnswerNextWindow(e => e.Close());
+                        AppFixture.ChooseFile(f, file);
+                    });
+                    Click(w, "CCInstButton_Click");
+                    w.Close();
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                    w.Close();
+            });
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
+
+            // Read and parsed: the component it names is not one of the product's custom components.
+            Assert.Contains(error, t => t.Contains("\"Extra Tools \" component(s) are not valid for"));
+            Assert.Empty(Application.OpenForms.OfType<UpdateDocument>());
+        }
+
+        [Fact]
         public void UpdateCheckAtStart_RefusesWhileLicenceInvalid_FindsUpdateOnceValid()
         {
             MethodInfo run = typeof(DocumentManagerForm).GetMethod("RunAutoUpdate", Inst);
