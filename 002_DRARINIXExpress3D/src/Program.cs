@@ -20,16 +20,21 @@ namespace DRARINIX.Express3D
             Express3DForm form = app.GetApplicationUI() as Express3DForm;
             if (form != null && args.Length > 0)
             {
-                // The whole command line is one file name. It is opened once the main window
-                // runs, after the licence objects exist.
+                // The whole command line is one file name, or a component's -install / -uninstall
+                // command. It is acted on once the main window runs, after the licence objects exist.
                 string cmdLine = string.Join(" ", args);
-                form.SetAppInvocationType((int)APPLICATIONINVOCATION.COMMANDLINE);
+                bool componentCommand = cmdLine.Trim().StartsWith("-");
+                if (!componentCommand)
+                    form.SetAppInvocationType((int)APPLICATIONINVOCATION.COMMANDLINE);
                 EventHandler openOnIdle = null;
                 openOnIdle = delegate
                 {
                     Application.Idle -= openOnIdle;
                     bool showAppUI = true;
-                    form.ProcessCommandLineArgs(cmdLine, false, ref showAppUI);
+                    if (componentCommand)
+                        app.SetAddRemoveComponentArgs(cmdLine);
+                    else
+                        form.ProcessCommandLineArgs(cmdLine, false, ref showAppUI);
                 };
                 Application.Idle += openOnIdle;
             }
