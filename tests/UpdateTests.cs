@@ -92,12 +92,29 @@ namespace DRARINIX.Tests
             Assert.Contains("Download is completed successfully.", shown);
             Assert.Equal(File.ReadAllBytes(Path.Combine(ServerFolder, "Express3DUpdate_2.msi")),
                 File.ReadAllBytes(Path.Combine(Application.StartupPath, "Update", "Express3DUpdate_2.msi")));
-            // Install at exit keeps the download list for the installer that the exit starts.
+            // Install at exit keeps the download list, and the exit hands it to the installer it starts.
             string installerXml = ((ApplicationBase)fixture.App).GetInstallerXMLFile();
             Click(doc, "drarinixButtonDownload_Click");
             string list = File.ReadAllText(installerXml);
             Assert.Contains("<DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>", list);
             Assert.Contains("Express3DUpdate_2.msi", list);
+            try
+            {
+                typeof(DocumentManagerForm).GetMethod("Application_ApplicationExit", Inst).Invoke(fixture.Shell, new object[] { null, EventArgs.Empty });
+
+                // The shell found the installer it started (by name, in its folder) and gave it the list over remoting.
+                Assert.NotEmpty(System.Diagnostics.Process.GetProcessesByName("DRARINIXInstall"));
+                string log = File.ReadAllText(Path.Combine(Application.StartupPath, "DRARINIXInstall.log"));
+                Assert.Contains("install details: " + installerXml + " update=False app=Express3D", log);
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process p in Installers())
+                {
+                    p.Kill();
+                    p.WaitForExit(5000);
+                }
+            }
         }
 
         [Fact]
@@ -288,38 +305,6 @@ namespace DRARINIX.Tests
 
             // The pending installation (DRARINIX_InstallProceed No) replaces the notification of the update found.
             Assert.Equal(UPDATE_MESSAGE.UPDATE_RESUME, found);
-        }
-
-        [Fact]
-        public void PendingInstallation_AtExit_IsHandedToTheInstaller()
-        {
-            ApplicationBase app = (ApplicationBase)fixture.App;
-            string package = Path.Combine(Application.StartupPath, "update", "Express3DUpdate_2.msi");
-            File.Copy(Path.Combine(ServerFolder, "Express3DUpdate_2.msi"), package, true);
-            // The installer list as DRARINIXUpdate leaves it once the download is over (DRARINIX_InstallProceed Yes).
-            File.WriteAllText(app.GetInstallerXMLFile(), "<DRARINIX_LIST><DRARINIX_CFGFormatVersion>1.0</DRARINIX_CFGFormatVersion><DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>"
-                + "<DRARINIX_UpdateCase>No</DRARINIX_UpdateCase><DRARINIX_InstallationCount>0</DRARINIX_InstallationCount><DRARINIX_COMPONENTS><DRARINIX_COMP>"
-                + "<DRARINIX_COMPONENT_NAME>Express3D</DRARINIX_COMPONENT_NAME><DRARINIX_PATH>" + package + "</DRARINIX_PATH><DRARINIX_STATUS>Not Installed</DRARINIX_STATUS>"
-                + "<DRARINIX_CommandLineOptions></DRARINIX_CommandLineOptions><DRARINIX_Restart>0</DRARINIX_Restart><DRARINIX_FixCompNode>0</DRARINIX_FixCompNode></DRARINIX_COMP>"
-                + "</DRARINIX_COMPONENTS></DRARINIX_LIST>");
-            try
-            {
-                typeof(DocumentManagerForm).GetMethod("Application_ApplicationExit", Inst).Invoke(fixture.Shell, new object[] { null, EventArgs.Empty });
-
-                // The shell found the installer it started (by name, in its folder) and gave it the list over remoting.
-                Assert.NotEmpty(System.Diagnostics.Process.GetProcessesByName("DRARINIXInstall"));
-                string log = File.ReadAllText(Path.Combine(Application.StartupPath, "DRARINIXInstall.log"));
-                Assert.Contains("install details: " + app.GetInstallerXMLFile() + " update=False app=Express3D", log);
-            }
-            finally
-            {
-                foreach (System.Diagnostics.Process p in Installers())
-                {
-                    p.Kill();
-                    p.WaitForExit(5000);
-                }
-                File.Delete(package);
-            }
         }
 
         [Fact]
