@@ -146,6 +146,27 @@ namespace DRARINIX.Tests
             }
         }
 
+        /// <summary>A profile file that is not XML stops the start: UpdateProfile reads it with no handling, and no
+        /// registration is offered.</summary>
+        [Fact]
+        public void Registration_MalformedProfileFile_StopsTheStart()
+        {
+            string uicfg = DRARINIXSettings.GetUICFGpath();
+            byte[] saved = File.ReadAllBytes(uicfg);
+            try
+            {
+                File.WriteAllText(uicfg, "<UICfgDetails><Profile_Settings>");
+                List<string> seen = AppFixture.AnswerNextWindow(f => f.Close());
+                TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => Invoke("UpdateProfile"));
+                Assert.IsType<System.Xml.XmlException>(e.InnerException);
+                Assert.Empty(seen);
+            }
+            finally
+            {
+                Restore(uicfg, saved);
+            }
+        }
+
         private object Invoke(string method, params object[] args)
         {
             return typeof(ApplicationBase).GetMethod(method, Any).Invoke(fixture.App, args);
