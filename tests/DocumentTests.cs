@@ -34,8 +34,6 @@ namespace DRARINIX.Tests
 
         public void Dispose()
         {
-            foreach (Timer timer in answerers)
-                timer.Dispose();
             CloseAll();
             fixture.SetLicenceValid(false);
             File.Delete(viewersRecord);
@@ -134,56 +132,26 @@ namespace DRARINIX.Tests
             return false;
         }
 
-        private readonly List<Timer> answerers = new List<Timer>();
-
         /// <summary>
         /// Answers the windows that open next, one after the other, in this order, and returns the texts each showed
-        /// (as AppFixture.AnswerNextWindow does; the answers left over are dropped when the test ends).
+        /// (through AppFixture.AnswerNextWindow; the answers left over are dropped when the test ends).
         /// </summary>
-        private List<List<string>> AnswerWindows(params Action<Form>[] answers)
+        private static List<List<string>> AnswerWindows(params Action<Form>[] answers)
         {
             List<List<string>> seen = new List<List<string>>();
             Chain(answers, 0, seen);
             return seen;
         }
 
-        private void Chain(Action<Form>[] answers, int index, List<List<string>> seen)
+        private static void Chain(Action<Form>[] answers, int index, List<List<string>> seen)
         {
             if (index >= answers.Length)
                 return;
-            List<Form> before = new List<Form>();
-            foreach (Form f in Application.OpenForms)
-                before.Add(f);
-            List<string> texts = new List<string>();
-            seen.Add(texts);
-            Timer timer = new Timer();
-            answerers.Add(timer);
-            timer.Interval = 100;
-            timer.Tick += delegate
+            seen.Add(AppFixture.AnswerNextWindow(delegate (Form f)
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (!before.Contains(f) && f.Visible)
-                    {
-                        timer.Stop();
-                        CollectTexts(f, texts);
-                        if (Environment.GetEnvironmentVariable("W7DEBUG") != null)
-                            Console.Error.WriteLine("WINDOW " + f.GetType().FullName + ": " + string.Join(" | ", texts.ToArray()));
-                        Chain(answers, index + 1, seen);
-                        answers[index](f);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        private static void CollectTexts(Control control, List<string> seen)
-        {
-            if (!string.IsNullOrEmpty(control.Text))
-                seen.Add(control.Text);
-            foreach (Control child in control.Controls)
-                CollectTexts(child, seen);
+                Chain(answers, index + 1, seen);
+                answers[index](f);
+            }));
         }
 
         [Fact]

@@ -79,12 +79,8 @@ namespace DRARINIX.Tests
 
             fixture.Shell.UpdateClick(2);
             timer.Dispose();
-            UpdateDocument doc = null;
-            string shown = WaitFor(delegate
-            {
-                doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
-                return doc == null ? null : string.Join(" | ", Texts(doc));
-            }, s => s.Contains("Install now"));
+            UpdateDocument doc;
+            string shown = WaitForUpdateDocument("Install now", out doc);
 
             Assert.Contains("Update is available for the installed Express3D components.", available);
             Assert.NotNull(doc);
@@ -134,11 +130,8 @@ namespace DRARINIX.Tests
             try
             {
                 fixture.Shell.UpdateClick(2);
-                shown = WaitFor(delegate
-                {
-                    UpdateDocument d = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
-                    return d == null ? null : string.Join(" | ", Texts(d));
-                }, s => s.Contains("Unknown error"));
+                UpdateDocument doc;
+                shown = WaitForUpdateDocument("Unknown error", out doc);
             }
             finally
             {
@@ -164,32 +157,9 @@ namespace DRARINIX.Tests
 
             // Add: Sample Files ticked in the list; the wizard hands the download to the update document, and Proceed
             // installs what came down.
-            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
-            {
-                seen.Add("tab " + tab);
-                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
-                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
-                {
-                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
-                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
-                    list.Items[0].Checked = true;
-                    Click(w, "drarinixButtonNext_Click");
-                }
-                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
-                {
-                    seen.AddRange(Texts(w));
-                    w.Close();
-                }
-            });
-            fixture.Shell.UpdateClick(1);
-            timer.Dispose();
-            UpdateDocument added = null;
-            string shown = WaitFor(delegate
-            {
-                added = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
-                return added == null ? null : string.Join(" | ", Texts(added));
-            }, s => s.Contains("Proceed"));
+            AddRemoveThroughWizard(true, seen);
+            UpdateDocument added;
+            string shown = WaitForUpdateDocument("Proceed", out added);
             Assert.Contains("Sample Files False", seen);
             Assert.Contains("Download is completed successfully.", shown);
             Click(added, "drarinixButtonPause_Click");
@@ -200,31 +170,9 @@ namespace DRARINIX.Tests
 
             // Remove: Sample Files unticked; the update document offers Proceed, which uninstalls it.
             seen.Clear();
-            timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
-            {
-                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
-                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
-                {
-                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
-                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
-                    list.Items[0].Checked = false;
-                    Click(w, "drarinixButtonNext_Click");
-                }
-                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
-                {
-                    seen.AddRange(Texts(w));
-                    w.Close();
-                }
-            });
-            fixture.Shell.UpdateClick(1);
-            timer.Dispose();
-            UpdateDocument doc = null;
-            shown = WaitFor(delegate
-            {
-                doc = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
-                return doc == null ? null : string.Join(" | ", Texts(doc));
-            }, s => s.Contains("Proceed"));
+            AddRemoveThroughWizard(false, seen);
+            UpdateDocument doc;
+            shown = WaitForUpdateDocument("Proceed", out doc);
             Assert.Contains("Sample Files True", seen);
             Assert.True(File.Exists(app.GetUninstallerXMLFile()));
             Click(doc, "drarinixButtonPause_Click");
@@ -430,6 +378,46 @@ namespace DRARINIX.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>Waits until the update document shows the text; returns its texts.</summary>
+        private static string WaitForUpdateDocument(string text, out UpdateDocument doc)
+        {
+            UpdateDocument found = null;
+            string shown = WaitFor(delegate
+            {
+                found = Application.OpenForms.OfType<UpdateDocument>().FirstOrDefault();
+                return found == null ? null : string.Join(" | ", Texts(found));
+            }, s => s.Contains(text));
+            doc = found;
+            return shown;
+        }
+
+        /// <summary>
+        /// Add/Remove Components through the wizard: Next on its first tab, the first component of the list ticked or
+        /// unticked (its name and former tick go in the log), Next; any other tab is logged and closed.
+        /// </summary>
+        private void AddRemoveThroughWizard(bool tick, List<string> seen)
+        {
+            Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                    Click(w, "drarinixButtonNext_Click");
+                else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                {
+                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
+                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
+                    list.Items[0].Checked = tick;
+                    Click(w, "drarinixButtonNext_Click");
+                }
+                else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                {
+                    seen.AddRange(Texts(w));
+                    w.Close();
+                }
+            });
+            fixture.Shell.UpdateClick(1);
+            timer.Dispose();
         }
 
         private static string WaitFor(Func<string> read, Func<string, bool> done)
