@@ -290,23 +290,16 @@ namespace DRARINIX.EnSuiteUIUtility
         /// </summary>
         private UPDATE_MESSAGE DownloadUsingWebClient(ArrayList packageURLs, ArrayList packagePaths, bool bUpdateCase)
         {
-            ArrayList urls = new ArrayList(this.m_downloadImageList);
-            urls.AddRange(packageURLs);
-            ArrayList folders = new ArrayList();
-            foreach (object url in this.m_downloadImageList)
+            UPDATE_MESSAGE msg = UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER;
+            if (this.m_downloadImageList.Count > 0)
             {
-                folders.Add(this.m_strDownloadFolderPath);
-            }
-            foreach (string path in packagePaths)
-            {
-                folders.Add(Path.GetDirectoryName(path));
+                msg = this.DownloadFiles(this.m_downloadImageList);
             }
             string downloadFolder = this.m_strDownloadFolderPath;
-            UPDATE_MESSAGE msg = UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER;
-            for (int i = 0; (i < urls.Count) && (msg == UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER); i++)
+            for (int i = 0; (i < packageURLs.Count) && (msg == UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER); i++)
             {
-                this.m_strDownloadFolderPath = folders[i].ToString();
-                msg = this.DownloadFiles(new ArrayList { urls[i] });
+                this.m_strDownloadFolderPath = Path.GetDirectoryName(packagePaths[i].ToString());
+                msg = this.DownloadFiles(new ArrayList { packageURLs[i] });
             }
             this.m_strDownloadFolderPath = downloadFolder;
             if (msg != UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER)
