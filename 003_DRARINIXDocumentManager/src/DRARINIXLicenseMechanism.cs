@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using DRARINIX.EnSuiteUIUtility;
+using DRARINIX.DRARINIXControls;
 
 namespace DRARINIX.DocumentManager
 {
@@ -41,12 +42,7 @@ namespace DRARINIX.DocumentManager
             m_TabIndex = tabIndex;
 
             this.Text = appName;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(400, 200);
+            GeneralUI.SetDialogStyle(this, 400, 200);
 
             m_MessageLabel = new Label();
             m_MessageLabel.Location = new Point(12, 12);

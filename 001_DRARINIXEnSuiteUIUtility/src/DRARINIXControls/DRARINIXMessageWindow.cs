@@ -40,12 +40,7 @@ namespace DRARINIX.DRARINIXControls
         public DRARINIXMessageWindow()
         {
             this.Font = new Font("Arial", 8.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(420, 190);
+            GeneralUI.SetDialogStyle(this, 420, 190);
 
             m_iconBox = new PictureBox();
             m_iconBox.Location = new Point(12, 12);

@@ -26,12 +26,7 @@ namespace DRARINIX.DRARINIXControls
         {
             this.Text = "Send";
             this.Font = new Font("Arial", 8.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(420, 300);
+            GeneralUI.SetDialogStyle(this, 420, 300);
 
             // List page.
             m_listPage = new Panel();

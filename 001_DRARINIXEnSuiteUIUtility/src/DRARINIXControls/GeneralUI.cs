@@ -10,6 +10,17 @@ namespace DRARINIX.DRARINIXControls
     /// </summary>
     public static class GeneralUI
     {
+        /// <summary>Makes the form a fixed dialog of this client size, centred on its owner and kept out of the task bar.</summary>
+        public static void SetDialogStyle(Form form, int width, int height)
+        {
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowInTaskbar = false;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.ClientSize = new System.Drawing.Size(width, height);
+        }
+
         public static void ActivateErrorMsgWnd(IWin32Window owner, string title, string caption, string message)
         {
             Show(owner, title, caption, message, DRARINIXMessageWindow.DynaWindowButtons.OK, DRARINIXMessageWindow.DynaWindowIcon.Error);

@@ -23,12 +23,7 @@ namespace DRARINIX.DRARINIXControls
 
             this.Text = appName + " Update";
             this.Font = new Font("Arial", 8.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(400, 170);
+            GeneralUI.SetDialogStyle(this, 400, 170);
 
             Label message = new Label();
             message.Location = new Point(12, 12);
