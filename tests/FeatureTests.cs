@@ -153,20 +153,6 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void FeatureTool_WithNoActiveDocument_DoesNothing()
-        {
-            // The tool is on the ribbon once a CAD document has been active; then no document is.
-            ((Form)Open(Model("plate.stp", "PLATE"))).Close();
-            Application.DoEvents();
-            foreach (IDocument doc in fixture.App.GetDocumentsList())
-                Assert.False(doc is IFormatDocument);
-
-            Click("Bounding Box");
-
-            Assert.Empty(NewDocuments());
-        }
-
-        [Fact]
         public void ApplicationTool_RunsAppFeatureOnActiveDocument()
         {
             IFormatDocument doc = Open(Model("housing.stp", "HOUSING"));

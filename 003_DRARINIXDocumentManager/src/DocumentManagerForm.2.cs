@@ -129,7 +129,6 @@ namespace DRARINIX.DocumentManager
 
                 // Navigate is hidden on every switch. It is shown again only if the new document's
                 // tools turn it on.
-                if (m_toolbarsManager.Ribbon.Tabs["Home"].Groups.Exists("Navigate"))
                 m_toolbarsManager.Ribbon.Tabs["Home"].Groups["Navigate"].Visible = false;               
 
 

@@ -627,8 +627,6 @@ namespace DRARINIX.DocumentManager {
         {
             // The current feature is reset before anything else. Unchecking a state button
             // therefore only ends the running feature, because the method then returns.
-            if (fDoc == null)
-                return;
             fDoc.ResetFeature();
             StateButtonTool stTool = e.Tool as StateButtonTool;
 
@@ -728,13 +726,13 @@ namespace DRARINIX.DocumentManager {
                 ArrayList documentsList = m_pMainApp.GetDocumentsList();
                 // get the supported file details generic
                 string l_sFirstFile = "";
-                string l_sSecondFile = "";
+                string l_sModelName = "";
                 int l_iSrcModelNumber = -1;
-                int l_iSecModelNumber = -1;
-                // PrepareCompareFiles fills the first file, its model number, the second file and
-                // its model number through the ref arguments. The rest runs only when it
+                int doctypeActiveDoc = -1;
+                // PrepareCompareFiles fills the first file, its model number, the model name and
+                // the active document type through the ref arguments. The rest runs only when it
                 // returns true.
-                bool prepareResult = GeneralUtility.PrepareCompareFiles(documentsList, featureAssemblyName, featureAssemblyDll, ref l_sFirstFile, ref l_iSrcModelNumber, ref l_sSecondFile, ref l_iSecModelNumber);
+                bool prepareResult = GeneralUtility.PrepareCompareFiles(documentsList, featureAssemblyName, featureAssemblyDll, ref l_sFirstFile, ref l_iSrcModelNumber, ref l_sModelName, ref doctypeActiveDoc);
                 // The list is emptied once preparation is done and is not used afterwards.
                 documentsList.Clear();
                 documentsList = null;
@@ -746,12 +744,12 @@ namespace DRARINIX.DocumentManager {
                         l_iDoc2 = CollectScrCompareDoc(l_sFirstFile, l_iSrcModelNumber);
                     if (null == l_iDoc2)
                         return;
-                    // The argument order is fixed as the source document, the second file, then its
-                    // model number.
+                    // The argument order is fixed as the source document, the model name, then the
+                    // active document type.
                     object[] objArgs = new object[3];
                     objArgs[0] = l_iDoc2;
-                    objArgs[1] = l_sSecondFile;
-                    objArgs[2] = l_iSecModelNumber;
+                    objArgs[1] = l_sModelName;
+                    objArgs[2] = doctypeActiveDoc;
 
                     // Only a format document can run the compare feature. For any other document
                     // nothing happens.
