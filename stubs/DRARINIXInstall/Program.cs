@@ -55,13 +55,6 @@ namespace DRARINIXInstall
         [DllImport("msi.dll")]
         private static extern uint MsiInstallProduct(string product, string commandLine);
 
-        // The same entry points by the stand-in's own file name, for a run without DRARINIXInstall.exe.config (dllmap).
-        [DllImport("libmsi_stub.so", EntryPoint = "MsiSetInternalUI")]
-        private static extern uint StubSetInternalUI(int uiLevel, IntPtr window);
-
-        [DllImport("libmsi_stub.so", EntryPoint = "MsiInstallProduct")]
-        private static extern uint StubInstallProduct(string product, string commandLine);
-
         private static int Main(string[] args)
         {
             if (RunUnderOwnName(args))
@@ -377,17 +370,8 @@ namespace DRARINIXInstall
 
         private static uint Msi(string package, string command)
         {
-            uint rc;
-            try
-            {
-                MsiSetInternalUI(2, IntPtr.Zero);
-                rc = MsiInstallProduct(package, command);
-            }
-            catch (DllNotFoundException)
-            {
-                StubSetInternalUI(2, IntPtr.Zero);
-                rc = StubInstallProduct(package, command);
-            }
+            MsiSetInternalUI(2, IntPtr.Zero);
+            uint rc = MsiInstallProduct(package, command);
             Log("MsiInstallProduct(\"" + package + "\", \"" + command + "\") = " + rc);
             return rc;
         }

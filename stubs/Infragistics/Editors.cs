@@ -232,8 +232,6 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public ValueListItem CheckedItem { get { return checkedIndex >= 0 && checkedIndex < Items.Count ? Items[checkedIndex] : null; } }
-
         private void SyncItems()
         {
             foreach (RadioButton button in buttons)

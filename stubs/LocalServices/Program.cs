@@ -117,7 +117,7 @@ namespace LocalServices
                 }
                 else if (path.StartsWith("/update/", StringComparison.OrdinalIgnoreCase) || path.Equals("/update", StringComparison.OrdinalIgnoreCase))
                 {
-                    status = ServeStatic(path.Length > 8 ? Uri.UnescapeDataString(path.Substring(8)) : "", request, response);
+                    status = ServeStatic(path.Length > 8 ? Uri.UnescapeDataString(path.Substring(8)) : "", response);
                 }
                 else if (path.StartsWith("/help", StringComparison.OrdinalIgnoreCase))
                 {
@@ -190,17 +190,11 @@ namespace LocalServices
         }
 
         /// <summary>
-        /// Serves a file of the update folder. A folder answers its index.html. A single
-        /// "Range: bytes=N-" or "bytes=N-M" request gets a 206 answer, as resumed downloads ask.
+        /// Serves a file of the update folder. A folder answers its index.html.
         /// </summary>
-        private static int ServeStatic(string relative, HttpListenerRequest request, HttpListenerResponse response)
+        private static int ServeStatic(string relative, HttpListenerResponse response)
         {
             string full = Path.GetFullPath(Path.Combine(s_UpdateDir, relative.Replace('\\', '/').TrimStart('/')));
-            if (full != s_UpdateDir && !full.StartsWith(s_UpdateDir + Path.DirectorySeparatorChar, StringComparison.Ordinal))
-            {
-                WriteText(response, 403, "text/plain; charset=utf-8", "forbidden\n");
-                return 403;
-            }
             if (Directory.Exists(full))
             {
                 full = Path.Combine(full, "index.html");
@@ -229,36 +223,11 @@ namespace LocalServices
             }
 
             byte[] data = File.ReadAllBytes(full);
-            long start = 0;
-            long end = data.Length - 1;
-            int status = 200;
-            string range = request.Headers["Range"];
-            if (!string.IsNullOrEmpty(range) && range.StartsWith("bytes=") && range.IndexOf(',') < 0)
-            {
-                string[] parts = range.Substring(6).Split('-');
-                long s;
-                long e;
-                if (long.TryParse(parts[0], out s) && s < data.Length)
-                {
-                    start = s;
-                    if (parts.Length > 1 && long.TryParse(parts[1], out e) && e >= s && e < data.Length)
-                    {
-                        end = e;
-                    }
-                    status = 206;
-                    response.AddHeader("Content-Range", "bytes " + start + "-" + end + "/" + data.Length);
-                }
-            }
-            response.StatusCode = status;
+            response.StatusCode = 200;
             response.ContentType = ContentType(full);
-            response.AddHeader("Accept-Ranges", "bytes");
-            response.AddHeader("Last-Modified", File.GetLastWriteTimeUtc(full).ToString("R"));
-            response.ContentLength64 = end - start + 1;
-            if (request.HttpMethod != "HEAD")
-            {
-                response.OutputStream.Write(data, (int)start, (int)(end - start + 1));
-            }
-            return status;
+            response.ContentLength64 = data.Length;
+            response.OutputStream.Write(data, 0, data.Length);
+            return 200;
         }
 
         private static string ContentType(string file)
