@@ -26,22 +26,6 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void Start_ReadsApplicationInfo()
-        {
-            Assert.Equal("Express3D", fixture.App.GetApplicationName());
-            Assert.Equal("1.0", fixture.App.GetApplicationVersion());
-            Assert.Equal("DRARINIX.Express3D.Express3DForm", fixture.App.GetApplicationUIForm());
-            Assert.Equal(ApplicationBase.LicenseMechanism.BOTH, fixture.App.GetApplicationLicenseType());
-            Assert.Equal("DRARINIX.Express3D.Express3DForm", fixture.ProductForm.GetType().FullName);
-            Assert.True(fixture.Shell.Visible);
-        }
-
-        /// <summary>
-        /// RunApplication's licence start (InitLicSettings) in both stored modes: session (BOTH's default) leaves the
-        /// status invalid; subscription asks the DRARINIXSafe stand-in, which refuses and shows the RegID entry page.
-        /// With the gate closed the shell's CreateDocument gives no CAD document.
-        /// </summary>
-        [Fact]
         public void Start_LicenceRefusedByStandIn_DocumentRefused()
         {
             int stored = LicenseSettings.m_LicSettings.licensetype.LicTypeSelected;

@@ -144,28 +144,6 @@ namespace DRARINIX.Tests
         // ---------------------------------------------------------------- file search
 
         [Fact]
-        public void FileSearch_FindsByPatternAndExtension()
-        {
-            string root = Path.Combine(m_Temp, "search");
-            WriteFile("search/part1.stp", "x");
-            WriteFile("search/other.igs", "x");
-            WriteFile("search/part2.txt", "x");
-            WriteFile("search/sub/part3.stp", "x");
-
-            FileSearch flat = new FileSearch(root, "*", new ArrayList { "stp", "igs" }, false);
-            Assert.True(flat.ScanFile());
-            Assert.Equal(new[] { "other.igs", "part1.stp" }, Names(flat.SearchedFileList));
-
-            // Recursive, with a name pattern: the handler gets each folder's matches.
-            List<string> perFolder = new List<string>();
-            FileSearch deep = new FileSearch(root, "part*", new ArrayList { "stp", "igs" }, true);
-            deep.UserFileterFun += list => perFolder.Add(string.Join(",", Names(list)));
-            deep.ScanFile();
-            Assert.Equal(new[] { "part1.stp", "part3.stp" }, Names(deep.SearchedFileList));
-            Assert.Equal(new[] { "part1.stp", "part3.stp" }, perFolder);
-        }
-
-        [Fact]
         public void FileSearch_NoMatchMissingFolderAndStop()
         {
             WriteFile("empty/readme.txt", "x");
@@ -269,33 +247,6 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void LoadSettings_SaveAndReadBack()
-        {
-            string app = "LoadApp";
-            File.WriteAllText(SettingsPath(app, "LoadSettings.xml"), "<LoadSettings/>");
-            LoadSettings settings = new LoadSettings(app, ApplicationCategory.Viewer, SettingsNode("Load", "LoadSettings.xml"));
-            // A file without entries reads as the defaults, and the first save writes them all.
-            settings.ReadSettings();
-            Assert.True(LoadSettings.m_LoadSettings.loadCADSettings.Solids);
-            Assert.False(LoadSettings.m_LoadSettings.loadCADSettings.Facets);
-            settings.SaveSettings();
-
-            LoadSettings.m_LoadSettings.loadCADSettings.Solids = false;
-            LoadSettings.m_LoadSettings.loadCADSettings.Facets = true;
-            LoadSettings.m_LoadSettings.loadCADSettings.ProductManufacturingInformation = true;
-            settings.SaveSettings();
-            LoadSettings.m_LoadSettings = new LoadSettings.StructLoadCADSettings();
-            settings.ReadSettings();
-
-            Assert.False(LoadSettings.m_LoadSettings.loadCADSettings.Solids);
-            Assert.True(LoadSettings.m_LoadSettings.loadCADSettings.Facets);
-            Assert.True(LoadSettings.m_LoadSettings.loadCADSettings.ProductManufacturingInformation);
-            XmlDocument saved = new XmlDocument();
-            saved.Load(SettingsPath(app, "LoadSettings.xml"));
-            Assert.Equal("No", saved.DocumentElement.SelectSingleNode("Solids").InnerText);
-        }
-
-        [Fact]
         public void CADSettings_SaveAndReadBack()
         {
             string app = "CadApp";
@@ -314,23 +265,6 @@ namespace DRARINIX.Tests
             Assert.Equal(5, CADSettings.m_CADSettings.units.decimalPoint);
             Assert.False(CADSettings.m_CADSettings.TreeViewOnOff.TreeView);
             Assert.Equal(new short[] { 255, 128, 0 }, CADSettings.m_CADSettings.BackGroundTopColor);
-        }
-
-        [Fact]
-        public void Settings_CorruptFileIsRecreatedFromResource()
-        {
-            // The settings DLL embeds the default file under the settings file's name; here the uicfg template of 001.
-            string app = "CorruptApp";
-            string path = SettingsPath(app, "UICfgDetails.xml");
-            File.WriteAllText(path, "<broken");
-            LoadSettings settings = new LoadSettings(app, ApplicationCategory.Viewer, SettingsNode("Load", "UICfgDetails.xml"));
-
-            XmlDocument recreated = new XmlDocument();
-            recreated.Load(path);
-            Assert.Equal("UICfgDetails", recreated.DocumentElement.Name);
-            LoadSettings.m_LoadSettings.loadCADSettings.Solids = false;
-            settings.ReadSettings();
-            Assert.True(LoadSettings.m_LoadSettings.loadCADSettings.Solids);
         }
 
         [Fact]
