@@ -7,7 +7,7 @@
  * Strings arrive as char* (the imports use the default Ansi marshalling, UTF-8 under Mono).
  *
  * Nothing is installed. Each request is appended as one line to the log file named by the
- * environment variable MSI_STUB_LOG (default /tmp/msi-stub.log). Installed products are
+ * environment variable MSI_STUB_LOG (default msi-stub.log beside this library, in the program folder). Installed products are
  * recorded in the state file MSI_STUB_STATE (default: the log path + ".state"), one line
  * "<ProductCode> <package path>" per installed product; REMOVE=ALL takes the line out again.
  * A package's properties (ProductCode, ProductName, ProductVersion) are read as "Name=Value"
@@ -16,6 +16,8 @@
  *
  * Build: gcc -shared -fPIC -O2 -o libmsi_stub.so msi.c
  */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -43,8 +45,15 @@ static char *g_handles[MAX_HANDLES]; /* open handle -> package path or product c
 
 static const char *log_path(void)
 {
+    static char path[4096];
     const char *p = getenv("MSI_STUB_LOG");
-    return (p && *p) ? p : "/tmp/msi-stub.log";
+    Dl_info info;
+    const char *slash;
+    if (p && *p)
+        return p;
+    if (!path[0] && dladdr((void *)log_path, &info) && info.dli_fname && (slash = strrchr(info.dli_fname, '/')))
+        snprintf(path, sizeof path, "%.*s/msi-stub.log", (int)(slash - info.dli_fname), info.dli_fname);
+    return path[0] ? path : "msi-stub.log";
 }
 
 static void state_path(char *buf, size_t size)
