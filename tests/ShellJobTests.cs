@@ -67,7 +67,7 @@ namespace DRARINIX.Tests
                 foreach (Infragistics.Win.UltraWinTabControl.UltraTab tab in Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(prefs, "drarinixTabControl2").Tabs)
                     tabs.Add(tab.Key);
                 ((CheckBox)Find(prefs, "m_LoadSettings.loadCADSettings.Solids")).Checked = false;
-                typeof(Preferences).GetMethod("drarinixButtonNext_Click", Inst).Invoke(prefs, new object[] { null, EventArgs.Empty });
+                ((Button)Find(prefs, "drarinixButtonNext")).PerformClick();
             });
             Click("Option");
 
