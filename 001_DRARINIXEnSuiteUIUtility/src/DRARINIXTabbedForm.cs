@@ -287,6 +287,7 @@ namespace DRARINIX.EnSuiteUIUtility
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.ClientSize = new System.Drawing.Size(522, 361);
 			this.ControlBox = false;
 			this.Controls.Add(this.drarinixButtonFinish);
@@ -294,7 +295,6 @@ namespace DRARINIX.EnSuiteUIUtility
 			this.Controls.Add(this.drarinixButtonPrev);
 			this.Controls.Add(this.drarinixLabel1);
 			this.Controls.Add(this.drarinixTabControl1);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "DRARINIXTabbedForm";
