@@ -57,6 +57,36 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void Install_LicenceWizard_ExistingThenNewCustomer_ReachRefusalPage_ButtonsInsideWindow()
+        {
+            WithLicenceType(GeneralSettings.LicenseType.SUBSCRIPTION, delegate
+            {
+                List<string> pages = new List<string>();
+                int[] left = Chain(pages,
+                    delegate (Form f)
+                    {
+                        Click(f, "drarinixButton2");
+                        pages.Add("after Existing: " + SelectedTab(f));
+                        Click(f, "drarinixButtonPrev");
+                        Click(f, "drarinixButton1");
+                        pages.Add("after New: " + SelectedTab(f));
+                        // The refusal page's row (Back, Close) lies inside the window.
+                        foreach (string button in new[] { "drarinixButtonPrev", "drarinixButtonFinish" })
+                            pages.Add(button + " inside: " + f.ClientRectangle.Contains(Field<Control>(f, button).Bounds));
+                        Click(f, "drarinixButtonFinish");
+                    },
+                    Close);
+
+                ToolClick("Install");
+
+                Assert.Equal(0, left[0]);
+                Assert.Equal(new[] { "DRARINIXLicenseWizard:0", "after Existing: 3", "after New: 3",
+                    "drarinixButtonPrev inside: True", "drarinixButtonFinish inside: True", "DRARINIXLicenseWizard:0" }, pages.ToArray());
+                Assert.False(fixture.App.CheckAppLicense_Status());
+            });
+        }
+
+        [Fact]
         public void Info_LicenceWizard_ShowsRegIdPage_StaysInvalid()
         {
             WithLicenceType(GeneralSettings.LicenseType.SUBSCRIPTION, delegate

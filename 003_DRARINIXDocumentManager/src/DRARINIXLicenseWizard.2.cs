@@ -27,6 +27,9 @@ namespace DRARINIX.DocumentManager
             prevLoc = drarinixButtonPrev.Location;
             nextLoc = drarinixButtonNext.Location;
             finishLoc = drarinixButtonFinish.Location;
+            // The page's own buttons (New/Existing Customer, Next) take the Next button's step: the host is told, then
+            // the buttons follow the tab it chose.
+            d = delegate (string button) { BtnClick(button); ChangeButtonsSettings(); };
 
             // Both subscription-period combos start on their first entry. The tab 24 check
             // therefore never sees an empty period unless the list has no items.
