@@ -193,6 +193,7 @@ namespace DRARINIX.Tests
                 "<?xml-ccecomponents version=\"1.0\"?><DRARINIX_List><MGR_Component>Extra Tools</MGR_Component></DRARINIX_List>")
                 .Select(b => (byte)(b + 40)).ToArray());
             List<string> error = null;
+            string pressed = null;
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
@@ -205,7 +206,12 @@ namespace DRARINIX.Tests
                         error = AppFixture.AnswerNextWindow(e => e.Close());
                         AppFixture.ChooseFile(f, file);
                     });
-                    Click(w, "CCInstButton_Click");
+                    // The button is pressed where it shows on its page: what lies at its centre is the button itself.
+                    Control button = (Control)typeof(DRARINIXUpdateWizard).GetField("CCInstButton", Inst).GetValue(w);
+                    Control atCentre = button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2));
+                    pressed = atCentre.Name;
+                    if (atCentre is Button)
+                        ((Button)atCentre).PerformClick();
                     w.Close();
                 }
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
@@ -214,6 +220,7 @@ namespace DRARINIX.Tests
             fixture.Shell.UpdateClick(1);
             timer.Dispose();
 
+            Assert.Equal("CCInstButton", pressed);
             // Read and parsed: the component it names is not one of the product's custom components.
             Assert.Contains(error, t => t.Contains("\"Extra Tools \" component(s) are not valid for"));
             Assert.Empty(Application.OpenForms.OfType<UpdateDocument>());

@@ -242,7 +242,8 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
-        private bool ShowHeaders { get { return style != UltraTabControlStyle.Wizard; } }
+        /// <summary>The wizard styles (Wizard, and VisioOffice of the wizard dialogs, whose pages are designed as large as the control) show no headers.</summary>
+        private bool ShowHeaders { get { return style != UltraTabControlStyle.Wizard && style != UltraTabControlStyle.VisioOffice; } }
 
         private Rectangle PageBounds
         {
