@@ -81,6 +81,28 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void Settings_NotANumberConfirmed_RefusedWithMessageNamingTheField_ProgramStays()
+        {
+            int saved = CADSettings.m_CADSettings.units.decimalPoint;
+            List<string> message = null;
+            bool stayedOpen = false;
+            AppFixture.AnswerNextWindow(f =>
+            {
+                Find(f, "m_CADSettings.units.decimalPoint").Text = "abc";
+                message = AppFixture.AnswerNextWindow(m => m.Close());
+                ((Button)Field<Control>(f, "drarinixButtonNext")).PerformClick();
+                stayedOpen = f.Visible;
+                ((Button)Field<Control>(f, "drarinixButtonFinish")).PerformClick();
+            });
+            Click("Option");
+
+            Assert.Contains(message, t => t.Contains("\"abc\" is not a valid value for m_CADSettings.units.decimalPoint"));
+            Assert.True(stayedOpen);
+            Assert.Equal(saved, CADSettings.m_CADSettings.units.decimalPoint);
+            Assert.True(fixture.Shell.Visible);
+        }
+
+        [Fact]
         public void Settings_CorruptFileIsRebuiltFromItsResource()
         {
             XmlNode node = ((ApplicationBase)fixture.App).GetApplicationSettingsDoc().SelectSingleNode("/ApplicationSettings/Settings[Name='Load']");

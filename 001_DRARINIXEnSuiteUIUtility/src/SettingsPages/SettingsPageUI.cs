@@ -83,22 +83,40 @@ namespace DRARINIX.EnSuiteUIUtility
             m_rows.Add(new KeyValuePair<FieldInfo[], Control>(path, editor));
         }
 
+        /// <summary>
+        /// Writes the rows back only when every row reads as its field's type; otherwise a message names the first row
+        /// that does not, nothing is written and the result is false.
+        /// </summary>
         public bool SaveValues()
         {
+            List<object> values = new List<object>();
             foreach (KeyValuePair<FieldInfo[], Control> row in m_rows)
             {
                 Type type = row.Key[row.Key.Length - 1].FieldType;
                 object value;
-                if (row.Value is CheckBox)
-                    value = (row.Value as CheckBox).Checked;
-                else if (type.IsEnum)
-                    value = Enum.Parse(type, row.Value.Text);
-                else if (type.IsArray)
-                    value = row.Value.Text.Length == 0 ? null : Array.ConvertAll(row.Value.Text.Split(','), s => (short)Convert.ChangeType(s.Trim(), typeof(short)));
-                else
-                    value = Convert.ChangeType(row.Value.Text, type);
-                object root = row.Key[0].GetValue(null);
-                row.Key[0].SetValue(null, SetValue(root, row.Key, 1, value));
+                try
+                {
+                    if (row.Value is CheckBox)
+                        value = (row.Value as CheckBox).Checked;
+                    else if (type.IsEnum)
+                        value = Enum.Parse(type, row.Value.Text);
+                    else if (type.IsArray)
+                        value = row.Value.Text.Length == 0 ? null : Array.ConvertAll(row.Value.Text.Split(','), s => (short)Convert.ChangeType(s.Trim(), typeof(short)));
+                    else
+                        value = Convert.ChangeType(row.Value.Text, type);
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException)
+                {
+                    DRARINIX.DRARINIXControls.GeneralUI.ActivateWarningMsgWnd(m_page.FindForm(), "Settings", m_key + " settings",
+                        "\"" + row.Value.Text + "\" is not a valid value for " + row.Value.Name + ".");
+                    return false;
+                }
+                values.Add(value);
+            }
+            for (int i = 0; i < m_rows.Count; i++)
+            {
+                object root = m_rows[i].Key[0].GetValue(null);
+                m_rows[i].Key[0].SetValue(null, SetValue(root, m_rows[i].Key, 1, values[i]));
             }
             return true;
         }
