@@ -174,7 +174,7 @@ namespace DRARINIX.Tests
             List<string> seen = AppFixture.AnswerNextWindow(f => f.Close());
             Click("Metadata");
 
-            Assert.Contains("Application tool", seen);
+            Assert.Contains("Metadata", seen);
             Assert.Contains(seen, t => t.Contains("Document: " + ((IDocument)doc).DocumentName) && t.Contains("Model: HOUSING"));
         }
 

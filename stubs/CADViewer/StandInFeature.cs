@@ -1,5 +1,6 @@
 // Stand-in for the CAD viewer plug-in (DRARINIX.CADViewer); the CAD kernel and 3D renderer are not rebuilt.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DRARINIX.EnSuiteUIUtility;
@@ -234,7 +235,7 @@ namespace DRARINIX.CADViewer
         /// </summary>
         public void Execute()
         {
-            m_FeatureName = "Application tool";
+            m_FeatureName = FindApplicationToolName();
             if (m_AppInterface != null)
             {
                 foreach (IDocument document in m_AppInterface.GetDocumentsList())
@@ -258,6 +259,24 @@ namespace DRARINIX.CADViewer
                 m_HostForm.ShowDialog();
             }
             m_HostForm = null;
+        }
+
+        /// <summary>
+        /// The shell hands an application tool no name: it is the application tool of the profile whose
+        /// feature names this type.
+        /// </summary>
+        private string FindApplicationToolName()
+        {
+            AppProfiles profiles = AppProfiles.GetAppProfileObj();
+            foreach (KeyValuePair<string, string> toolbar in profiles.GetApplicationToolbars())
+            {
+                foreach (string id in profiles.GetApplicationTools(toolbar.Key))
+                {
+                    if (profiles.GetAssemblyName(Convert.ToInt32(id)) == GetType().FullName)
+                        return profiles.GetFeatureDisplayName(Convert.ToInt32(id));
+                }
+            }
+            return m_FeatureName;
         }
         #endregion
     }
