@@ -334,12 +334,9 @@ namespace DRARINIX.Tests
         [Fact]
         public void RecentList_ApplicationMenuReopensAClosedFile()
         {
-            string orig = MakeStl("recent-orig.stl");
-            string stl = Path.Combine(folder, "recent.stl");
+            string stl = MakeStl("recent.stl");
             fixture.SetLicenceValid(true);
-            OpenThroughTool(orig);
-            AnswerWindows(f => AnswerFileDialog(f, stl));
-            Click("Save As");
+            OpenThroughTool(stl);
             CloseAll();
             Assert.Null(DocumentOf(stl));
             ListTool mru = (ListTool)App.ApplicationMenu.Tools["MRUList"];
@@ -358,7 +355,6 @@ namespace DRARINIX.Tests
             string stl = MakeStl("start.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
-            Click("Save");
             CloseAll();
             Click("Start Page");
             StartupDocumentBase start = null;

@@ -46,6 +46,17 @@ namespace DRARINIX.CADViewer
         #region IDocument
         public abstract short GetDocumentType();
 
+        /// <summary>
+        /// The shell's last step before it shows the document: a document that has read its file on disk
+        /// matches it (NONE), which puts the file on the recent-files list.
+        /// </summary>
+        bool IDocument.PreProcessDocument()
+        {
+            if (DocumentState == DOCUMENTSTATE.EXISTING)
+                DocumentState = DOCUMENTSTATE.NONE;
+            return true;
+        }
+
         public string GetIcon()
         {
             return Application.StartupPath + "\\images\\" + GetType().Name + ".ico";
