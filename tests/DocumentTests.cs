@@ -460,31 +460,32 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void OpenFileLocation_StartsTheFileBrowserOnTheFile()
+        public void OpenFileLocation_ExplorerStandInShowsTheFolder()
         {
             string stl = MakeStl("loc.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
-            // The file browser the code starts by name ("Explorer"): here a script of the test's own that notes its arguments.
+            // The program folder's Explorer stand-in hands the folder to the desktop's opener (xdg-open): here one
+            // that notes what it is given.
             string bin = Path.Combine(folder, "bin");
             Directory.CreateDirectory(bin);
-            string noted = Path.Combine(folder, "explorer-args.txt");
-            string script = Path.Combine(bin, "Explorer");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > '" + noted + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            string noted = Path.Combine(folder, "opened.txt");
+            string opener = Path.Combine(bin, "xdg-open");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$@\" > '" + noted + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
             try
             {
                 Click("Open file location");
-                for (int i = 0; i < 50 && !File.Exists(noted); i++)
+                for (int i = 0; i < 50 && (!File.Exists(noted) || new FileInfo(noted).Length == 0); i++)
                     System.Threading.Thread.Sleep(100);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", path);
             }
-            Assert.Equal("/Select," + stl, File.ReadAllText(noted).Trim());
+            Assert.Equal(folder, File.ReadAllText(noted).Trim());
         }
 
         [Fact]
