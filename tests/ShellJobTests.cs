@@ -141,6 +141,27 @@ namespace DRARINIX.Tests
                     urls.Add((doc as IWebDocument).SourceURL);
             Assert.Contains("http://127.0.0.1:8731/help/index.html", urls);
             Assert.Contains(urls, u => u.StartsWith("http://127.0.0.1:8731/support/index.html?") && u.Contains("Test User"));
+            // The pages the local service sends (the help page names the request it was given).
+            Assert.Contains(PageTexts(), t => t.StartsWith("Help\r\nThis is the local help page.") && t.EndsWith("Requested: /help/index.html"));
+            Assert.Contains(PageTexts(), t => t.StartsWith("Support\r\nThis is the local support page."));
+        }
+
+        /// <summary>The texts the open web documents show, once their pages have come.</summary>
+        private List<string> PageTexts()
+        {
+            List<string> texts = new List<string>();
+            foreach (object doc in fixture.Shell.GetDocumentsList())
+            {
+                TextBox page = doc is IWebDocument ? ((Control)doc).Controls.OfType<TextBox>().First(t => t.Multiline) : null;
+                for (int i = 0; page != null && i < 100 && page.Text.Length == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                if (page != null)
+                    texts.Add(page.Text);
+            }
+            return texts;
         }
 
         [Fact]
@@ -151,6 +172,7 @@ namespace DRARINIX.Tests
             {
                 Click("Manage Users");
                 Assert.Contains(DocumentTexts(), t => t.Contains("manageusers"));
+                Assert.Contains(PageTexts(), t => t.Contains("The sign-in and licence service is not available on this computer."));
             }
             finally
             {

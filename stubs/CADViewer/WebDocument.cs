@@ -1,36 +1,33 @@
 // Stand-in for the CAD viewer plug-in (DRARINIX.CADViewer); the CAD kernel and 3D renderer are not rebuilt.
 using System;
+using System.Net;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DRARINIX.EnSuiteUIUtility;
 
 namespace DRARINIX.CADViewer
 {
     /// <summary>
-    /// Web document on the Windows Forms WebBrowser. The URL is always shown above the page, so
-    /// where the runtime cannot render pages (Mono) the document still opens with its URL.
+    /// Web document without a browser engine (Mono has none): the URL is shown above the page's text, which is
+    /// fetched through the proxy of the settings, as the code's downloads fetch.
     /// </summary>
     public abstract class WebDocument : DocumentBase, IDocument, IWebDocument
     {
         private string m_SourceURL;
         private TextBox m_UrlBox;
-        private WebBrowser m_Browser;
+        private TextBox m_PageBox;
 
         protected WebDocument(string url, string title)
         {
             m_UrlBox = new TextBox();
             m_UrlBox.Dock = DockStyle.Top;
             m_UrlBox.ReadOnly = true;
-            try
-            {
-                m_Browser = new WebBrowser();
-                m_Browser.Dock = DockStyle.Fill;
-                this.Controls.Add(m_Browser);
-            }
-            catch (Exception)
-            {
-                // No browser engine in this runtime: the URL line alone is shown.
-                m_Browser = null;
-            }
+            m_PageBox = new TextBox();
+            m_PageBox.Dock = DockStyle.Fill;
+            m_PageBox.Multiline = true;
+            m_PageBox.ReadOnly = true;
+            m_PageBox.ScrollBars = ScrollBars.Vertical;
+            this.Controls.Add(m_PageBox);
             this.Controls.Add(m_UrlBox);
             OpenURL(url, title ?? url);
         }
@@ -52,25 +49,55 @@ namespace DRARINIX.CADViewer
         }
 
         /// <summary>
-        /// Shows path; a null titleName keeps the current title.
+        /// Shows path and fetches its page; a null titleName keeps the current title.
         /// </summary>
         public void OpenURL(String path, String titleName)
         {
             m_SourceURL = path;
             m_UrlBox.Text = path;
+            m_PageBox.Text = "";
             if (titleName != null)
                 DocumentName = titleName;
-            if (m_Browser != null && !string.IsNullOrEmpty(path))
+            if (string.IsNullOrEmpty(path))
+                return;
+            WebClient client = new WebClient();
+            if (DRARINIXSettings.ProxySettings.IsProxyServer && DRARINIXSettings.ProxySettings.ProxyAddress.Length > 0)
             {
-                try
-                {
-                    m_Browser.Navigate(path);
-                }
-                catch (Exception)
-                {
-                    // The page cannot be rendered here; the URL stays shown.
-                }
+                int port = DRARINIXSettings.ProxySettings.Proxyport.Length > 0 ? Convert.ToInt16(DRARINIXSettings.ProxySettings.Proxyport) : 80;
+                WebProxy proxy = new WebProxy(DRARINIXSettings.ProxySettings.ProxyAddress, port);
+                if (DRARINIXSettings.ProxySettings.UseWindowsAuth)
+                    proxy.UseDefaultCredentials = true;
+                else
+                    proxy.Credentials = new NetworkCredential(DRARINIXSettings.ProxySettings.ProxyUserName, DRARINIXSettings.ProxySettings.ProxyPassword, DRARINIXSettings.ProxySettings.ProxyDomain);
+                client.Proxy = proxy;
             }
+            client.Encoding = System.Text.Encoding.UTF8;
+            client.DownloadStringCompleted += delegate (object sender, DownloadStringCompletedEventArgs e)
+            {
+                // A page asked for earlier than the one now shown is dropped.
+                if (m_SourceURL == path && !IsDisposed)
+                    m_PageBox.Text = e.Error != null ? "The page could not be fetched: " + e.Error.Message : PageText(e.Result);
+                client.Dispose();
+            };
+            try
+            {
+                client.DownloadStringAsync(new Uri(path));
+            }
+            catch (UriFormatException ex)
+            {
+                m_PageBox.Text = "The page could not be fetched: " + ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// The text of an HTML page's body: title, scripts and styles dropped, a line for each block, entities decoded.
+        /// </summary>
+        private static string PageText(string html)
+        {
+            string text = Regex.Replace(html, @"<(title|script|style)\b.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, @"<(br|p|div|h\d|li|tr)\b[^>]*>", "\r\n", RegexOptions.IgnoreCase);
+            text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", ""));
+            return Regex.Replace(text.Trim(), @"\s*\r\n\s*", "\r\n");
         }
 
         public bool CheckForSaveInRecentPages(string sURL)
