@@ -59,6 +59,8 @@ namespace DRARINIX.Tests
             DRARINIXSettings.ProfileSettings.userEmail = "test.user@example.com";
             DRARINIXSettings.ProfileSettings.SaveSettings();
             App = new Express3DClass(new object[] { "", "", "", "", "", "", "", "xpress" });
+            // Main's offer to the later starts (the single-instance proxy).
+            typeof(Express3DForm).Assembly.GetType("DRARINIX.Express3D.Program").GetMethod("OfferToLaterStarts", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { App });
             Shell.Show();
             Application.DoEvents();
         }

@@ -421,6 +421,24 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void CommandLine_SecondStartHandsItsFileToTheRunningWindowAndEnds()
+        {
+            string stl = MakeStl("second start.stl");
+            fixture.SetLicenceValid(true);
+            System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "DRARINIX.Express3D.exe \"" + stl + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 400 && !second.HasExited; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            bool ended = second.HasExited;
+            if (!ended)
+                second.Kill();
+            Assert.True(ended);
+            Assert.NotNull(DocumentOf(stl));
+        }
+
+        [Fact]
         public void Zip_OpensTheChosenModelFromTheArchive()
         {
             string inner = Path.Combine(folder, "zipsrc");
