@@ -426,12 +426,13 @@ namespace DRARINIX.Tests
             string stl = MakeStl("second start.stl");
             fixture.SetLicenceValid(true);
             System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "DRARINIX.Express3D.exe \"" + stl + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 400 && !second.HasExited; i++)
+            // The running window opens the file once the call has returned to the second start.
+            for (int i = 0; i < 400 && DocumentOf(stl) == null; i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            bool ended = second.HasExited;
+            bool ended = second.WaitForExit(5000);
             if (!ended)
                 second.Kill();
             Assert.True(ended);
