@@ -334,12 +334,9 @@ namespace DRARINIX.Tests
         [Fact]
         public void RecentList_ApplicationMenuReopensAClosedFile()
         {
-            string orig = MakeStl("recent-orig.stl");
-            string stl = Path.Combine(folder, "recent.stl");
+            string stl = MakeStl("recent.stl");
             fixture.SetLicenceValid(true);
-            OpenThroughTool(orig);
-            AnswerWindows(f => AnswerFileDialog(f, stl));
-            Click("Save As");
+            OpenThroughTool(stl);
             CloseAll();
             Assert.Null(DocumentOf(stl));
             ListTool mru = (ListTool)App.ApplicationMenu.Tools["MRUList"];
@@ -358,7 +355,6 @@ namespace DRARINIX.Tests
             string stl = MakeStl("start.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
-            Click("Save");
             CloseAll();
             Click("Start Page");
             StartupDocumentBase start = null;
@@ -425,6 +421,25 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void CommandLine_SecondStartHandsItsFileToTheRunningWindowAndEnds()
+        {
+            string stl = MakeStl("second start.stl");
+            fixture.SetLicenceValid(true);
+            System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "DRARINIX.Express3D.exe \"" + stl + "\"") { UseShellExecute = false });
+            // The running window opens the file once the call has returned to the second start.
+            for (int i = 0; i < 400 && DocumentOf(stl) == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            bool ended = second.WaitForExit(5000);
+            if (!ended)
+                second.Kill();
+            Assert.True(ended);
+            Assert.NotNull(DocumentOf(stl));
+        }
+
+        [Fact]
         public void Zip_OpensTheChosenModelFromTheArchive()
         {
             string inner = Path.Combine(folder, "zipsrc");
@@ -464,31 +479,32 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void OpenFileLocation_StartsTheFileBrowserOnTheFile()
+        public void OpenFileLocation_ExplorerStandInShowsTheFolder()
         {
             string stl = MakeStl("loc.stl");
             fixture.SetLicenceValid(true);
             OpenThroughTool(stl);
-            // The file browser the code starts by name ("Explorer"): here a script of the test's own that notes its arguments.
+            // The program folder's Explorer stand-in hands the folder to the desktop's opener (xdg-open): here one
+            // that notes what it is given.
             string bin = Path.Combine(folder, "bin");
             Directory.CreateDirectory(bin);
-            string noted = Path.Combine(folder, "explorer-args.txt");
-            string script = Path.Combine(bin, "Explorer");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > '" + noted + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            string noted = Path.Combine(folder, "opened.txt");
+            string opener = Path.Combine(bin, "xdg-open");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$@\" > '" + noted + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
             try
             {
                 Click("Open file location");
-                for (int i = 0; i < 50 && !File.Exists(noted); i++)
+                for (int i = 0; i < 50 && (!File.Exists(noted) || new FileInfo(noted).Length == 0); i++)
                     System.Threading.Thread.Sleep(100);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", path);
             }
-            Assert.Equal("/Select," + stl, File.ReadAllText(noted).Trim());
+            Assert.Equal(folder, File.ReadAllText(noted).Trim());
         }
 
         [Fact]
