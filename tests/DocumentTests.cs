@@ -20,7 +20,7 @@ namespace DRARINIX.Tests
     {
         private readonly AppFixture fixture;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "e3d-doc-" + Guid.NewGuid().ToString("N"));
-        // The installed-state record of the "CAD Viewers" component, where the installer leaves it:
+        // The installed-state record of the "CAD Viewers" component that the build ships, where the installer leaves it:
         // <program folder>\installertemp\<name without spaces>.
         private readonly string viewersRecord = Path.Combine(Path.Combine(Application.StartupPath, "installertemp"), "CADViewers");
 
@@ -28,15 +28,12 @@ namespace DRARINIX.Tests
         {
             this.fixture = fixture;
             Directory.CreateDirectory(folder);
-            Directory.CreateDirectory(Path.GetDirectoryName(viewersRecord));
-            File.WriteAllText(viewersRecord, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>1</State></DRARINIX_List>");
         }
 
         public void Dispose()
         {
             CloseAll();
             fixture.SetLicenceValid(false);
-            File.Delete(viewersRecord);
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
@@ -241,10 +238,17 @@ namespace DRARINIX.Tests
         public void Open_WithoutViewerComponent_IsRefusedWithComponentsMissing()
         {
             string stl = MakeStl("nocomp.stl");
-            File.Delete(viewersRecord);
+            File.Move(viewersRecord, viewersRecord + ".away");
             fixture.SetLicenceValid(true);
             List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, stl), f => PressButton(f, "OK"));
-            Click("Open");
+            try
+            {
+                Click("Open");
+            }
+            finally
+            {
+                File.Move(viewersRecord + ".away", viewersRecord);
+            }
             Assert.Null(DocumentOf(stl));
             Assert.Contains("Components Missing", seen[1]);
         }

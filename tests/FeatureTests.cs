@@ -31,8 +31,6 @@ namespace DRARINIX.Tests
             Directory.CreateDirectory(m_dir);
             foreach (IDocument doc in fixture.App.GetDocumentsList())
                 m_before.Add(doc);
-            // Opening a CAD file needs the "CAD Viewers" component.
-            InstallComponent("CAD Viewers");
             fixture.SetLicenceValid(true);
         }
 

@@ -147,6 +147,9 @@ namespace DRARINIX.Tests
             Directory.CreateDirectory(dir);
             string igs = Path.Combine(dir, "part.igs");
             File.WriteAllText(igs, "x");
+            // The normal open is stopped by the missing viewer component: its record is taken away for this test.
+            string viewers = Path.Combine(Application.StartupPath, "installertemp", "CADViewers");
+            File.Move(viewers, viewers + ".away");
             fixture.SetLicenceValid(true);
             try
             {
@@ -164,6 +167,7 @@ namespace DRARINIX.Tests
             }
             finally
             {
+                File.Move(viewers + ".away", viewers);
                 fixture.SetLicenceValid(false);
                 Directory.Delete(dir, true);
             }

@@ -82,6 +82,7 @@ namespace DRARINIX.Tests
                 Answer(seen, AcceptLicence, f => FillProfile(f, "Ann Tester", "ann.tester@example.com", true));
                 Assert.True((bool)Invoke("ShowRegistrationDialog", uicfg));
                 Assert.Contains("I accept the terms of the license agreement", seen);
+                Assert.Contains(seen, t => t.Contains("Express3D License Agreement"));
                 Assert.Contains("Express3D - User Information", seen);
 
                 Assert.Contains("<Email>ann.tester@example.com</Email>", File.ReadAllText(uicfg));
