@@ -155,6 +155,9 @@ namespace DRARINIX.Tests
                     // Still online without a licence: the shell asks for the session login.
                     Close);
 
+                // Session mode offers the tool (the product allows borrowing).
+                fixture.Shell.UpdateLicenseTypeMenus();
+                Assert.True(fixture.Shell.m_toolbarsManager.Tools["Work Offline"].SharedProps.Visible);
                 ToolClick("Work Offline");
 
                 Assert.Equal(0, left[0]);
