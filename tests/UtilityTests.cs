@@ -299,10 +299,11 @@ namespace DRARINIX.Tests
         public void CADSettings_SaveAndReadBack()
         {
             string app = "CadApp";
-            File.WriteAllText(SettingsPath(app, "CADSettings.xml"), "<CADSettings/>");
+            // The file made from the default that the settings DLL carries, as at a first start; the first save keeps
+            // the change.
+            File.Delete(SettingsPath(app, "CADSettings.xml"));
             CADSettings settings = new CADSettings(app, ApplicationCategory.Viewer, SettingsNode("CAD", "CADSettings.xml"));
             settings.ReadSettings();
-            settings.SaveSettings();
 
             CADSettings.m_CADSettings.units.decimalPoint = 5;
             CADSettings.m_CADSettings.TreeViewOnOff.TreeView = false;
