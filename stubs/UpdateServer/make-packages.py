@@ -8,6 +8,8 @@
   SampleFiles.zip        extra component "Sample Files": entries are paths under the program folder (UnZipApi extracts a
                          component zip there): the folder "Sample Files" (named like the component, which
                          MSIClassUpdateManager's uninstall removes) and the installed record installertemp/SampleFiles.
+  CADTranslators.zip     extra component "CAD Translators" (needed by Export), made the same way: the folder
+                         "CAD Translators" and the record installertemp/CADTranslators.
   Highlights_2.png       blank highlight image named by MGR_AuxiliaryFiles.
 Run: python3 make-packages.py (deterministic output)."""
 import os
@@ -74,4 +76,7 @@ write_zip("Express3DUpdate_2.msi",
 write_zip("SampleFiles.zip",
           [("Sample Files/readme.txt", "Sample Files component (sample package of the local update server).\n"),
            ("installertemp/SampleFiles", SAMPLE_RECORD)])
+write_zip("CADTranslators.zip",
+          [("CAD Translators/readme.txt", "CAD Translators component (sample package of the local update server).\n"),
+           ("installertemp/CADTranslators", SAMPLE_RECORD)])
 write_png("Highlights_2.png")
