@@ -48,11 +48,11 @@ namespace DRARINIX.EnSuiteUIUtility
     }
 
     /// <summary>
-    /// Option passed to the update command.
+    /// Option passed to the update command, as the update wizard reads it (1 add/remove, 2 update check).
     /// </summary>
     public enum UpdateDialogType
     {
-        UPDATESOFTWARE = 0,
+        UPDATESOFTWARE = 2,
         ADDREMCOMPONENTS = 1
     }
 }
