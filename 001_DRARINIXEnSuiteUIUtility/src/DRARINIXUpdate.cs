@@ -285,8 +285,8 @@ namespace DRARINIX.EnSuiteUIUtility
         }
         /// <summary>
         /// Downloads the images and packages with DownloadFiles, each into the folder that BITS would have put it in,
-        /// writes the installer XML as the BITS path does, and reports the end of the download after the call has
-        /// returned, as BITS does.
+        /// writes the installer XML and, as the BITS path does, reports the job (JobRetreived) and then the end of the
+        /// download after the call has returned.
         /// </summary>
         private UPDATE_MESSAGE DownloadUsingWebClient(ArrayList packageURLs, ArrayList packagePaths, bool bUpdateCase)
         {
@@ -316,6 +316,10 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             this.ChangeImageInstallationStatusInXML();
             this.m_bProceedComponentDownload = false;
+            if (this.JobRetreived != null)
+            {
+                this.JobRetreived();
+            }
             SynchronizationContext.Current.Post(delegate { this.DownloadOver(msg); }, null);
             return UPDATE_MESSAGE.UPDATE_DOWNLOAD_STARTED;
         }
