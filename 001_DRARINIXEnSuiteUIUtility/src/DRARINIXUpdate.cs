@@ -222,7 +222,17 @@ namespace DRARINIX.EnSuiteUIUtility
                 }
                 if (!bitsAvailable)
                 {
-                    return this.DownloadUsingWebClient(m_strDownloadURL, m_DownloadedFilePath, bUpdateCase);
+                    // The list is written before the download, as the BITS path writes it once its job is made: a
+                    // download that does not finish stays pending, to be resumed.
+                    if (!this.FixComponent)
+                    {
+                        this.WriteDownloadListInInstallerXMLFile(bUpdateCase, Guid.Empty, Guid.Empty);
+                    }
+                    else
+                    {
+                        this.WriteDownloadListInFixComponentXMLFile(Path.Combine(Application.StartupPath, this.m_strInstallerXMLFilePath), bUpdateCase);
+                    }
+                    return this.DownloadUsingWebClient(m_strDownloadURL, m_DownloadedFilePath);
                 }
                 msg = this.CreateBITSJob(m_strDownloadURL, m_DownloadedFilePath, ref tempBITSJob);
                 if (msg == UPDATE_MESSAGE.UPDATE_JOBCREATED)
@@ -258,6 +268,20 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             this.m_TotalFile = this.m_ImageCount + this.m_CompCount;
             m_CurrentFile = 0L;
+            if (!IsBITSAvailable())
+            {
+                // No BITS job to resume: the packages the installer XML lists come down as in a fresh download.
+                XmlDocument pending = new XmlDocument();
+                pending.Load(this.m_strInstallerXMLFilePath);
+                ArrayList urls = new ArrayList();
+                ArrayList paths = new ArrayList();
+                foreach (XmlNode comp in pending.SelectNodes("DRARINIX_LIST/DRARINIX_COMPONENTS/DRARINIX_COMP"))
+                {
+                    urls.Add(comp.SelectSingleNode("DRARINIX_DownloadURL").InnerText);
+                    paths.Add(comp.SelectSingleNode("DRARINIX_PATH").InnerText);
+                }
+                return this.DownloadUsingWebClient(urls, paths);
+            }
             if (this.IsDownloadImageOver())
             {
                 this.m_bProceedComponentDownload = false;
@@ -285,10 +309,10 @@ namespace DRARINIX.EnSuiteUIUtility
         }
         /// <summary>
         /// Downloads the images and packages with DownloadFiles, each into the folder that BITS would have put it in,
-        /// writes the installer XML and, as the BITS path does, reports the job (JobRetreived) and then the end of the
-        /// download after the call has returned.
+        /// and, as the BITS path does, reports the job (JobRetreived) and then the end of the download after the call
+        /// has returned.
         /// </summary>
-        private UPDATE_MESSAGE DownloadUsingWebClient(ArrayList packageURLs, ArrayList packagePaths, bool bUpdateCase)
+        private UPDATE_MESSAGE DownloadUsingWebClient(ArrayList packageURLs, ArrayList packagePaths)
         {
             UPDATE_MESSAGE msg = UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER;
             if (this.m_downloadImageList.Count > 0)
@@ -305,14 +329,6 @@ namespace DRARINIX.EnSuiteUIUtility
             if (msg != UPDATE_MESSAGE.UPDATE_DOWNLOAD_OVER)
             {
                 return msg;
-            }
-            if (!this.FixComponent)
-            {
-                this.WriteDownloadListInInstallerXMLFile(bUpdateCase, Guid.Empty, Guid.Empty);
-            }
-            else
-            {
-                this.WriteDownloadListInFixComponentXMLFile(Path.Combine(Application.StartupPath, this.m_strInstallerXMLFilePath), bUpdateCase);
             }
             this.ChangeImageInstallationStatusInXML();
             this.m_bProceedComponentDownload = false;
@@ -406,6 +422,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 XmlNode node11 = document.CreateNode("element", "DRARINIX_PATH", "");
                 node11.InnerXml = details.m_DownloadedFilePath;
                 node9.AppendChild(node11);
+                node9.AppendChild(document.CreateNode("element", "DRARINIX_DownloadURL", "")).InnerXml = details.m_strDownloadURL;
                 XmlNode node12 = document.CreateNode("element", "DRARINIX_STATUS", "");
                 node12.InnerXml = "Not Installed";
                 node9.AppendChild(node12);
