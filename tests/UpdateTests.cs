@@ -8,14 +8,15 @@ using System.Windows.Forms;
 using System.Xml;
 using DRARINIX.DocumentManager;
 using DRARINIX.EnSuiteUIUtility;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace DRARINIX.Tests
 {
     /// <summary>
     /// Update Software, Add/Remove Components and the update check at start, through the shell's own code against the
-    /// local update server (stubs/UpdateServer on 127.0.0.1:8731). The installed-state record of the product
-    /// (installertemp\Express3D, state 1) is put in the program folder for each test and taken away afterwards.
+    /// local update server (stubs/UpdateServer on 127.0.0.1:8731), from the installed-state record of the product that the
+    /// build ships (installertemp\Express3D, state 1).
     /// </summary>
     [Collection("App")]
     public class UpdateTests : IDisposable
@@ -30,10 +31,8 @@ namespace DRARINIX.Tests
         public UpdateTests(AppFixture fixture)
         {
             this.fixture = fixture;
-            m_before = new HashSet<string>(Directory.GetFileSystemEntries(Application.StartupPath));
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "installertemp"));
+            m_before = new HashSet<string>(ProgramFolderEntries());
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "update"));
-            SetInstalledState(1);
         }
 
         /// <summary>Closes the update windows and takes away what the test and the code left in the program folder.</summary>
@@ -45,7 +44,7 @@ namespace DRARINIX.Tests
                 if (f is UpdateDocument || f is DRARINIXUpdateWizard)
                     f.Close();
             }
-            foreach (string path in Directory.GetFileSystemEntries(Application.StartupPath))
+            foreach (string path in ProgramFolderEntries())
             {
                 if (m_before.Contains(path))
                     continue;
@@ -77,7 +76,7 @@ namespace DRARINIX.Tests
                 }
             });
 
-            fixture.Shell.UpdateClick(2);
+            Tool("Update Software");
             timer.Dispose();
             UpdateDocument doc;
             string shown = WaitForUpdateDocument("Install now", out doc);
@@ -114,9 +113,10 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
-        public void UpdateSoftware_PackageMissingOnServer_DownloadFailsWithItsMessage()
+        public void UpdateSoftware_PackageMissingOnServer_DownloadFailsAndStaysPending_ResumedOnceItIsBack()
         {
             string package = Path.Combine(ServerFolder, "Express3DUpdate_2.msi");
+            string installerXml = ((ApplicationBase)fixture.App).GetInstallerXMLFile();
             File.Move(package, package + ".away");
             fixture.SetLicenceValid(true);
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
@@ -127,11 +127,12 @@ namespace DRARINIX.Tests
                     w.Close();
             });
             string shown;
+            UpdateDocument doc;
             try
             {
-                fixture.Shell.UpdateClick(2);
-                UpdateDocument doc;
+                Tool("Update Software");
                 shown = WaitForUpdateDocument("Unknown error", out doc);
+                Press(doc, "Close");
             }
             finally
             {
@@ -139,53 +140,91 @@ namespace DRARINIX.Tests
                 File.Move(package + ".away", package);
             }
 
-            // The server answers 404: the document says so, offers only Close, and no list is left for the installer.
+            // The server answers 404: the document says so and offers only Close; the download list stays pending.
             Assert.Contains("Unknown error occured during Update.", shown);
             Assert.Contains("Close", shown);
             Assert.DoesNotContain("Install now", shown);
-            Assert.False(File.Exists(((ApplicationBase)fixture.App).GetInstallerXMLFile()));
+            Assert.Contains("<DRARINIX_InstallProceed>No</DRARINIX_InstallProceed>", File.ReadAllText(installerXml));
+
+            // With the package back, the Update tool offers to resume the pending download; Yes brings it down.
+            List<string> offered = new List<string>();
+            timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+            {
+                offered.Add("tab " + tab);
+                offered.AddRange(Texts(w));
+                if (tab == (int)UPDATE_TABINDEX.UPDATE_RESUME)
+                    Press(w, "Yes");
+                else
+                    w.Close();
+            });
+            Tool("Update Software");
+            timer.Dispose();
+            shown = WaitForUpdateDocument("Download is completed successfully.", out doc);
+
+            Assert.Contains("tab " + (int)UPDATE_TABINDEX.UPDATE_RESUME, offered);
+            Assert.Contains("Download is completed successfully.", shown);
+            Assert.True(((Button)AppFixture.FindControl(doc, c => c is Button && c.Text == "Install now")).Enabled);
+            Assert.Equal(File.ReadAllBytes(package), File.ReadAllBytes(Path.Combine(Application.StartupPath, "Update", "Express3DUpdate_2.msi")));
+            Assert.Contains("<DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>", File.ReadAllText(installerXml));
         }
 
         [Fact]
-        public void AddRemoveComponents_AddsSampleComponent_ThenRemovesIt()
+        public void AddRemoveComponents_AddsSampleFilesAndTranslators_ExportThenRuns_ThenRemovesThem()
         {
             ApplicationBase app = (ApplicationBase)fixture.App;
             CloseOpenDocuments();
-            SetInstalledState(2);
+            // An add waits for the pending update of an installed component (state 1 of the product against 2 on the
+            // server); with the product's record away for this test there is none.
+            File.Move(m_record, m_record + ".away");
             fixture.SetLicenceValid(true);
             List<string> seen = new List<string>();
-
-            // Add: Sample Files ticked in the list; the wizard hands the download to the update document, and Proceed
-            // installs what came down.
-            AddRemoveThroughWizard(true, seen);
-            UpdateDocument added;
-            string shown = WaitForUpdateDocument("Proceed", out added);
-            Assert.Contains("Sample Files False", seen);
-            Assert.Contains("Download is completed successfully.", shown);
-            Click(added, "drarinixButtonPause_Click");
+            string shown;
+            try
+            {
+                // Add: Sample Files and CAD Translators ticked in the list; the wizard hands the download to the update
+                // document, and Proceed, enabled once the download is over, installs what came down.
+                AddRemoveThroughWizard(true, seen);
+                UpdateDocument added;
+                shown = WaitForUpdateDocument("Download is completed successfully.", out added);
+                Assert.Contains("Sample Files False", seen);
+                Assert.Contains("CAD Translators False", seen);
+                Assert.Contains("Proceed", shown);
+                Press(added, "Proceed");
+            }
+            finally
+            {
+                File.Move(m_record + ".away", m_record);
+            }
 
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Sample Files", "readme.txt")));
             Assert.True(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
+            Assert.True(GeneralUtility.CheckComponentInstallStatus("CAD Translators"));
             Assert.False(File.Exists(app.GetAddInstallerXMLFile()));
+            // Export, which needs the translators, now asks for the files to export (closed here).
+            List<string> export = AppFixture.AnswerNextWindow(f => f.Close());
+            Tool("Export");
+            Assert.Contains("Export", export);
+            Assert.DoesNotContain(export, t => t.Contains("Components Missing"));
 
-            // Remove: Sample Files unticked; the update document offers Proceed, which uninstalls it.
+            // Remove: both unticked; the update document offers Proceed, which uninstalls them.
             seen.Clear();
             AddRemoveThroughWizard(false, seen);
             UpdateDocument doc;
             shown = WaitForUpdateDocument("Proceed", out doc);
             Assert.Contains("Sample Files True", seen);
+            Assert.Contains("CAD Translators True", seen);
             Assert.True(File.Exists(app.GetUninstallerXMLFile()));
-            Click(doc, "drarinixButtonPause_Click");
+            Press(doc, "Proceed");
 
             Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "Sample Files")));
             Assert.False(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
+            Assert.False(GeneralUtility.CheckComponentInstallStatus("CAD Translators"));
             Assert.False(File.Exists(app.GetUninstallerXMLFile()));
         }
 
         [Fact]
         public void AddRemoveComponents_CustomComponentFile_IsReadAndItsUnknownComponentRefused()
         {
-            SetInstalledState(2);
             fixture.SetLicenceValid(true);
             // A custom component file (.escomp) is its XML with every byte shifted up by 40.
             string file = Path.Combine(Application.StartupPath, "extra.escomp");
@@ -211,7 +250,7 @@ namespace DRARINIX.Tests
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
                     w.Close();
             });
-            fixture.Shell.UpdateClick(1);
+            Tool("Add/Remove Components");
             timer.Dispose();
 
             // Read and parsed: the component it names is not one of the product's custom components.
@@ -288,7 +327,7 @@ namespace DRARINIX.Tests
             closer.Start();
             try
             {
-                fixture.Shell.UpdateClick(2);
+                Tool("Update Software");
             }
             finally
             {
@@ -333,6 +372,13 @@ namespace DRARINIX.Tests
 
         #region Helpers
 
+        /// <summary>What the program folder and its installertemp (where an install keeps its packages) hold.</summary>
+        private static IEnumerable<string> ProgramFolderEntries()
+        {
+            return Directory.GetFileSystemEntries(Application.StartupPath)
+                .Concat(Directory.GetFileSystemEntries(Path.Combine(Application.StartupPath, "installertemp"))).ToList();
+        }
+
         /// <summary>The installer processes run from the program folder's DRARINIXInstall.exe (the ones the tests start).</summary>
         private static List<System.Diagnostics.Process> Installers()
         {
@@ -350,9 +396,17 @@ namespace DRARINIX.Tests
             }).ToList();
         }
 
-        private void SetInstalledState(int state)
+        /// <summary>A click on a ribbon tool, as the ribbon makes it: both handlers bound to the manager run.</summary>
+        private void Tool(string key)
         {
-            File.WriteAllText(m_record, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DRARINIX_List><State>" + state + "</State><BuildNumber>20260101</BuildNumber></DRARINIX_List>");
+            UltraToolbarsManager manager = fixture.App.ApplicationMenu;
+            typeof(UltraToolbarsManager).GetMethod("PerformToolClick", Inst).Invoke(manager, new object[] { manager.Tools[key], null });
+        }
+
+        /// <summary>Presses the window's button with the text as the user does (nothing happens while it is disabled).</summary>
+        private static void Press(Control window, string text)
+        {
+            ((Button)AppFixture.FindControl(window, c => c is Button && c.Text == text)).PerformClick();
         }
 
         /// <summary>Acts on the update wizard (modal) each time its tab changes, on the test's thread.</summary>
@@ -394,8 +448,8 @@ namespace DRARINIX.Tests
         }
 
         /// <summary>
-        /// Add/Remove Components through the wizard: Next on its first tab, the first component of the list ticked or
-        /// unticked (its name and former tick go in the log), Next; any other tab is logged and closed.
+        /// Add/Remove Components through the wizard: Next on its first tab, "Sample Files" and "CAD Translators" in the
+        /// list ticked or unticked (their names and former ticks go in the log), Next; any other tab is logged and closed.
         /// </summary>
         private void AddRemoveThroughWizard(bool tick, List<string> seen)
         {
@@ -406,8 +460,11 @@ namespace DRARINIX.Tests
                 else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
                 {
                     ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
-                    seen.Add(list.Items[0].Text + " " + list.Items[0].Checked);
-                    list.Items[0].Checked = tick;
+                    foreach (ListViewItem item in list.Items.Cast<ListViewItem>().Where(i => i.Text == "Sample Files" || i.Text == "CAD Translators"))
+                    {
+                        seen.Add(item.Text + " " + item.Checked);
+                        item.Checked = tick;
+                    }
                     Click(w, "drarinixButtonNext_Click");
                 }
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
@@ -416,7 +473,7 @@ namespace DRARINIX.Tests
                     w.Close();
                 }
             });
-            fixture.Shell.UpdateClick(1);
+            Tool("Add/Remove Components");
             timer.Dispose();
         }
 
