@@ -161,6 +161,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTab selectedTab;
         private UltraTabSharedControlsPage sharedControlsPage;
         private UltraTabControlStyle style;
+        private bool selectionRaised;
         private readonly List<Rectangle> headerBounds = new List<Rectangle>();
 
         public event SelectedTabChangedEventHandler SelectedTabChanged;
@@ -235,10 +236,16 @@ namespace Infragistics.Win.UltraWinTabControl
                 selectedTab = value;
                 ArrangePages();
                 Invalidate();
-                if (SelectedTabChanged != null)
-                {
-                    SelectedTabChanged(this, new SelectedTabChangedEventArgs(previous, value));
-                }
+                RaiseSelectedTabChanged(previous);
+            }
+        }
+
+        private void RaiseSelectedTabChanged(UltraTab previous)
+        {
+            selectionRaised = true;
+            if (SelectedTabChanged != null)
+            {
+                SelectedTabChanged(this, new SelectedTabChangedEventArgs(previous, selectedTab));
             }
         }
 
@@ -334,10 +341,15 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
+        /// <summary>The tab selected while the control is built is announced once, as it is shown.</summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
             ArrangePages();
+            if (!selectionRaised && selectedTab != null)
+            {
+                RaiseSelectedTabChanged(null);
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
