@@ -180,6 +180,8 @@ namespace Infragistics.Win.Misc
                 };
             }
             closed = onClosed;
+            // The control moves into the drop-down from wherever the designer put it: it fills the drop-down.
+            PopupControl.Location = Point.Empty;
             PopupControl.Visible = true;
             int x = rightAlign ? owner.Width - dropDown.PreferredSize.Width : 0;
             dropDown.Show(owner, new Point(x, owner.Height));
