@@ -258,6 +258,25 @@ namespace Infragistics.Win.Misc
             {
                 ForeColor = headerAppearance.ForeColor;
             }
+            Invalidate();
+        }
+
+        /// <summary>The caption on a band of the header appearance's back colour, across the top.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (headerAppearance == null || headerAppearance.BackColor.IsEmpty)
+            {
+                return;
+            }
+            Font font = headerAppearance.FontData.IsSet ? headerAppearance.FontData.Resolve(Font) : Font;
+            Rectangle header = new Rectangle(0, 0, Width, font.Height + 4);
+            using (Brush back = new SolidBrush(headerAppearance.BackColor))
+            {
+                e.Graphics.FillRectangle(back, header);
+            }
+            header.Inflate(-4, 0);
+            TextRenderer.DrawText(e.Graphics, Text, font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
         }
 
         public void BeginInit()
