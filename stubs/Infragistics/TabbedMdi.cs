@@ -139,14 +139,24 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
         }
 
+        /// <summary>Moves the tab to the end of the group before or after its own (or the first or last group).</summary>
         public void MoveToGroup(MdiTabGroupPosition position)
         {
-            Manager.MoveToGroup(this, TabGroup, -1);
+            List<MdiTabGroup> groups = Manager.TabGroups.List;
+            int index = position == MdiTabGroupPosition.First ? 0 : position == MdiTabGroupPosition.Last ? groups.Count - 1
+                : TabGroup.Index + (position == MdiTabGroupPosition.Next ? 1 : -1);
+            if (index >= 0 && index < groups.Count)
+            {
+                Manager.MoveToGroup(this, groups[index], -1);
+            }
         }
 
         public void MoveToNewGroup(MdiTabGroupPosition position)
         {
-            Manager.MoveToNewGroup(this, TabGroup, RelativePosition.After, Manager.Orientation);
+            MdiTabGroup beside = position == MdiTabGroupPosition.First ? Manager.TabGroups[0]
+                : position == MdiTabGroupPosition.Last ? Manager.TabGroups[Manager.TabGroups.Count - 1] : TabGroup;
+            Manager.MoveToNewGroup(this, beside, position == MdiTabGroupPosition.First || position == MdiTabGroupPosition.Previous
+                ? RelativePosition.Before : RelativePosition.After, Manager.Orientation);
         }
     }
 
@@ -176,7 +186,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         }
     }
 
-    /// <summary>A group of tabs; this stand-in keeps a single, flat group.</summary>
+    /// <summary>A group of tabs; the groups lie side by side or one below the other (none nested).</summary>
     public partial class MdiTabGroup
     {
         internal MdiTabGroup(UltraTabbedMdiManager manager)
@@ -203,6 +213,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         private Form mdiParent;
         private MdiClient mdiClient;
         private MdiTabStrip strip;
+        private readonly List<MdiTabStrip> strips = new List<MdiTabStrip>();
         private readonly Dictionary<Form, MdiTab> tabs = new Dictionary<Form, MdiTab>();
         private MdiTab activeTab;
 
@@ -236,10 +247,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public Appearance Appearance { get; set; }
         public bool UseMnemonics { get; set; }
         public ViewStyle ViewStyle { get; set; }
-        public bool AllowHorizontalTabGroups { get { return false; } }
-        public bool AllowVerticalTabGroups { get { return false; } }
+        public bool AllowHorizontalTabGroups { get { return true; } }
+        public bool AllowVerticalTabGroups { get { return true; } }
         public bool AllowNestedTabGroupsResolved { get { return false; } }
-        public bool CanCreateNewGroup { get { return false; } }
+        public bool CanCreateNewGroup { get { return strip != null; } }
         public MdiTab ActiveTab { get { return activeTab; } }
 
         public Form MdiParent
@@ -261,23 +272,46 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             return form != null && tabs.TryGetValue(form, out tab) ? tab : null;
         }
 
+        /// <summary>Moves the tab into the group at the index (-1: at the end); a group left empty goes.</summary>
         public void MoveToGroup(MdiTab tab, MdiTabGroup group, int index)
         {
-            if (tab == null || group == null || tab.TabGroup != group)
+            if (tab == null || group == null)
             {
                 return;
             }
+            MdiTabGroup from = tab.TabGroup;
+            int at = from.Tabs.List.IndexOf(tab);
+            from.Tabs.List.Remove(tab);
+            if (from.SelectedTab == tab)
+            {
+                from.SelectedTab = from.Tabs.Count > 0 ? from.Tabs[Math.Min(at, from.Tabs.Count - 1)] : null;
+            }
+            if (from.Tabs.Count == 0 && from != group)
+            {
+                TabGroups.List.Remove(from);
+            }
             List<MdiTab> list = group.Tabs.List;
-            list.Remove(tab);
             list.Insert(index < 0 || index > list.Count ? list.Count : index, tab);
+            tab.TabGroup = group;
+            group.SelectedTab = tab;
+            ArrangeGroups();
             Raise(TabMoved, tab);
             RefreshStrip();
+            tab.Form.Activate();
         }
 
-        /// <summary>Plain: the tab stays in the single group.</summary>
+        /// <summary>Makes a new group before or after the given one, laid out in the orientation, and moves the tab into it.</summary>
         public MdiTabGroup MoveToNewGroup(MdiTab tab, MdiTabGroup group, RelativePosition position, Orientation orientation)
         {
-            return tab == null ? group : tab.TabGroup;
+            if (tab == null || !TabGroups.List.Contains(group))
+            {
+                return null;
+            }
+            MdiTabGroup created = new MdiTabGroup(this);
+            TabGroups.List.Insert(group.Index + (position == RelativePosition.After ? 1 : 0), created);
+            Orientation = orientation;
+            MoveToGroup(tab, created, -1);
+            return created;
         }
 
         private void Attach()
@@ -300,13 +334,13 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 mdiParent.MdiChildActivate += delegate { SyncActive(); };
                 return;
             }
-            strip = new MdiTabStrip(this);
+            strip = new MdiTabStrip(this, 0);
             mdiParent.Controls.Add(strip);
             mdiParent.Controls.SetChildIndex(strip, 0);
             mdiParent.MdiChildActivate += delegate { SyncActive(); };
             mdiClient.ControlAdded += delegate(object s, ControlEventArgs e) { AddForm(e.Control as Form); };
             mdiClient.ControlRemoved += delegate(object s, ControlEventArgs e) { RemoveForm(e.Control as Form); };
-            mdiClient.Resize += delegate { FitChildren(); };
+            mdiClient.Resize += delegate { ArrangeGroups(); };
             foreach (Form child in mdiParent.MdiChildren)
             {
                 AddForm(child);
@@ -333,6 +367,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             form.Disposed += delegate { RemoveForm(form); };
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
+            ArrangeGroups();
             Raise(InitializeTab, tab);
             Raise(TabDisplaying, tab);
             RefreshStrip();
@@ -347,6 +382,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             tabs.Remove(form);
             MdiTabGroup group = tab.TabGroup;
+            int index = group.Tabs.List.IndexOf(tab);
             group.Tabs.List.Remove(tab);
             if (group.SelectedTab == tab)
             {
@@ -356,12 +392,21 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 TabGroups.List.Remove(group);
             }
-            if (activeTab == tab)
-            {
-                activeTab = null;
-            }
+            ArrangeGroups();
             RefreshStrip();
             Raise(TabClosed, tab);
+            if (activeTab == tab)
+            {
+                // The tab beside the closed one in its group, else the selected tab of the first group, becomes active.
+                activeTab = null;
+                MdiTab next = group.Tabs.Count > 0 ? group.Tabs[Math.Min(index, group.Tabs.Count - 1)]
+                    : TabGroups.Count > 0 ? TabGroups[0].SelectedTab ?? TabGroups[0].Tabs[0] : null;
+                if (next != null && !mdiParent.IsDisposed && !mdiParent.Disposing)
+                {
+                    next.Form.Activate();
+                    SyncActive();
+                }
+            }
         }
 
         private void SyncActive()
@@ -379,16 +424,55 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             activeTab = tab;
             tab.TabGroup.SelectedTab = tab;
-            FitChildren();
             RefreshStrip();
             Raise(TabActivated, tab);
         }
 
-        private void FitChildren()
+        /// <summary>
+        /// One group fills the MDI client under the docked strip; more groups share it, one below the other
+        /// (horizontal) or side by side (vertical), each after the first with its own strip over its top edge.
+        /// </summary>
+        private void ArrangeGroups()
         {
-            if (activeTab != null && activeTab.Form.Dock != DockStyle.Fill)
+            if (strip == null)
             {
-                activeTab.Form.Dock = DockStyle.Fill;
+                return;
+            }
+            int count = Math.Max(1, TabGroups.Count);
+            while (strips.Count < count - 1)
+            {
+                MdiTabStrip added = new MdiTabStrip(this, strips.Count + 1);
+                strips.Add(added);
+                mdiParent.Controls.Add(added);
+            }
+            while (strips.Count > count - 1)
+            {
+                strips[strips.Count - 1].Dispose();
+                strips.RemoveAt(strips.Count - 1);
+            }
+            Size area = mdiClient.ClientSize;
+            bool below = Orientation == Orientation.Horizontal;
+            for (int i = 0; i < TabGroups.Count; i++)
+            {
+                Rectangle r = below ? new Rectangle(0, area.Height * i / count, area.Width, area.Height / count)
+                    : new Rectangle(area.Width * i / count, 0, area.Width / count, area.Height);
+                if (i > 0)
+                {
+                    MdiTabStrip groupStrip = strips[i - 1];
+                    groupStrip.Bounds = new Rectangle(mdiClient.Left + r.X, mdiClient.Top + r.Y, r.Width, strip.Height);
+                    groupStrip.Visible = true;
+                    groupStrip.BringToFront();
+                    groupStrip.Invalidate();
+                    r = new Rectangle(r.X, r.Y + strip.Height, r.Width, r.Height - strip.Height);
+                }
+                foreach (MdiTab tab in TabGroups[i].Tabs)
+                {
+                    tab.Form.Dock = count == 1 ? DockStyle.Fill : DockStyle.None;
+                    if (count > 1)
+                    {
+                        tab.Form.Bounds = r;
+                    }
+                }
             }
         }
 
@@ -418,15 +502,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
         }
 
-        internal IEnumerable<MdiTab> AllTabs()
+        internal IEnumerable GroupTabs(int group)
         {
-            foreach (MdiTabGroup group in TabGroups)
-            {
-                foreach (MdiTab tab in group.Tabs)
-                {
-                    yield return tab;
-                }
-            }
+            return group < TabGroups.Count ? TabGroups[group].Tabs : new MdiTabsCollection();
         }
 
         private void RefreshStrip()
@@ -435,6 +513,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 strip.Visible = tabs.Count > 0;
                 strip.Invalidate();
+                strips.ForEach(s => s.Invalidate());
             }
         }
 
@@ -469,10 +548,11 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         }
     }
 
-    /// <summary>The painted tab strip docked above the MDI client.</summary>
+    /// <summary>The painted tab strip of one group: the first docked above the MDI client, the others over it.</summary>
     internal sealed class MdiTabStrip : Control
     {
         private readonly UltraTabbedMdiManager manager;
+        private readonly int group;
         private readonly List<KeyValuePair<Rectangle, MdiTab>> hits = new List<KeyValuePair<Rectangle, MdiTab>>();
         private Rectangle closeBox;
         private MdiTab closeTab;
@@ -492,10 +572,11 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
         }
 
-        internal MdiTabStrip(UltraTabbedMdiManager manager)
+        internal MdiTabStrip(UltraTabbedMdiManager manager, int group)
         {
             this.manager = manager;
-            Dock = DockStyle.Top;
+            this.group = group;
+            Dock = group == 0 ? DockStyle.Top : DockStyle.None;
             Height = 24;
             Visible = false;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
@@ -509,7 +590,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             closeTab = null;
             Graphics g = e.Graphics;
             int x = 2;
-            foreach (MdiTab tab in manager.AllTabs())
+            foreach (MdiTab tab in manager.GroupTabs(group))
             {
                 bool active = tab == manager.ActiveTab;
                 string text = tab.Text;
