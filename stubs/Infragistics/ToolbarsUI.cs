@@ -317,6 +317,28 @@ namespace Infragistics.Win.UltraWinToolbars
             if (ShowsRibbon)
             {
                 Rebuild();
+                BeginInvoke((MethodInvoker)RaiseControlsInFront);
+            }
+        }
+
+        /// <summary>
+        /// Once the form is shown, the controls it keeps in front of the ribbon (the licence panel, the search box) are
+        /// raised again in their order: Mono leaves the ribbon's window over those brought to front before they were shown.
+        /// </summary>
+        private void RaiseControlsInFront()
+        {
+            if (Parent == null || IsDisposed)
+            {
+                return;
+            }
+            Control[] front = new Control[Parent.Controls.GetChildIndex(this)];
+            for (int i = 0; i < front.Length; i++)
+            {
+                front[i] = Parent.Controls[i];
+            }
+            for (int i = front.Length - 1; i >= 0; i--)
+            {
+                front[i].BringToFront();
             }
         }
 
