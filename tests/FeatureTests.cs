@@ -192,11 +192,16 @@ namespace DRARINIX.Tests
             // With a page that is not a CAD document active, Compare asks for the two files.
             Click("Product Information");
 
+            // The first file is browsed to, the second picked from the dialog's "Select from Open list", then the
+            // dialog's own OK button is pressed.
             List<string> seen = AppFixture.AnswerNextWindow(f =>
             {
-                Field<Control>(f, "drarinixCompareSourceFileEditBox").Text = first;
-                Field<Control>(f, "drarinixCompareTargetFileEditBox").Text = second;
-                f.DialogResult = DialogResult.OK;
+                AppFixture.AnswerNextWindow(d => AppFixture.ChooseFile(d, first));
+                Field<Button>(f, "drarinixCompareSourceFileBrowseBtn").PerformClick();
+                PickFromOpenList(f, "compareTargetFileDropDownButton", second);
+                Button ok = Field<Button>(f, "drarinixButtonNext");
+                Assert.True(ok.Visible && ok.Enabled && ok.Text == "OK", "no OK button");
+                ok.PerformClick();
             });
             Click("Compare Parts");
 
@@ -208,6 +213,19 @@ namespace DRARINIX.Tests
             Assert.Contains("File: " + first, shown);
             Assert.Contains("File: " + second, shown);
             Assert.Contains("Same bytes: No", shown);
+        }
+
+        /// <summary>Drops the list down and clicks the row of the file, which must show inside the drop-down.</summary>
+        private static void PickFromOpenList(Form dialog, string dropDownButton, string file)
+        {
+            Field<Button>(dialog, dropDownButton).PerformClick();
+            Application.DoEvents();
+            ListView list = (ListView)Field<Control>(dialog, "drarinixCompareListView").Controls[0];
+            ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith(file));
+            Control dropDown = list.Parent.Parent;
+            Assert.True(dropDown.RectangleToScreen(dropDown.ClientRectangle).Contains(list.RectangleToScreen(row.Bounds)), "row not shown");
+            row.Selected = true;
+            Application.DoEvents();
         }
 
         [Fact]
