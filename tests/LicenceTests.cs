@@ -178,10 +178,11 @@ namespace DRARINIX.Tests
             WithLicenceType(GeneralSettings.LicenseType.SESSION, delegate
             {
                 List<string> pages = new List<string>();
-                string failure = null;
+                string failure = null, button = null;
                 int[] left = Chain(pages,
                     delegate (Form f)
                     {
+                        button = Field<Control>(f, "drarinixButtonNext").Text;
                         Field<Control>(f, "loginEditBox").Text = "someone@example.com";
                         Field<Control>(f, "passwordEditBox").Text = "not-a-password";
                         Click(f, "drarinixButtonNext");
@@ -199,6 +200,8 @@ namespace DRARINIX.Tests
 
                 Assert.Equal(0, left[0]);
                 Assert.Equal(new[] { "DRARINIXLoginWizard:0", "after Login: 1", "answered: 2" }, pages.ToArray());
+                // The first page's own button reads Login.
+                Assert.Equal("Login", button);
                 Assert.Equal("The sign-in service is not available.", failure);
                 Assert.False(fixture.App.CheckAppLicense_Status());
                 Assert.Null(fixture.App.GetSessionLicObject().GetKeyString());
