@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -136,6 +137,82 @@ namespace DRARINIX.Tests
             Form start = shell.MdiChildren.Single(f => f is StartupDocumentBase);
             Assert.Same(start, shell.ActiveMdiChild);
             ClickRibbon("Home");
+        }
+
+        /// <summary>The start page and, after it, the product information page (behind the licence), made active from the ribbon.</summary>
+        private Form OpenInfoAfterStartPage()
+        {
+            fixture.SetLicenceValid(true);
+            ClickRibbon("Window");
+            ClickRibbon("Start Page");
+            ClickRibbon("Home");
+            ClickRibbon("Product Information");
+            Form info = fixture.Shell.ActiveMdiChild;
+            Assert.IsNotType<StartupDocumentBase>(info);
+            return info;
+        }
+
+        [Fact]
+        public void Ribbon_WindowClose_ActivatesARemainingTab()
+        {
+            DocumentManagerForm shell = fixture.Shell;
+            Form info = OpenInfoAfterStartPage();
+
+            ClickRibbon("Window");
+            ClickRibbon("Close");
+
+            // The title names the tab now active, and Close acts on it.
+            Form active = shell.ActiveMdiChild;
+            Assert.NotSame(info, active);
+            Assert.EndsWith("[" + active.Text + "]", shell.Text);
+            ClickRibbon("Window");
+            Assert.True(FindButton(shell, "Close").Enabled);
+            fixture.SetLicenceValid(false);
+        }
+
+        [Fact]
+        public void Ribbon_WindowTabGroups_MoveTheTabBesideAndBelowTheFirstGroupAndBack()
+        {
+            Form info = OpenInfoAfterStartPage();
+            Form start = fixture.Shell.MdiChildren.Single(f => f is StartupDocumentBase);
+            try
+            {
+                ClickRibbon("Window");
+                ClickRibbon("New Vertical Tab Group");
+                Assert.True(info.Left >= start.Right, "not beside");
+                ClickRibbon("Window");
+                ClickRibbon("Move to Previous Tab Group");
+                Assert.Equal(start.Bounds, info.Bounds);
+                ClickRibbon("Window");
+                ClickRibbon("New Horizontal Tab Group");
+                Assert.True(info.Top >= start.Bottom, "not below");
+                ClickRibbon("Window");
+                ClickRibbon("Move to Previous Tab Group");
+                Assert.Equal(start.Bounds, info.Bounds);
+            }
+            finally
+            {
+                info.Close();
+                Application.DoEvents();
+                fixture.SetLicenceValid(false);
+            }
+        }
+
+        [Fact]
+        public void StartPage_GroupCaption_ShownOnItsHeaderColour()
+        {
+            ClickRibbon("Window");
+            ClickRibbon("Start Page");
+            DRARINIXGroupBox box = ((StartupDocumentBase)fixture.Shell.ActiveMdiChild).drarinixRecentFilesGroupBox;
+            box.Refresh();
+            Pump();
+            // What the screen shows at the right end of the caption row.
+            using (Bitmap shown = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(shown))
+                    g.CopyFromScreen(box.PointToScreen(new Point(box.Width - 6, 4)), Point.Empty, shown.Size);
+                Assert.Equal(box.HeaderAppearance.BackColor.ToArgb(), shown.GetPixel(0, 0).ToArgb());
+            }
         }
 
         [Theory]
