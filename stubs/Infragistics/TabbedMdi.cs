@@ -123,6 +123,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         }
 
         internal UltraTabbedMdiManager Manager { get; private set; }
+        internal bool Displayed { get; set; }
         public Form Form { get; private set; }
         public MdiTabSettings Settings { get; private set; }
         public MdiTabSettingsResolved SettingsResolved { get; private set; }
@@ -369,7 +370,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             form.Dock = DockStyle.Fill;
             ArrangeGroups();
             Raise(InitializeTab, tab);
-            Raise(TabDisplaying, tab);
             RefreshStrip();
         }
 
@@ -425,6 +425,12 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             activeTab = tab;
             tab.TabGroup.SelectedTab = tab;
             RefreshStrip();
+            if (!tab.Displayed)
+            {
+                // A new tab is displayed as it first becomes the active one (the handlers read the active tab).
+                tab.Displayed = true;
+                Raise(TabDisplaying, tab);
+            }
             Raise(TabActivated, tab);
         }
 
