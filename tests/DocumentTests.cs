@@ -457,10 +457,33 @@ namespace DRARINIX.Tests
             Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1");
             Assert.True(App.ApplicationMenu.Tools["Switch Windows"].SharedProps.Enabled);
             Assert.Equal(1, tabs.TabGroups.Count);
-            // The stand-in of the tabbed MDI keeps one group: a new group leaves the tab where it is.
+            Form first = (Form)OpenDocuments().Find(d => d.SourceFileName == a), second = Shell.ActiveMdiChild;
+            // The active tab goes into a second group beside the first, stays active, and comes back; then below.
             Click("New Vertical Tab Group");
-            Assert.Equal(1, tabs.TabGroups.Count);
+            Assert.Equal(2, tabs.TabGroups.Count);
             Assert.Equal(b, ((IFormatDocument)tabs.ActiveTab.Form).SourceFileName);
+            Assert.True(second.Left >= first.Right, "not beside");
+            Click("Move to Previous Tab Group");
+            Assert.Equal(1, tabs.TabGroups.Count);
+            Assert.Equal(first.Bounds, second.Bounds);
+            Click("New Horizontal Tab Group");
+            Assert.True(second.Top >= first.Bottom, "not below");
+        }
+
+        [Fact]
+        public void StartPage_GroupCaption_ShownOnItsHeaderColour()
+        {
+            Click("Start Page");
+            DRARINIX.DRARINIXControls.DRARINIXGroupBox box = ((StartupDocumentBase)Shell.ActiveMdiChild).drarinixRecentFilesGroupBox;
+            box.Refresh();
+            Application.DoEvents();
+            // What the screen shows at the right end of the caption row.
+            using (System.Drawing.Bitmap shown = new System.Drawing.Bitmap(1, 1))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shown))
+                    g.CopyFromScreen(box.PointToScreen(new System.Drawing.Point(box.Width - 6, 4)), System.Drawing.Point.Empty, shown.Size);
+                Assert.Equal(box.HeaderAppearance.BackColor.ToArgb(), shown.GetPixel(0, 0).ToArgb());
+            }
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -168,51 +167,6 @@ namespace DRARINIX.Tests
             ClickRibbon("Window");
             Assert.True(FindButton(shell, "Close").Enabled);
             fixture.SetLicenceValid(false);
-        }
-
-        [Fact]
-        public void Ribbon_WindowTabGroups_MoveTheTabBesideAndBelowTheFirstGroupAndBack()
-        {
-            Form info = OpenInfoAfterStartPage();
-            Form start = fixture.Shell.MdiChildren.Single(f => f is StartupDocumentBase);
-            try
-            {
-                ClickRibbon("Window");
-                ClickRibbon("New Vertical Tab Group");
-                Assert.True(info.Left >= start.Right, "not beside");
-                ClickRibbon("Window");
-                ClickRibbon("Move to Previous Tab Group");
-                Assert.Equal(start.Bounds, info.Bounds);
-                ClickRibbon("Window");
-                ClickRibbon("New Horizontal Tab Group");
-                Assert.True(info.Top >= start.Bottom, "not below");
-                ClickRibbon("Window");
-                ClickRibbon("Move to Previous Tab Group");
-                Assert.Equal(start.Bounds, info.Bounds);
-            }
-            finally
-            {
-                info.Close();
-                Application.DoEvents();
-                fixture.SetLicenceValid(false);
-            }
-        }
-
-        [Fact]
-        public void StartPage_GroupCaption_ShownOnItsHeaderColour()
-        {
-            ClickRibbon("Window");
-            ClickRibbon("Start Page");
-            DRARINIXGroupBox box = ((StartupDocumentBase)fixture.Shell.ActiveMdiChild).drarinixRecentFilesGroupBox;
-            box.Refresh();
-            Pump();
-            // What the screen shows at the right end of the caption row.
-            using (Bitmap shown = new Bitmap(1, 1))
-            {
-                using (Graphics g = Graphics.FromImage(shown))
-                    g.CopyFromScreen(box.PointToScreen(new Point(box.Width - 6, 4)), Point.Empty, shown.Size);
-                Assert.Equal(box.HeaderAppearance.BackColor.ToArgb(), shown.GetPixel(0, 0).ToArgb());
-            }
         }
 
         [Theory]
