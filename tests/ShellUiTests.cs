@@ -138,6 +138,37 @@ namespace DRARINIX.Tests
             ClickRibbon("Home");
         }
 
+        /// <summary>The start page and, after it, the product information page (behind the licence), made active from the ribbon.</summary>
+        private Form OpenInfoAfterStartPage()
+        {
+            fixture.SetLicenceValid(true);
+            ClickRibbon("Window");
+            ClickRibbon("Start Page");
+            ClickRibbon("Home");
+            ClickRibbon("Product Information");
+            Form info = fixture.Shell.ActiveMdiChild;
+            Assert.IsNotType<StartupDocumentBase>(info);
+            return info;
+        }
+
+        [Fact]
+        public void Ribbon_WindowClose_ActivatesARemainingTab()
+        {
+            DocumentManagerForm shell = fixture.Shell;
+            Form info = OpenInfoAfterStartPage();
+
+            ClickRibbon("Window");
+            ClickRibbon("Close");
+
+            // The title names the tab now active, and Close acts on it.
+            Form active = shell.ActiveMdiChild;
+            Assert.NotSame(info, active);
+            Assert.EndsWith("[" + active.Text + "]", shell.Text);
+            ClickRibbon("Window");
+            Assert.True(FindButton(shell, "Close").Enabled);
+            fixture.SetLicenceValid(false);
+        }
+
         [Theory]
         [InlineData("Yes", 2)]
         [InlineData("No", 1)]
