@@ -63,11 +63,11 @@ namespace DRARINIX.Tests
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 else if (tab == (int)UPDATE_TABINDEX.UPDATE_AVAILABLE)
                 {
                     available.AddRange(Texts(w));
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 }
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
                 {
@@ -89,7 +89,7 @@ namespace DRARINIX.Tests
                 File.ReadAllBytes(Path.Combine(Application.StartupPath, "Update", "Express3DUpdate_2.msi")));
             // Install at exit keeps the download list, and the exit hands it to the installer it starts.
             string installerXml = ((ApplicationBase)fixture.App).GetInstallerXMLFile();
-            Click(doc, "drarinixButtonDownload_Click");
+            Click(doc, "drarinixButtonDownload");
             string list = File.ReadAllText(installerXml);
             Assert.Contains("<DRARINIX_InstallProceed>Yes</DRARINIX_InstallProceed>", list);
             Assert.Contains("Express3DUpdate_2.msi", list);
@@ -122,7 +122,7 @@ namespace DRARINIX.Tests
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL || tab == (int)UPDATE_TABINDEX.UPDATE_AVAILABLE)
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
                     w.Close();
             });
@@ -236,7 +236,7 @@ namespace DRARINIX.Tests
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
                 {
                     // Add Component: the file is chosen in the open dialog; the error window that follows is closed.
@@ -315,7 +315,7 @@ namespace DRARINIX.Tests
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 else
                     seen.Add("tab " + tab);
             });
@@ -463,7 +463,7 @@ namespace DRARINIX.Tests
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
                 {
                     ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
@@ -472,7 +472,7 @@ namespace DRARINIX.Tests
                         seen.Add(item.Text + " " + item.Checked);
                         item.Checked = tick;
                     }
-                    Click(w, "drarinixButtonNext_Click");
+                    Click(w, "drarinixButtonNext");
                 }
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
                 {
@@ -499,9 +499,10 @@ namespace DRARINIX.Tests
             return value ?? "";
         }
 
-        private static void Click(Form w, string handler)
+        /// <summary>Presses the window's button by its name, as the user does.</summary>
+        private static void Click(Form w, string name)
         {
-            w.GetType().GetMethod(handler, Inst).Invoke(w, new object[] { w, EventArgs.Empty });
+            ((Button)AppFixture.FindControl(w, c => c.Name == name)).PerformClick();
         }
 
         private static List<string> Texts(Control c)
