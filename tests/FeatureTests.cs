@@ -23,7 +23,6 @@ namespace DRARINIX.Tests
         private readonly AppFixture fixture;
         private readonly string m_dir = Path.Combine(Path.GetTempPath(), "e3d-features-" + Guid.NewGuid().ToString("N"));
         private readonly List<IDocument> m_before = new List<IDocument>();
-        private readonly List<string> m_records = new List<string>();
 
         public FeatureTests(AppFixture fixture)
         {
@@ -48,20 +47,7 @@ namespace DRARINIX.Tests
             }
             Application.DoEvents();
             fixture.SetLicenceValid(false);
-            foreach (string record in m_records)
-                File.Delete(record);
             try { Directory.Delete(m_dir, true); } catch { }
-        }
-
-        /// <summary>The installed-component record the shell looks for: &lt;program folder&gt;\installertemp\&lt;name without spaces&gt;.</summary>
-        private void InstallComponent(string name)
-        {
-            string record = Path.Combine(Application.StartupPath + "\\installertemp", name.Replace(" ", ""));
-            if (GeneralUtility.CheckComponentInstallStatus(name))
-                return;
-            Directory.CreateDirectory(Path.GetDirectoryName(record));
-            File.WriteAllText(record, "");
-            m_records.Add(record);
         }
 
         #region Helpers
@@ -249,22 +235,6 @@ namespace DRARINIX.Tests
         #endregion
 
         #region Export, Batch Conversion, New, New Publish Document, Product Information
-
-        [Fact]
-        public void Export_WithTranslators_OpensBatchDocumentWithChosenFile()
-        {
-            string file = Model("export.stp", "EXPORT");
-            InstallComponent("CAD Translators");
-            {
-                List<string> seen = AppFixture.AnswerNextWindow(f => AppFixture.ChooseFile(f, file));
-                Click("Export");
-
-                Assert.Contains("Export", seen);
-                IDocument batch = Assert.Single(NewDocuments());
-                Assert.Equal(DOCUMENTTYPE.BATCH, batch.GetDocumentType());
-                Assert.Contains(file, ((ListBox)AppFixture.FindControl((Control)batch, c => c is ListBox)).Items.Cast<object>().Select(o => o.ToString()));
-            }
-        }
 
         [Fact]
         public void Export_WithoutTranslators_SaysComponentsMissing()

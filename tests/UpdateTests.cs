@@ -200,11 +200,17 @@ namespace DRARINIX.Tests
             Assert.True(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
             Assert.True(GeneralUtility.CheckComponentInstallStatus("CAD Translators"));
             Assert.False(File.Exists(app.GetAddInstallerXMLFile()));
-            // Export, which needs the translators, now asks for the files to export (closed here).
-            List<string> export = AppFixture.AnswerNextWindow(f => f.Close());
+            // Export, which needs the translators, now asks for the files to export and opens the batch document on them.
+            string model = Path.Combine(Path.GetTempPath(), "e3d-export.stp");
+            File.WriteAllText(model, "ISO-10303-21;\nHEADER;\nENDSEC;\nDATA;\n#1=PRODUCT('EXPORT','EXPORT','',(#2));\nENDSEC;\nEND-ISO-10303-21;\n");
+            List<string> export = AppFixture.AnswerNextWindow(f => AppFixture.ChooseFile(f, model));
             Tool("Export");
             Assert.Contains("Export", export);
             Assert.DoesNotContain(export, t => t.Contains("Components Missing"));
+            Control batch = fixture.Shell.MdiChildren.Single(f => f is IDocument && ((IDocument)f).GetDocumentType() == DOCUMENTTYPE.BATCH);
+            Assert.Contains(model, ((ListBox)AppFixture.FindControl(batch, c => c is ListBox)).Items.Cast<object>().Select(o => o.ToString()));
+            CloseOpenDocuments();
+            File.Delete(model);
 
             // Remove: both unticked; the update document offers Proceed, which uninstalls them.
             seen.Clear();
