@@ -980,7 +980,8 @@ namespace DRARINIX.DocumentManager
             if (m_pMainApp.ApplicationExit != null)
                 m_pAppOwner.FormClosing -= m_pMainApp.ApplicationExit;
 
-            ExitApplication();
+            // The close waits for the message loop: Mono disposes a main form closed in its Load and then fails to show it.
+            m_pAppOwner.BeginInvoke((MethodInvoker)ExitApplication);
         }
 
         public int ViewFile(string[] files, bool IsQuickView, ArrayList unsupportedFileList)
