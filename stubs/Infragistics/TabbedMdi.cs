@@ -140,24 +140,20 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
         }
 
-        /// <summary>Moves the tab to the end of the group before or after its own (or the first or last group).</summary>
+        /// <summary>Moves the tab to the end of the group before (Previous) or after (Next) its own.</summary>
         public void MoveToGroup(MdiTabGroupPosition position)
         {
-            List<MdiTabGroup> groups = Manager.TabGroups.List;
-            int index = position == MdiTabGroupPosition.First ? 0 : position == MdiTabGroupPosition.Last ? groups.Count - 1
-                : TabGroup.Index + (position == MdiTabGroupPosition.Next ? 1 : -1);
-            if (index >= 0 && index < groups.Count)
+            int index = TabGroup.Index + (position == MdiTabGroupPosition.Next ? 1 : -1);
+            if (index >= 0 && index < Manager.TabGroups.Count)
             {
-                Manager.MoveToGroup(this, groups[index], -1);
+                Manager.MoveToGroup(this, Manager.TabGroups[index], -1);
             }
         }
 
+        /// <summary>Moves the tab into a new group after the last one (the shell asks for Last).</summary>
         public void MoveToNewGroup(MdiTabGroupPosition position)
         {
-            MdiTabGroup beside = position == MdiTabGroupPosition.First ? Manager.TabGroups[0]
-                : position == MdiTabGroupPosition.Last ? Manager.TabGroups[Manager.TabGroups.Count - 1] : TabGroup;
-            Manager.MoveToNewGroup(this, beside, position == MdiTabGroupPosition.First || position == MdiTabGroupPosition.Previous
-                ? RelativePosition.Before : RelativePosition.After, Manager.Orientation);
+            Manager.MoveToNewGroup(this, Manager.TabGroups[Manager.TabGroups.Count - 1], RelativePosition.After, Manager.Orientation);
         }
     }
 
