@@ -154,7 +154,7 @@ namespace DRARINIX.Tests
         [Fact]
         public void Open_ToolWithDialog_OpensTheFileAsATab()
         {
-            string stl = MakeStl("part.stl");
+            string stl = MakeStl("cube.stl");
             fixture.SetLicenceValid(true);
             List<List<string>> seen = AnswerWindows(f => AnswerFileDialog(f, stl));
             Click("Open");
@@ -162,6 +162,16 @@ namespace DRARINIX.Tests
             IFormatDocument doc = DocumentOf(stl);
             Assert.NotNull(doc);
             Assert.Same(doc, App.GetActiveDocument());
+            // Each tab shows its file's name; the title names the active one.
+            IFormatDocument other = OpenThroughTool(MakeStl("wedge.stl"));
+            Assert.Equal("cube.stl", Tabs.TabFromForm((Form)doc).Text);
+            Assert.Equal("wedge.stl", Tabs.TabFromForm((Form)other).Text);
+            Assert.EndsWith("[wedge.stl]", Shell.Text);
+        }
+
+        private Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager Tabs
+        {
+            get { return (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1"); }
         }
 
         private DocumentManagerForm Shell
@@ -289,7 +299,7 @@ namespace DRARINIX.Tests
             // No printer here: the stand-in's PrintDocument.Print() is reached and its printer error is shown.
             List<List<string>> seen = AnswerWindows(f => f.Close());
             Click("Print Document");
-            Assert.Contains(stl, seen[0]);
+            Assert.Contains("print.stl", seen[0]);
         }
 
         [Fact]
@@ -300,7 +310,7 @@ namespace DRARINIX.Tests
             OpenThroughTool(stl);
             List<List<string>> seen = AnswerWindows(f => f.Close());
             Click("File Properties");
-            Assert.Contains(seen[0], t => t.Contains(stl));
+            Assert.Contains("props.stl - Properties", seen[0]);
         }
 
         [Fact]
@@ -329,8 +339,7 @@ namespace DRARINIX.Tests
             Assert.Null(DocumentOf(b));
             Assert.NotNull(DocumentOf(a));
             // The tab's own close (the x on the tab) closes the form the same way.
-            Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1");
-            tabs.TabFromForm((Form)DocumentOf(a)).Close();
+            Tabs.TabFromForm((Form)DocumentOf(a)).Close();
             Application.DoEvents();
             Assert.Null(DocumentOf(a));
         }
@@ -471,22 +480,37 @@ namespace DRARINIX.Tests
             string a = MakeStl("t1.stl");
             string b = MakeStl("t2.stl");
             fixture.SetLicenceValid(true);
-            OpenThroughTool(a);
-            OpenThroughTool(b);
-            Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = (Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager)Field(Shell, "ultraTabbedMdiManager1");
-            Assert.True(App.ApplicationMenu.Tools["Switch Windows"].SharedProps.Enabled);
-            Assert.Equal(1, tabs.TabGroups.Count);
-            Form first = (Form)OpenDocuments().Find(d => d.SourceFileName == a), second = Shell.ActiveMdiChild;
-            // The active tab goes into a second group beside the first, stays active, and comes back; then below.
-            Click("New Vertical Tab Group");
-            Assert.Equal(2, tabs.TabGroups.Count);
-            Assert.Equal(b, ((IFormatDocument)tabs.ActiveTab.Form).SourceFileName);
-            Assert.True(second.Left >= first.Right, "not beside");
-            Click("Move to Previous Tab Group");
-            Assert.Equal(1, tabs.TabGroups.Count);
-            Assert.Equal(first.Bounds, second.Bounds);
-            Click("New Horizontal Tab Group");
-            Assert.True(second.Top >= first.Bottom, "not below");
+            // The main window fills the screen, as the user has it: Mono puts a new MDI child at its next cascade
+            // point only where the MDI area is large enough to hold three of them.
+            System.Drawing.Rectangle shellBounds = Shell.Bounds;
+            Shell.Bounds = Screen.PrimaryScreen.WorkingArea;
+            try
+            {
+                OpenThroughTool(a);
+                OpenThroughTool(b);
+                Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = Tabs;
+                Assert.True(App.ApplicationMenu.Tools["Switch Windows"].SharedProps.Enabled);
+                Assert.Equal(1, tabs.TabGroups.Count);
+                Form first = (Form)OpenDocuments().Find(d => d.SourceFileName == a), second = Shell.ActiveMdiChild;
+                // The active tab goes into a second group beside the first, stays active, and comes back; then below.
+                Click("New Vertical Tab Group");
+                Assert.Equal(2, tabs.TabGroups.Count);
+                Assert.Equal(b, ((IFormatDocument)tabs.ActiveTab.Form).SourceFileName);
+                Assert.True(second.Left >= first.Right, "not beside");
+                Click("Move to Previous Tab Group");
+                Assert.Equal(1, tabs.TabGroups.Count);
+                Assert.Equal(first.Bounds, second.Bounds);
+                Click("New Horizontal Tab Group");
+                Assert.True(second.Top >= first.Bottom, "not below");
+                // A file opened while two groups are shown lands as a tab in the first group.
+                Form third = (Form)OpenThroughTool(MakeStl("t3.stl"));
+                Assert.Same(tabs.TabGroups[0], tabs.TabFromForm(third).TabGroup);
+                Assert.Equal(first.Bounds, third.Bounds);
+            }
+            finally
+            {
+                Shell.Bounds = shellBounds;
+            }
         }
 
         [Fact]

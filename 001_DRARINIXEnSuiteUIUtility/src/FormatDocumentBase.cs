@@ -694,9 +694,10 @@ namespace DRARINIX.EnSuiteUIUtility
             set
             {
                 m_SourceFileName = value;
-                // DocumentName is the text after the last backslash, or the whole path when there
-                // is none: "C:\\a\\b.dwg" gives "b.dwg", and "b.dwg" (indx -1) gives "b.dwg".
-                int indx = m_SourceFileName.LastIndexOf("\\");
+                // DocumentName is the text after the last directory separator of the system (the
+                // backslash on Windows), or the whole path when there is none: "C:\\a\\b.dwg" gives
+                // "b.dwg", and "b.dwg" (indx -1) gives "b.dwg".
+                int indx = m_SourceFileName.LastIndexOf(Path.DirectorySeparatorChar);
                 this.DocumentName = m_SourceFileName.Remove(0, indx + 1);
             }
         }

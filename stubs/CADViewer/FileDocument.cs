@@ -79,6 +79,9 @@ namespace DRARINIX.CADViewer
             m_ModelList.Dock = DockStyle.Left;
             m_ModelList.Width = 200;
             m_ModelList.IntegralHeight = false;
+            // Mono's list box, once laid out lower than one item, scrolls past its last item and
+            // then throws as it paints: it is kept at least two items high.
+            m_ModelList.MinimumSize = new Size(0, 2 * m_ModelList.ItemHeight);
 
             m_TextBox = new TextBox();
             m_TextBox.Dock = DockStyle.Fill;

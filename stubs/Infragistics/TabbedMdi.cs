@@ -362,6 +362,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             form.TextChanged += delegate { RefreshStrip(); };
             form.EnabledChanged += delegate { RefreshStrip(); };
             form.Disposed += delegate { RemoveForm(form); };
+            // Shown, the form is put at Mono's default place for an MDI child: it is laid out in its group again.
+            form.Shown += delegate { ArrangeGroups(); };
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
             ArrangeGroups();
