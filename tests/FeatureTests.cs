@@ -191,7 +191,7 @@ namespace DRARINIX.Tests
             Field<Button>(dialog, dropDownButton).PerformClick();
             Application.DoEvents();
             ListView list = (ListView)Field<Control>(dialog, "drarinixCompareListView").Controls[0];
-            ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith(file));
+            ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith(Path.GetFileName(file)));
             Control dropDown = list.Parent.Parent;
             Assert.True(dropDown.RectangleToScreen(dropDown.ClientRectangle).Contains(list.RectangleToScreen(row.Bounds)), "row not shown");
             row.Selected = true;
