@@ -115,18 +115,41 @@ namespace DRARINIX.Tests
             Assert.True(LoadSettings.m_LoadSettings.loadCADSettings.Solids);
         }
 
-        [Fact]
-        public void ToolSearch_KeywordFindsTheToolAndChoosingItRunsIt()
+        /// <summary>Types the text into the search box as the keyboard does (X key events through xdotool).</summary>
+        private UltraComboEditor TypeInSearchBox(string text)
         {
             UltraComboEditor combo = Field<UltraComboEditor>(fixture.Shell, "HowDoIComboBox");
             Assert.True(combo.Visible);
-            combo.Text = "manu";
-            Assert.Single(combo.Items);
-            Assert.Equal("321", combo.Items[0].DataValue);
+            combo.Focus();
+            Application.DoEvents();
+            XdoTool("type --delay 30 " + text);
+            return combo;
+        }
 
-            combo.SelectedItem = combo.Items[0];
-            typeof(DocumentManagerForm).GetMethod("HowDoIComboBox_SelectionChangeCommitted", Inst).Invoke(fixture.Shell, new object[] { combo, EventArgs.Empty });
-            Assert.Contains(DocumentTexts(), t => t.StartsWith("HelpDocument"));
+        private static void XdoTool(string args)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(30);
+            }
+        }
+
+        [Fact]
+        public void ToolSearch_TypedKeywordStaysAndListsTheTool_ChoosingItRunsIt()
+        {
+            fixture.SetLicenceValid(true);
+            UltraComboEditor combo = TypeInSearchBox("export");
+            Assert.Equal("export", combo.Text);
+            Assert.Equal(new[] { "Export CAD files to another format" }, combo.Items.Cast<object>().Select(i => i.ToString()));
+
+            // A click on the item in the drop-down list: Export runs and asks for the CAD Translators it needs.
+            List<string> seen = AppFixture.AnswerNextWindow(f => f.Close());
+            System.Drawing.Point item = combo.PointToScreen(new System.Drawing.Point(combo.Width / 3, combo.Height + combo.ItemHeight / 2 + 2));
+            XdoTool("mousemove " + item.X + " " + item.Y + " click 1");
+            fixture.SetLicenceValid(false);
+            Assert.Contains(seen, t => t.Contains("CAD Translators"));
             Assert.Equal(string.Empty, combo.Text);
             Assert.Null(combo.SelectedItem);
         }
@@ -134,10 +157,8 @@ namespace DRARINIX.Tests
         [Fact]
         public void ToolSearch_UnknownToolNameFindsNothing()
         {
-            UltraComboEditor combo = Field<UltraComboEditor>(fixture.Shell, "HowDoIComboBox");
-            combo.Text = "manu";
-            Assert.Single(combo.Items);
-            combo.Text = "zzqx";
+            UltraComboEditor combo = TypeInSearchBox("zzqx");
+            Assert.Equal("zzqx", combo.Text);
             Assert.Empty(combo.Items);
             combo.Text = string.Empty;
         }

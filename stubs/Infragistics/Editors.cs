@@ -135,9 +135,31 @@ namespace Infragistics.Win.UltraWinEditors
         public DefaultableBoolean UseOsThemes { get; set; }
         public bool UseAppStyling { get; set; }
 
+        /// <summary>
+        /// Opens the list and leaves the typed text as it is: Mono's combo box, as it drops down, selects the first item
+        /// that starts with the text and writes it into the box; that selection is undone with no text change seen.
+        /// </summary>
         public new void DropDown()
         {
+            string typed = Text;
+            keepingText = true;
             DroppedDown = true;
+            if (Text != typed)
+            {
+                SelectedIndex = -1;
+                base.Text = typed;
+            }
+            keepingText = false;
+        }
+
+        private bool keepingText;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!keepingText)
+            {
+                base.OnTextChanged(e);
+            }
         }
 
         public void CloseUp()
