@@ -626,8 +626,7 @@ namespace DRARINIX.DocumentManager {
         private void ProcessFeatureTool(IFormatDocument fDoc, string featureAssemblyDll, string featureAssemblyName, ToolClickEventArgs e, int featID)
         {
             // The current feature is reset before anything else. Unchecking a state button
-            // therefore only ends the running feature, because the method then returns. A feature
-            // tool is on the ribbon only while a format document is active, so fDoc is that document.
+            // therefore only ends the running feature, because the method then returns.
             fDoc.ResetFeature();
             StateButtonTool stTool = e.Tool as StateButtonTool;
 

@@ -764,7 +764,7 @@ namespace DRARINIX.DocumentManager
 			{	
 				string featureName = annSuitePane.GetFeatureName(Convert.ToInt16(featureid));
 				// Only features whose tool is currently visible are searchable; the tool must
-				// already be registered, or the indexer throws.
+				// already be registered, or the indexer returns null.
 				if(featureName != null && m_toolbarsManager.Tools[featureName].SharedProps.Visible == true)
 				{	
 					string keywords = annSuitePane.GetFeatureKeywords(Convert.ToInt16(featureid));
