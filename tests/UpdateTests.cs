@@ -183,7 +183,7 @@ namespace DRARINIX.Tests
             {
                 // Add: Sample Files and CAD Translators ticked in the list; the wizard hands the download to the update
                 // document, and Proceed, enabled once the download is over, installs what came down.
-                AddRemoveThroughWizard(true, seen);
+                AddRemoveThroughWizard(true, seen, "Sample Files", "CAD Translators");
                 UpdateDocument added;
                 shown = WaitForUpdateDocument("Download is completed successfully.", out added);
                 Assert.Contains("Sample Files False", seen);
@@ -214,7 +214,7 @@ namespace DRARINIX.Tests
 
             // Remove: both unticked; the update document offers Proceed, which uninstalls them.
             seen.Clear();
-            AddRemoveThroughWizard(false, seen);
+            AddRemoveThroughWizard(false, seen, "Sample Files", "CAD Translators");
             UpdateDocument doc;
             shown = WaitForUpdateDocument("Proceed", out doc);
             Assert.Contains("Sample Files True", seen);
@@ -229,6 +229,62 @@ namespace DRARINIX.Tests
         }
 
         [Fact]
+        public void AddRemoveComponents_InstallCustomComponent_AddsTheVendorsComponent_ThenListedAndRemoved()
+        {
+            ApplicationBase app = (ApplicationBase)fixture.App;
+            CloseOpenDocuments();
+            // As in the add above: no pending update of the product while its record is away.
+            File.Move(m_record, m_record + ".away");
+            fixture.SetLicenceValid(true);
+            List<string> listed = new List<string>();
+            string pressed = null;
+            try
+            {
+                // Install Custom Component(s) with the file the vendor sends: its component is added to the list,
+                // ticked, and the wizard goes on to the download; Proceed installs it.
+                Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
+                {
+                    if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
+                        Click(w, "drarinixButtonNext");
+                    else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
+                    {
+                        listed.AddRange(ComponentList(w).Items.Cast<ListViewItem>().Select(i => i.Text));
+                        pressed = PressInstallCustomComponent(w, Path.Combine(ServerFolder, "VendorSamples.escomp"), null);
+                    }
+                    else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                        w.Close();
+                });
+                Tool("Add/Remove Components");
+                timer.Dispose();
+                UpdateDocument added;
+                WaitForUpdateDocument("Download is completed successfully.", out added);
+                Press(added, "Proceed");
+            }
+            finally
+            {
+                File.Move(m_record + ".away", m_record);
+            }
+
+            Assert.Equal("CCInstButton", pressed);
+            // A custom component is not offered before it is installed.
+            Assert.Contains("Sample Files", listed);
+            Assert.DoesNotContain("Vendor Samples", listed);
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Vendor Samples", "readme.txt")));
+            Assert.True(GeneralUtility.CheckComponentInstallStatus("Vendor Samples"));
+
+            // Installed, it is in the list, ticked; unticked, Proceed removes it.
+            List<string> seen = new List<string>();
+            AddRemoveThroughWizard(false, seen, "Vendor Samples");
+            UpdateDocument doc;
+            WaitForUpdateDocument("Proceed", out doc);
+            Assert.Contains("Vendor Samples True", seen);
+            Press(doc, "Proceed");
+            Assert.False(Directory.Exists(Path.Combine(Application.StartupPath, "Vendor Samples")));
+            Assert.False(GeneralUtility.CheckComponentInstallStatus("Vendor Samples"));
+            Assert.False(File.Exists(app.GetUninstallerXMLFile()));
+        }
+
+        [Fact]
         public void AddRemoveComponents_CustomComponentFile_IsReadAndItsUnknownComponentRefused()
         {
             fixture.SetLicenceValid(true);
@@ -238,25 +294,14 @@ namespace DRARINIX.Tests
                 "<?xml-ccecomponents version=\"1.0\"?><DRARINIX_List><MGR_Component>Extra Tools</MGR_Component></DRARINIX_List>")
                 .Select(b => (byte)(b + 40)).ToArray());
             List<string> error = null;
-            string pressed = null;
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
                 if (tab == (int)UPDATE_TABINDEX.UPDATE_MANUAL)
                     Click(w, "drarinixButtonNext");
                 else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
                 {
-                    // Add Component: the file is chosen in the open dialog; the error window that follows is closed.
-                    AppFixture.AnswerNextWindow(f =>
-                    {
-                        error = AppFixture.AnswerNextWindow(e => e.Close());
-                        AppFixture.ChooseFile(f, file);
-                    });
-                    // The button is pressed where it shows on its page: what lies at its centre is the button itself.
-                    Control button = (Control)typeof(DRARINIXUpdateWizard).GetField("CCInstButton", Inst).GetValue(w);
-                    Control atCentre = button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2));
-                    pressed = atCentre.Name;
-                    if (atCentre is Button)
-                        ((Button)atCentre).PerformClick();
+                    // The error window that follows the file's choice is closed.
+                    PressInstallCustomComponent(w, file, () => error = AppFixture.AnswerNextWindow(e => e.Close()));
                     w.Close();
                 }
                 else if (tab != (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
@@ -265,7 +310,6 @@ namespace DRARINIX.Tests
             Tool("Add/Remove Components");
             timer.Dispose();
 
-            Assert.Equal("CCInstButton", pressed);
             // Read and parsed: the component it names is not one of the product's custom components.
             Assert.Contains(error, t => t.Contains("\"Extra Tools \" component(s) are not valid for"));
             Assert.Empty(Application.OpenForms.OfType<UpdateDocument>());
@@ -447,6 +491,30 @@ namespace DRARINIX.Tests
             return timer;
         }
 
+        private static ListView ComponentList(DRARINIXUpdateWizard w)
+        {
+            return (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
+        }
+
+        /// <summary>
+        /// Presses Install Custom Component(s) where it shows on its page (what lies at the button's centre, whose name
+        /// is returned) and chooses the file in the open dialog it shows; beforeOpen runs as the dialog is answered.
+        /// </summary>
+        private static string PressInstallCustomComponent(DRARINIXUpdateWizard w, string file, Action beforeOpen)
+        {
+            AppFixture.AnswerNextWindow(f =>
+            {
+                if (beforeOpen != null)
+                    beforeOpen();
+                AppFixture.ChooseFile(f, file);
+            });
+            Control button = (Control)typeof(DRARINIXUpdateWizard).GetField("CCInstButton", Inst).GetValue(w);
+            Control atCentre = button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2));
+            if (atCentre is Button)
+                ((Button)atCentre).PerformClick();
+            return atCentre == null ? null : atCentre.Name;
+        }
+
         /// <summary>Waits until the update document shows the text; returns its texts.</summary>
         private static string WaitForUpdateDocument(string text, out UpdateDocument doc)
         {
@@ -461,10 +529,10 @@ namespace DRARINIX.Tests
         }
 
         /// <summary>
-        /// Add/Remove Components through the wizard: Next on its first tab, "Sample Files" and "CAD Translators" in the
-        /// list ticked or unticked (their names and former ticks go in the log), Next; any other tab is logged and closed.
+        /// Add/Remove Components through the wizard: Next on its first tab, the named components in the list ticked or
+        /// unticked (their names and former ticks go in the log), Next; any other tab is logged and closed.
         /// </summary>
-        private void AddRemoveThroughWizard(bool tick, List<string> seen)
+        private void AddRemoveThroughWizard(bool tick, List<string> seen, params string[] names)
         {
             Timer timer = DriveWizard(delegate (DRARINIXUpdateWizard w, int tab)
             {
@@ -472,8 +540,7 @@ namespace DRARINIX.Tests
                     Click(w, "drarinixButtonNext");
                 else if (tab == (int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST)
                 {
-                    ListView list = (ListView)typeof(DRARINIXUpdateWizard).GetField("ccecompaddremoveListView", Inst).GetValue(w);
-                    foreach (ListViewItem item in list.Items.Cast<ListViewItem>().Where(i => i.Text == "Sample Files" || i.Text == "CAD Translators"))
+                    foreach (ListViewItem item in ComponentList(w).Items.Cast<ListViewItem>().Where(i => names.Contains(i.Text)))
                     {
                         seen.Add(item.Text + " " + item.Checked);
                         item.Checked = tick;

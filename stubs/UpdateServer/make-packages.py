@@ -10,6 +10,10 @@
                          MSIClassUpdateManager's uninstall removes) and the installed record installertemp/SampleFiles.
   CADTranslators.zip     extra component "CAD Translators" (needed by Export), made the same way: the folder
                          "CAD Translators" and the record installertemp/CADTranslators.
+  VendorSamples.zip      custom component "Vendor Samples" (category CUSTOMCOMPONENT: listed in Add/Remove only once it is
+                         installed), made the same way: the folder "Vendor Samples" and the record installertemp/VendorSamples.
+  VendorSamples.escomp   the installation file a vendor sends for it, read by Add/Remove's Install Custom Component(s):
+                         its component list as XML, every byte shifted up by 40 (the format DRARINIXUpdateWizard reads).
   Highlights_2.png       blank highlight image named by MGR_AuxiliaryFiles.
 Run: python3 make-packages.py (deterministic output)."""
 import os
@@ -79,4 +83,11 @@ write_zip("SampleFiles.zip",
 write_zip("CADTranslators.zip",
           [("CAD Translators/readme.txt", "CAD Translators component (sample package of the local update server).\n"),
            ("installertemp/CADTranslators", SAMPLE_RECORD)])
+write_zip("VendorSamples.zip",
+          [("Vendor Samples/readme.txt", "Vendor Samples custom component (sample package of the local update server).\n"),
+           ("installertemp/VendorSamples", SAMPLE_RECORD)])
+escomp = b'<?xml-ccecomponents version="1.0"?><DRARINIX_List><MGR_Component>Vendor Samples</MGR_Component></DRARINIX_List>'
+with open(os.path.join(HERE, "VendorSamples.escomp"), "wb") as f:
+    f.write(bytes(b + 40 for b in escomp))
+print("wrote", os.path.join(HERE, "VendorSamples.escomp"))
 write_png("Highlights_2.png")
