@@ -488,23 +488,22 @@ namespace DRARINIX.Tests
             {
                 OpenThroughTool(a);
                 OpenThroughTool(b);
-                Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager tabs = Tabs;
                 Assert.True(App.ApplicationMenu.Tools["Switch Windows"].SharedProps.Enabled);
-                Assert.Equal(1, tabs.TabGroups.Count);
+                Assert.Equal(1, Tabs.TabGroups.Count);
                 Form first = (Form)OpenDocuments().Find(d => d.SourceFileName == a), second = Shell.ActiveMdiChild;
                 // The active tab goes into a second group beside the first, stays active, and comes back; then below.
                 Click("New Vertical Tab Group");
-                Assert.Equal(2, tabs.TabGroups.Count);
-                Assert.Equal(b, ((IFormatDocument)tabs.ActiveTab.Form).SourceFileName);
+                Assert.Equal(2, Tabs.TabGroups.Count);
+                Assert.Equal(b, ((IFormatDocument)Tabs.ActiveTab.Form).SourceFileName);
                 Assert.True(second.Left >= first.Right, "not beside");
                 Click("Move to Previous Tab Group");
-                Assert.Equal(1, tabs.TabGroups.Count);
+                Assert.Equal(1, Tabs.TabGroups.Count);
                 Assert.Equal(first.Bounds, second.Bounds);
                 Click("New Horizontal Tab Group");
                 Assert.True(second.Top >= first.Bottom, "not below");
                 // A file opened while two groups are shown lands as a tab in the first group.
                 Form third = (Form)OpenThroughTool(MakeStl("t3.stl"));
-                Assert.Same(tabs.TabGroups[0], tabs.TabFromForm(third).TabGroup);
+                Assert.Same(Tabs.TabGroups[0], Tabs.TabFromForm(third).TabGroup);
                 Assert.Equal(first.Bounds, third.Bounds);
             }
             finally

@@ -172,14 +172,9 @@ namespace DRARINIX.Tests
         public void AddRemoveComponents_AddsSampleFilesAndTranslators_ExportThenRuns_ThenRemovesThem()
         {
             ApplicationBase app = (ApplicationBase)fixture.App;
-            CloseOpenDocuments();
-            // An add waits for the pending update of an installed component (state 1 of the product against 2 on the
-            // server); with the product's record away for this test there is none.
-            File.Move(m_record, m_record + ".away");
-            fixture.SetLicenceValid(true);
             List<string> seen = new List<string>();
             string shown;
-            try
+            AddWithoutPendingUpdate(delegate
             {
                 // Add: Sample Files and CAD Translators ticked in the list; the wizard hands the download to the update
                 // document, and Proceed, enabled once the download is over, installs what came down.
@@ -190,11 +185,7 @@ namespace DRARINIX.Tests
                 Assert.Contains("CAD Translators False", seen);
                 Assert.Contains("Proceed", shown);
                 Press(added, "Proceed");
-            }
-            finally
-            {
-                File.Move(m_record + ".away", m_record);
-            }
+            });
 
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Sample Files", "readme.txt")));
             Assert.True(GeneralUtility.CheckComponentInstallStatus("Sample Files"));
@@ -232,13 +223,9 @@ namespace DRARINIX.Tests
         public void AddRemoveComponents_InstallCustomComponent_AddsTheVendorsComponent_ThenListedAndRemoved()
         {
             ApplicationBase app = (ApplicationBase)fixture.App;
-            CloseOpenDocuments();
-            // As in the add above: no pending update of the product while its record is away.
-            File.Move(m_record, m_record + ".away");
-            fixture.SetLicenceValid(true);
             List<string> listed = new List<string>();
             string pressed = null;
-            try
+            AddWithoutPendingUpdate(delegate
             {
                 // Install Custom Component(s) with the file the vendor sends: its component is added to the list,
                 // ticked, and the wizard goes on to the download; Proceed installs it.
@@ -259,11 +246,7 @@ namespace DRARINIX.Tests
                 UpdateDocument added;
                 WaitForUpdateDocument("Download is completed successfully.", out added);
                 Press(added, "Proceed");
-            }
-            finally
-            {
-                File.Move(m_record + ".away", m_record);
-            }
+            });
 
             Assert.Equal("CCInstButton", pressed);
             // A custom component is not offered before it is installed.
@@ -489,6 +472,26 @@ namespace DRARINIX.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Runs an add with the documents closed and the licence valid. An add waits for the pending update of an
+        /// installed component (state 1 of the product against 2 on the server); with the product's record away while
+        /// the add runs there is none.
+        /// </summary>
+        private void AddWithoutPendingUpdate(Action add)
+        {
+            CloseOpenDocuments();
+            File.Move(m_record, m_record + ".away");
+            fixture.SetLicenceValid(true);
+            try
+            {
+                add();
+            }
+            finally
+            {
+                File.Move(m_record + ".away", m_record);
+            }
         }
 
         private static ListView ComponentList(DRARINIXUpdateWizard w)
