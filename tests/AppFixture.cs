@@ -140,6 +140,17 @@ namespace DRARINIX.Tests
             return null;
         }
 
+        /// <summary>Runs xdotool (X key and mouse events, as the user's keyboard and mouse make them), then lets the window handle them.</summary>
+        public static void XdoTool(string args)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(30);
+            }
+        }
+
         private static readonly List<Timer> answerTimers = new List<Timer>();
 
         /// <summary>Stops the answers still waiting when a test ends, so that a window that never came answers nothing later.</summary>

@@ -332,16 +332,35 @@ namespace DRARINIX.Tests
         {
             string a = MakeStl("c1.stl");
             string b = MakeStl("c2.stl");
+            string c = MakeStl("c3.stl");
             fixture.SetLicenceValid(true);
+            // Nothing else (the start page) stays open: the tab closed last below is the last one.
+            foreach (Form page in Shell.MdiChildren)
+                page.Close();
             OpenThroughTool(a);
             OpenThroughTool(b);
+            OpenThroughTool(c);
+            // A right click on the first tab, not the active one, opens the tab menu for it: its Close (the menu's first
+            // item) closes that file. The window fills the screen, where the clicks reach its tabs.
+            OnFullScreen(delegate
+            {
+                Control strip = AppFixture.FindControl(Shell, s => s.GetType().Name == "MdiTabStrip");
+                System.Drawing.Point onTab = strip.PointToScreen(new System.Drawing.Point(12, strip.Height / 2));
+                AppFixture.XdoTool("mousemove " + onTab.X + " " + onTab.Y + " click 3");
+                AppFixture.XdoTool("mousemove " + (onTab.X + 20) + " " + (onTab.Y + 12) + " click 1");
+            });
+            Assert.Null(DocumentOf(a));
+            Assert.NotNull(DocumentOf(c));
+            // The tab beside the closed one is active: the Close tool closes it.
             Click("Close");
             Assert.Null(DocumentOf(b));
-            Assert.NotNull(DocumentOf(a));
-            // The tab's own close (the x on the tab) closes the form the same way.
-            Tabs.TabFromForm((Form)DocumentOf(a)).Close();
+            Assert.NotNull(DocumentOf(c));
+            // The tab's own close (the x on the tab) closes the form the same way; with the last tab closed the title
+            // names no document.
+            Tabs.TabFromForm((Form)DocumentOf(c)).Close();
             Application.DoEvents();
-            Assert.Null(DocumentOf(a));
+            Assert.Null(DocumentOf(c));
+            Assert.DoesNotContain("[", Shell.Text);
         }
 
         [Fact]
@@ -480,11 +499,8 @@ namespace DRARINIX.Tests
             string a = MakeStl("t1.stl");
             string b = MakeStl("t2.stl");
             fixture.SetLicenceValid(true);
-            // The main window fills the screen, as the user has it: Mono puts a new MDI child at its next cascade
-            // point only where the MDI area is large enough to hold three of them.
-            System.Drawing.Rectangle shellBounds = Shell.Bounds;
-            Shell.Bounds = Screen.PrimaryScreen.WorkingArea;
-            try
+            // Mono puts a new MDI child at its next cascade point only where the MDI area is large enough to hold three.
+            OnFullScreen(delegate
             {
                 OpenThroughTool(a);
                 OpenThroughTool(b);
@@ -501,10 +517,25 @@ namespace DRARINIX.Tests
                 Assert.Equal(first.Bounds, second.Bounds);
                 Click("New Horizontal Tab Group");
                 Assert.True(second.Top >= first.Bottom, "not below");
+                // Made a second time, the group is laid out again: its document lies in its bounds on screen.
+                Click("Move to Previous Tab Group");
+                Click("New Horizontal Tab Group");
+                Assert.True(second.PointToScreen(System.Drawing.Point.Empty).Y >= first.PointToScreen(System.Drawing.Point.Empty).Y + first.Height, "not below on screen");
                 // A file opened while two groups are shown lands as a tab in the first group.
                 Form third = (Form)OpenThroughTool(MakeStl("t3.stl"));
                 Assert.Same(Tabs.TabGroups[0], Tabs.TabFromForm(third).TabGroup);
                 Assert.Equal(first.Bounds, third.Bounds);
+            });
+        }
+
+        /// <summary>Runs the steps with the main window filling the screen, as the user has it, and puts it back after.</summary>
+        private void OnFullScreen(Action steps)
+        {
+            System.Drawing.Rectangle shellBounds = Shell.Bounds;
+            Shell.Bounds = Screen.PrimaryScreen.WorkingArea;
+            try
+            {
+                steps();
             }
             finally
             {

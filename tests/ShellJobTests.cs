@@ -122,18 +122,8 @@ namespace DRARINIX.Tests
             Assert.True(combo.Visible);
             combo.Focus();
             Application.DoEvents();
-            XdoTool("type --delay 30 " + text);
+            AppFixture.XdoTool("type --delay 30 " + text);
             return combo;
-        }
-
-        private static void XdoTool(string args)
-        {
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(30);
-            }
         }
 
         [Fact]
@@ -147,7 +137,7 @@ namespace DRARINIX.Tests
             // A click on the item in the drop-down list: Export runs and asks for the CAD Translators it needs.
             List<string> seen = AppFixture.AnswerNextWindow(f => f.Close());
             System.Drawing.Point item = combo.PointToScreen(new System.Drawing.Point(combo.Width / 3, combo.Height + combo.ItemHeight / 2 + 2));
-            XdoTool("mousemove " + item.X + " " + item.Y + " click 1");
+            AppFixture.XdoTool("mousemove " + item.X + " " + item.Y + " click 1");
             fixture.SetLicenceValid(false);
             Assert.Contains(seen, t => t.Contains("CAD Translators"));
             Assert.Equal(string.Empty, combo.Text);

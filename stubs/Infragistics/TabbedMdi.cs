@@ -392,7 +392,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             ArrangeGroups();
             RefreshStrip();
-            Raise(TabClosed, tab);
             if (activeTab == tab)
             {
                 // The tab beside the closed one in its group, else the selected tab of the first group, becomes active.
@@ -405,6 +404,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                     SyncActive();
                 }
             }
+            // Raised once the closed tab is no longer the active one (the handlers read ActiveTab).
+            Raise(TabClosed, tab);
         }
 
         private void SyncActive()
@@ -471,6 +472,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 }
                 foreach (MdiTab tab in TabGroups[i].Tabs)
                 {
+                    // Under Mono, Dock None puts back the bounds last set without moving the window: the bounds that the
+                    // form has now are set first, so that Bounds = r below moves it.
+                    tab.Form.Bounds = tab.Form.Bounds;
                     tab.Form.Dock = count == 1 ? DockStyle.Fill : DockStyle.None;
                     if (count > 1)
                     {
@@ -651,6 +655,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             if (e.Button == MouseButtons.Right)
             {
+                // The clicked tab becomes the active one as its menu opens: the shell's menu acts on the active tab.
+                manager.SelectFromStrip(tab);
                 manager.ContextMenuFromStrip(tab);
                 return;
             }
