@@ -122,7 +122,9 @@ namespace DRARINIX.Tests
             Assert.True(combo.Visible);
             combo.Focus();
             Application.DoEvents();
-            AppFixture.XdoTool("type --delay 30 " + text);
+            // The pointer rests on the box: without a window manager, X gives the keys to the window under the pointer.
+            System.Drawing.Point box = combo.PointToScreen(new System.Drawing.Point(combo.Width / 3, combo.Height / 2));
+            AppFixture.XdoTool("mousemove " + box.X + " " + box.Y + " type --delay 30 " + text);
             return combo;
         }
 
