@@ -356,7 +356,11 @@ namespace DRARINIX.Tests
             Assert.Null(DocumentOf(b));
             Assert.NotNull(DocumentOf(c));
             // The tab's own close (the x on the tab) closes the form the same way; with the last tab closed the title
-            // names no document.
+            // names no document, also where the shell's TabClosed handler is not attached yet, as at the program's start
+            // (the shell attaches it as the closing form's Closed event empties its list).
+            FieldInfo closed = Tabs.GetType().GetField("TabClosed", BindingFlags.Instance | BindingFlags.NonPublic);
+            closed.SetValue(Tabs, Delegate.RemoveAll((Delegate)closed.GetValue(Tabs),
+                Delegate.CreateDelegate(closed.FieldType, Shell, "ultraTabbedMdiManager1_TabClosed")));
             Tabs.TabFromForm((Form)DocumentOf(c)).Close();
             Application.DoEvents();
             Assert.Null(DocumentOf(c));

@@ -404,8 +404,16 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                     SyncActive();
                 }
             }
-            // Raised once the closed tab is no longer the active one (the handlers read ActiveTab).
-            Raise(TabClosed, tab);
+            // Raised once the closed tab is no longer the active one (the handlers read ActiveTab) and the close has
+            // finished: Mono takes a closing child off the MDI client before the form's other Closed handlers run.
+            if (mdiParent.IsHandleCreated && !mdiParent.IsDisposed && !mdiParent.Disposing)
+            {
+                mdiParent.BeginInvoke((MethodInvoker)delegate { Raise(TabClosed, tab); });
+            }
+            else
+            {
+                Raise(TabClosed, tab);
+            }
         }
 
         private void SyncActive()
