@@ -357,7 +357,9 @@ namespace DRARINIX.Tests
             closer.Tick += delegate
             {
                 DRARINIXUpdateWizard w = Application.OpenForms.OfType<DRARINIXUpdateWizard>().FirstOrDefault(f => f.Visible);
-                if (w != null && Texts(w).Contains("Close") && w.drarinixTabControl1.SelectedTab.Index == (int)UPDATE_TABINDEX.UPDATE_CONNECTION)
+                // Closed once the wizard's own driver has seen the connecting tab (both timers tick every 100 ms).
+                if (w != null && Texts(w).Contains("Close") && w.drarinixTabControl1.SelectedTab.Index == (int)UPDATE_TABINDEX.UPDATE_CONNECTION
+                    && seen.Contains("tab " + (int)UPDATE_TABINDEX.UPDATE_CONNECTION))
                 {
                     closer.Stop();
                     seen.AddRange(Texts(w));
