@@ -228,15 +228,12 @@ namespace DRARINIX.EnSuiteUIUtility
                 {
                     for (int i = 0; i < node.Attributes.Count; i++)
                     {
-                        // For each attribute of the DOCUMENT node, every attribute's value is
-                        // converted to Int16 whenever a FEATURE ID matches. All DOCUMENT
-                        // attributes must therefore be numeric, or a FormatException is thrown. A
-                        // DOCUMENT with two attributes contributes two entries per matching
-                        // feature.
+                        // Only the Type attribute's value is converted to Int16 whenever a
+                        // FEATURE ID matches. A non-numeric Type throws a FormatException.
                         XmlNodeList FeatureList = node.SelectNodes("TOOLBAR/FEATURE/ID");
                         foreach (XmlNode SubNode in FeatureList)
                         {
-                            if (SubNode.InnerText == ID)
+                            if (SubNode.InnerText == ID && node.Attributes[i].Name == "Type")
                                 toolbars.Add(Convert.ToInt16(node.Attributes[i].Value));
                         }
                     }
@@ -368,9 +365,9 @@ namespace DRARINIX.EnSuiteUIUtility
             // Gets a list of toolbars. Toolbars list will contain a Keyvalue pair containing "Key" = "Toolbar Name" &
             // "Value" = "Toolbar Description/Caption"
             List<KeyValuePair<string, string>> toolbars = GetDocumentToolbars();
-            // When the active document type has no toolbars, the result is empty at once, and
-            // application toolbars are not searched.
-            if (toolbars.Count == 0)
+            // When neither the active document type nor the application has toolbars, the result
+            // is empty at once.
+            if (toolbars.Count == 0 && GetApplicationToolbars().Count == 0)
             {
                 return string.Empty;
             }
@@ -863,10 +860,8 @@ namespace DRARINIX.EnSuiteUIUtility
                             XmlNodeList toolBarList = node.SelectNodes("TOOLBAR");
                             foreach (XmlNode toolBarNode in toolBarList)
                             {
-                                // The toolbar attribute is read at the same index i at which the
-                                // profile's match was found, so the toolbar's Name attribute must
-                                // sit at that position.
-                                if (toolBarNode.Attributes[i].Value == Toolbar)
+                                // The toolbar is matched by its Name attribute.
+                                if (toolBarNode.Attributes["Name"] != null && toolBarNode.Attributes["Name"].Value == Toolbar)
                                 {
                                     int k = ((XmlNode)toolBarNode).ChildNodes.Count;
                                     string strXpath2 = "FEATURE";
