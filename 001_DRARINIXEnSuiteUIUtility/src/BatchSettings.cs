@@ -2,6 +2,7 @@ namespace DRARINIX.EnSuiteUIUtility
 {
     using Infragistics.Win.UltraWinListView;
     using System;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml;
@@ -96,7 +97,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 {
                     if (attributeCollection[j].Name == "formatVersion")
                     {
-                        formatVersion = Convert.ToDouble(attributeCollection[j].Value);
+                        formatVersion = Convert.ToDouble(attributeCollection[j].Value, CultureInfo.InvariantCulture);
                         break;
                     }
                 }
