@@ -82,9 +82,9 @@ namespace DRARINIX.EnSuiteUIUtility
         {
             get
             {
-                // Progress is read once and cached, so later reads return that first snapshot. If
-                // the first read fails, progress stays null and the next access tries again.
-                if (progress == null)
+                // Progress is read on each access. If a read fails, or after disposal, the last
+                // snapshot read (or null if none) is returned.
+                if (file != null)
                 {
                     try
                     {
@@ -115,8 +115,8 @@ namespace DRARINIX.EnSuiteUIUtility
 
         /// <summary>
         /// Only drops the reference to the COM object, and repeated calls do nothing more. After
-        /// disposal, LocalName, RemoteName and an uncached Progress must not be used, because file
-        /// is null.
+        /// disposal, LocalName and RemoteName must not be used, because file is null; Progress
+        /// returns the last snapshot read.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
