@@ -895,7 +895,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 if ((node != null))
                 {
                     int viewType = (int)m_CADSettings.standardView.FrontViewverDir;
-                    int NumViewTypes = (int)Enum.GetValues(typeof(VIEW_AS_CAD_TYPE)).Length - 2;
+                    int NumViewTypes = (int)Enum.GetValues(typeof(FRONT_VIEW_DIRECTIONS)).Length - 2;
                     if ((0 <= viewType) && (viewType < NumViewTypes))
                     {
                         node.InnerText = viewType.ToString();
@@ -915,8 +915,11 @@ namespace DRARINIX.EnSuiteUIUtility
 
             #region //------>Set Flat Mode To CameraToolBar
                 node = root.SelectSingleNode("SetFlatModeToCameraToolBar");
-                // Unlike the other entries, the node is used with no check for null, so this part
-                // relies on the read having added it earlier.
+                // A missing node is added here and then given the current value.
+                if (node == null)
+                {
+                    node = CreateParentNode(XmlDocument, root, "SetFlatModeToCameraToolBar");
+                }
                 if (m_CADSettings.FlatModeToCameraToolBar)
                 {
                     node.InnerText = "Yes";
@@ -1131,9 +1134,8 @@ namespace DRARINIX.EnSuiteUIUtility
                 //---------------Display Unit warnings/////////////
                 //---------------////////////////                   /////////////
                 parent = CreateParentNode(profile, itmNode, "DisplayUnit");
-                // bool.ToString gives "True" or "False" here, while the read treats only "Yes" as
-                // true.
-                GeneralUtility.CreateNode(profile, parent, "ShowWarning", m_CADSettings.displayUnit.ShowWarning.ToString());
+                // Written as "Yes" or "No", matching the read, which treats only "Yes" as true.
+                GeneralUtility.CreateNode(profile, parent, "ShowWarning", m_CADSettings.displayUnit.ShowWarning ? "Yes" : "No");
                 parent = null;
                 #endregion
 
@@ -1142,8 +1144,8 @@ namespace DRARINIX.EnSuiteUIUtility
                 //---------------Show/Hide Tree/////////////
                 //---------------////////////////                   /////////////
                 parent = CreateParentNode(profile, itmNode, "DisplayTreeView");
-                GeneralUtility.CreateNode(profile, parent, "ShowTree", m_CADSettings.TreeViewOnOff.TreeView.ToString());
-                GeneralUtility.CreateNode(profile, parent, "ShowOnlyAsmStructure", m_CADSettings.TreeViewOnOff.ShowOnlyAsmStructure.ToString());
+                GeneralUtility.CreateNode(profile, parent, "ShowTree", m_CADSettings.TreeViewOnOff.TreeView ? "Yes" : "No");
+                GeneralUtility.CreateNode(profile, parent, "ShowOnlyAsmStructure", m_CADSettings.TreeViewOnOff.ShowOnlyAsmStructure ? "Yes" : "No");
                 parent = null;
                 #endregion
 
