@@ -226,7 +226,7 @@ namespace DRARINIX.MathUtil
                 : ((Math.Abs(vecZ[1]) > Math.Abs(vecZ[2])) ? 1 : 2);
             // If no component is clearly dominant (none above 1/√2), axis 0 is used as the pivot
             // instead.
-            if (Math.Abs(vecZ[iMax]) < (1.0 / Math.Sqrt(2.0)) + 2.5E-16)
+            if (Math.Abs(vecZ[iMax]) / dMagnitude < (1.0 / Math.Sqrt(2.0)) + 2.5E-16)
             {
                 iMax = 0;
             }
@@ -235,8 +235,8 @@ namespace DRARINIX.MathUtil
             // (iMax + 3) % 3 equals iMax, so i3 is the pivot component itself.
             int i3 = (iMax + 3) % 3;
             vecUnitX = new double[3];
-            // This is the length of the other two components. It is zero when vecZ lies along the
-            // i1 axis, and the next two divisions would then produce NaN. The result has length
+            // This is the length of the other two components. It is not zero: the pivot test keeps
+            // vecZ[i1] below 1/√2 of |vecZ|. The result has length
             // |vecZ| rather than 1 unless vecZ is a unit vector.
             vecUnitX[i1] = Math.Sqrt((vecZ[i2] * vecZ[i2]) + (vecZ[i3] * vecZ[i3]));
             vecUnitX[i2] = -vecZ[i2] * vecZ[i1] / vecUnitX[i1];
@@ -970,7 +970,7 @@ namespace DRARINIX.MathUtil
         {
             if (param == null)
             {
-                param = new EsVector[2];
+                param = new EsVector[] { new EsVector(), new EsVector() };
             }
 
             for (int ii = 0; ii <= n_derivs; ++ii)
