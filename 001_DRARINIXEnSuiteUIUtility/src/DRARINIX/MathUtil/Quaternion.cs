@@ -32,7 +32,7 @@ namespace DRARINIX.MathUtil
 			// is in radians, so pi gives w = 0.
 			double halfang = angle/2;
 			this.w = (float)Math.Cos(halfang);
-			double scale = Math.Sin(halfang);
+			double scale = Math.Sin(halfang) / Math.Sqrt(v.x*v.x + v.y*v.y + v.z*v.z);
 
 			this.x = (float)(v.x*scale);
 			this.y = (float)(v.y*scale);
@@ -96,9 +96,9 @@ namespace DRARINIX.MathUtil
 			double bx,by,bz, bw;
 			// Hamilton product a*b: the result applies b first, then a.
 			bw = b.w*a.w - b.x*a.x - b.y*a.y - b.z*a.z;
-			bx = b.w*a.x + b.x*a.w + b.y*a.z - b.z*a.y;
-			by = b.w*a.y + b.y*a.w + b.z*a.x - b.x*a.z;
-			bz = b.w*a.z + b.z*a.w + b.x*a.y - b.y*a.x;
+			bx = b.w*a.x + b.x*a.w + b.z*a.y - b.y*a.z;
+			by = b.w*a.y + b.y*a.w + b.x*a.z - b.z*a.x;
+			bz = b.w*a.z + b.z*a.w + b.y*a.x - b.x*a.y;
 
 			return new Quaternion((float) bx, (float) by,
 				(float) bz, (float) bw);
