@@ -214,12 +214,16 @@ namespace DRARINIX.EnSuiteUIUtility
                     {
                         IsProxyServer = false;
                         UseWindowsAuth = false;
+                        ProxyAddress = Rnode.SelectSingleNode("Proxy_Settings/ProxyAddress").InnerText.ToString();
+                        Proxyport = Rnode.SelectSingleNode("Proxy_Settings/ProxyPort").InnerText.ToString();
+                        ProxyUserName = Rnode.SelectSingleNode("Proxy_Settings/ProxyUserName").InnerText.ToString();
+                        ProxyPassword = Rnode.SelectSingleNode("Proxy_Settings/ProxyPassword").InnerText.ToString();
+                        ProxyDomain = Rnode.SelectSingleNode("Proxy_Settings/ProxyDomain").InnerText.ToString();
                     }
                     else
                     {
-                        // The address, port, credential and domain fields are read only on this
-                        // branch. When the proxy is off, they keep whatever values they held
-                        // before.
+                        // The address, port, credential and domain fields are read on both
+                        // branches, so stored values survive a later save while the proxy is off.
                         IsProxyServer = true;
                         ProxyAddress = Rnode.SelectSingleNode("Proxy_Settings/ProxyAddress").InnerText.ToString();
                         Proxyport = Rnode.SelectSingleNode("Proxy_Settings/ProxyPort").InnerText.ToString();
