@@ -106,7 +106,7 @@ namespace DRARINIX.EnSuiteUIUtility
 
 		public int GetTotalTabIndex()
 		{
-			return drarinixTabControl1.TabIndex;
+			return drarinixTabControl1.Tabs.Count;
 		}
 
 		public int GetCurrentTabIndex()
