@@ -94,6 +94,16 @@ namespace DRARINIX.EnSuiteUIUtility
                 this.Close();
             }
         }
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Escape goes to the same handler as KeyDown, before the cancel button can take it.
+            if (keyData == Keys.Escape)
+            {
+                DRARINIXTabbedForm2_KeyDown(this, new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
         private void DRARINIXTabbedForm2_Disposed(object sender, EventArgs e)
         {
             GC.Collect();
