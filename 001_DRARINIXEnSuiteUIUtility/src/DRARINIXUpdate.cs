@@ -285,11 +285,19 @@ namespace DRARINIX.EnSuiteUIUtility
             if (this.IsDownloadImageOver())
             {
                 this.m_bProceedComponentDownload = false;
+                if (this.m_pCompJob == null)
+                {
+                    return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
+                }
                 msg = this.BITSDownload(this.m_pCompJob);
             }
             else
             {
                 this.m_bProceedComponentDownload = true;
+                if (this.m_pImageJob == null || this.m_pCompJob == null)
+                {
+                    return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
+                }
                 msg = this.BITSDownload(this.m_pImageJob);
             }
             return msg;
