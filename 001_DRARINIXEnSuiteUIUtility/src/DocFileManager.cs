@@ -351,9 +351,11 @@ namespace DRARINIX.EnSuiteUIUtility
                 return false;
             }
             IStorage spStorage = (IStorage)unkDocFileRoot;
-            TraverseProjectFolder(spStorage, folderLoc);
+            bool bTraversed = TraverseProjectFolder(spStorage, folderLoc);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(unkDocFileRoot);
             unkDocFileRoot = null;
+            if (!bTraversed)
+                return false;
             
             return true;
         }
@@ -466,7 +468,9 @@ namespace DRARINIX.EnSuiteUIUtility
             for (int folderIndex = 0; folderIndex < subFolders.Length; folderIndex++)
             {
                 DirectoryInfo folderInfo = subFolders[folderIndex];
-                return FindImageObjectFolder(outputFile + "\\" + folderInfo.Name);
+                string foundFolder = FindImageObjectFolder(outputFile + "\\" + folderInfo.Name);
+                if (foundFolder != null)
+                    return foundFolder;
             }
             FileInfo[] Files = inpDir.GetFiles();
             foreach (FileInfo fileInfo in Files)
@@ -540,7 +544,7 @@ namespace DRARINIX.EnSuiteUIUtility
                                         string outputLocation = "";
                                         if (IsSchema)
                                             if (AttachStreamFileMap != null && AttachStreamFileMap.Count > 0)
-                                                outputLocation = OutputFile + @"\" + AttachStreamFileMap[subObjStat.pwcsName];
+                                                outputLocation = OutputFile + @"\" + Path.GetFileName(AttachStreamFileMap[subObjStat.pwcsName]);
                                             else
                                                 outputLocation = OutputFile + @"\" + subObjStat.pwcsName;
                                         else
@@ -696,10 +700,12 @@ namespace DRARINIX.EnSuiteUIUtility
                                         (uint) (STGM.READWRITE | STGM.SHARE_EXCLUSIVE | STGM.CREATE),
                                         0, 0, out stg);
                 //call the same function to identify the new folder that grows with files !!!
-                TraverseProjectFolder(stg, folderInfo.FullName);
+                bool bSubTraversed = TraverseProjectFolder(stg, folderInfo.FullName);
 
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(stg);
                 stg = null;
+                if (!bSubTraversed)
+                    return false;
 
             }
 
