@@ -407,8 +407,8 @@ namespace DRARINIX.EnSuiteUIUtility
 			if (!string.IsNullOrEmpty(dlgTitle))
 				fileDialog.Title = dlgTitle;
 
-			// The filter comes from FilterList when it is set, even for OPEN. This happens after a
-			// Save As flow leaves it assigned.
+			// The filter comes from FilterList when it is set, even for OPEN. A caller that set it
+			// for its own dialog (Save, the compare's browse) may have left it set.
 			fileDialog.Filter = GetDlgFilter(option, ref dlgFilterList);
 			if (fileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -1532,12 +1532,13 @@ namespace DRARINIX.EnSuiteUIUtility
                 ArrayList tempFilterList = GetDlgFilterList((short)docArrayList[i], fileTypeList, opt);
                 // Every list except the last gets a trailing "|" on its final entry. The combined
                 // entries then join into one valid filter string across document types.
-                if (docArrayList.Count > 1 && i < docArrayList.Count - 1)
+                if (docArrayList.Count > 1 && i < docArrayList.Count - 1 && tempFilterList.Count > 0)
                 {
-                    // This assumes every document type returns at least one filter; an empty list
-                    // makes Count - 1 equal -1 and throws.
+                    // A document type with no filters is skipped here, and an entry that already
+                    // ends in "|" is left as it is.
                     string LastDlgFilter = tempFilterList[tempFilterList.Count - 1].ToString();
-                    LastDlgFilter += "|";
+                    if (!LastDlgFilter.EndsWith("|"))
+                        LastDlgFilter += "|";
                     tempFilterList.RemoveAt(tempFilterList.Count - 1);
                     tempFilterList.Add(LastDlgFilter);
                 }
@@ -2036,7 +2037,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 }
                 int selInd = -1;
                 // Storing the keys in FilterList makes GetDlgFilter use them as-is instead of
-                // reading the catalogue. FilterList stays set after this method returns.
+                // reading the catalogue. FilterList is cleared again once each dialog closes.
                 FilterList = Keys;
 
                 string strDefaultTargetFileName = GetDefaultSaveFileName(InputFileName);
@@ -2044,7 +2045,9 @@ namespace DRARINIX.EnSuiteUIUtility
                 // The loop reopens the dialog until a name passes the check or the user cancels.
                 while (Continue_Save == true)
                 {
+                    FilterList = Keys;
                     saveFileName = GetFileName(strDefaultTargetFileName, ref SelVersion, ref selInd);
+                    FilterList = null;
                     if (saveFileName == null)
                     {
                         return false;
