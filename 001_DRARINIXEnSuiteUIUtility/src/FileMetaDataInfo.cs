@@ -92,12 +92,14 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             catch 
             {
+                ReleaseComObjects(ppPropertyStorage, ppObjectOpen);
                 ppObjectOpen = null;
                 oIPropertySetStorage = null;
                 return false;
             }
             if (hr != 0)
             {
+                ReleaseComObjects(ppPropertyStorage, ppObjectOpen);
                 return false;
             }
 
@@ -139,6 +141,7 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             catch 
             {
+                ReleaseComObjects(ppPropertyStorage, ppObjectOpen);
                 oIPropertyStorage = null;
                 prspec = null;
                 retValues = null;
@@ -146,6 +149,7 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             if (hr != 0)
             {
+                ReleaseComObjects(ppPropertyStorage, ppObjectOpen);
                 oIPropertyStorage = null;
                 prspec = null;
                 retValues = null;
@@ -164,6 +168,7 @@ namespace DRARINIX.EnSuiteUIUtility
 
             retValues = null;
             prspec = null;
+            ReleaseComObjects(ppPropertyStorage);
 
             //Document Summary Information starts
 
@@ -178,11 +183,13 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             catch 
             {
+                ReleaseComObjects(ppPropertyStorage1, ppObjectOpen);
                 oIPropertySetStorage = null;
                 return true;
             }
             if (hr != 0)
             {
+                ReleaseComObjects(ppPropertyStorage1, ppObjectOpen);
                 return false;
             }
 
@@ -210,6 +217,7 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             catch 
             {
+                ReleaseComObjects(ppPropertyStorage1, ppObjectOpen);
                 oIPropertyStorage2 = null;
                 retValues4 = null;
                 prspec4 = null;
@@ -218,6 +226,7 @@ namespace DRARINIX.EnSuiteUIUtility
 
             if (hr != 0)
             {
+                ReleaseComObjects(ppPropertyStorage1, ppObjectOpen);
                 oIPropertyStorage2 = null;
                 retValues4 = null;
                 prspec4 = null;
@@ -229,6 +238,7 @@ namespace DRARINIX.EnSuiteUIUtility
             m_FileMetaInfo.Manger = new string(retValues4[2].pbstrVal);
 
             retValues4 = null;
+            ReleaseComObjects(ppPropertyStorage1, ppObjectOpen);
 
             return true;
 
@@ -247,6 +257,15 @@ namespace DRARINIX.EnSuiteUIUtility
         static extern int StgOpenStorageEx([MarshalAs(UnmanagedType.LPWStr)]string pwcsName, DRARINIX.EnSuiteUIUtility.STGM grfMode, UInt32 stgfmt, UInt32 grfAttrs, IntPtr reserved12, IntPtr reserved2, [In] ref Guid riid, [MarshalAs(UnmanagedType.IUnknown)] out object ppObjectOpen);
         [DllImport("ole32.dll")]
         unsafe static extern int FreePropVariantArray([In] int NoEl, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] VARIANTARG* vat);
+
+        private static void ReleaseComObjects(params object[] objects)
+        {
+            foreach (object o in objects)
+            {
+                if (o != null && Marshal.IsComObject(o))
+                    Marshal.ReleaseComObject(o);
+            }
+        }
 
         #endregion
 
