@@ -289,6 +289,27 @@ namespace DRARINIX.Tests
             Assert.Contains(stl, GeneralSettings.RecentFileList.ObtainRecentDocumentList().ToArray());
         }
 
+        /// <summary>A save whose write fails (the file's folder is gone) keeps the document modified: its changes are not
+        /// taken as saved.</summary>
+        [Fact]
+        public void Save_WriteFails_DocumentStaysModified()
+        {
+            string sub = Path.Combine(folder, "gone");
+            Directory.CreateDirectory(sub);
+            string stl = Path.Combine(sub, "lost.stl");
+            File.Copy(MakeStl("lost.stl"), stl);
+            fixture.SetLicenceValid(true);
+            IFormatDocument doc = OpenThroughTool(stl);
+            // The stand-in viewer has no editing: the change is made as an edit in the viewer would make it.
+            doc.DocumentState = DOCUMENTSTATE.MODIFIED;
+            Directory.Delete(sub, true);
+            List<List<string>> seen = AnswerWindows(f => f.Close());
+            Click("Save");
+            Assert.Contains("lost.stl", seen[0]);
+            Assert.Equal(DOCUMENTSTATE.MODIFIED, doc.DocumentState);
+            doc.DocumentState = DOCUMENTSTATE.NONE;
+        }
+
         [Fact]
         public void PrintDocument_RunsUpToThePrintCall()
         {

@@ -1042,7 +1042,8 @@ namespace DRARINIX.EnSuiteUIUtility
 
             if (FileName != null)
             {
-                (this as IFormatDocument).SaveAs(ref FileName, SelectedFilter, SelectedFileType);
+                if (!(this as IFormatDocument).SaveAs(ref FileName, SelectedFilter, SelectedFileType))
+                    return null;
                 // The recent-files thumbnail is captured before the state becomes NONE, so it
                 // shows the document as it was just saved.
                 CaptureImageForRecentFilesList(FileName);
