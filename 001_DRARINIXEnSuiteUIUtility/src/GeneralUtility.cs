@@ -1413,7 +1413,8 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             // Splitting on quotes drops the quoted executable path: for "\"C:\\app.exe\"
             // model.stp" piece 2 is " model.stp", trimmed to "model.stp".
-            return commandLine.ToString().Split('"')[2].ToString().Trim();
+            string[] cmdParts = commandLine.ToString().Split('"');
+            return cmdParts.Length > 2 ? cmdParts[2].Trim() : null;
         }
 
         /// <summary>
