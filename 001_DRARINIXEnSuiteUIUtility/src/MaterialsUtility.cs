@@ -62,7 +62,7 @@ namespace DRARINIX.EnSuiteUIUtility
         public static Hashtable ObtainMaterialTypes(String materialTemplateName)
         {
             // Keys compare without regard to case. A second material with the same name in the
-            // template, even in a different source, makes Add throw.
+            // template, even in a different source, is skipped and the first entry is kept.
             Hashtable arrMaterials = CollectionsUtil.CreateCaseInsensitiveHashtable();
 
             XmlDocument document = GetMaterialTypeXMLDocument();
@@ -94,7 +94,10 @@ namespace DRARINIX.EnSuiteUIUtility
                                         MaterialName = MaterialNameNode.InnerText;
                                         // The value stored is the name of the source the material
                                         // came from, not any property of the material.
-                                        arrMaterials.Add(MaterialName, materialSource.Attributes[0].Value);
+                                        if (!arrMaterials.ContainsKey(MaterialName))
+                                        {
+                                            arrMaterials.Add(MaterialName, materialSource.Attributes[0].Value);
+                                        }
                                     }
                                 }                                
                             }
