@@ -3,20 +3,21 @@ using System.Runtime.InteropServices;
 namespace DRARINIX.EnSuiteUIUtility
 {    
     /// <summary>
-    /// Native PROPSPEC: ulKind selects whether the union at offset 4 holds a numeric propid or a
+    /// Native PROPSPEC: ulKind selects whether the pointer-aligned union after it holds a numeric propid or a
     /// string pointer.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Sequential)]
     public struct PROPSPEC
     {
-        [FieldOffset(0)]
         public int ulKind;
-        [FieldOffset(4)]
-        public int propid;
+        public int propid
+        {
+            get { return unchecked((int)lpwstr.ToInt64()); }
+            set { lpwstr = new IntPtr(value); }
+        }
         /// <summary>
         /// Overlaps propid; read only the member that ulKind selects.
         /// </summary>
-        [FieldOffset(4)]
         public IntPtr lpwstr;
     }
     /// <summary>
