@@ -141,7 +141,7 @@ namespace DRARINIX.EnSuiteUIUtility
 				//Get the Win32-service whse name is the service name
 				// and create a object to retreive the properties
 				ManagementObject oService =
-					new ManagementObject(new ManagementPath("Win32_Service.Name='" + ServiceName.Replace("\\", "\\\\").Replace("'", "\\'") + "'"));
+					new ManagementObject(new ManagementPath("\\\\" + MachineName + "\\root\\cimv2:Win32_Service.Name='" + ServiceName.Replace("\\", "\\\\").Replace("'", "\\'") + "'"));
 
 				//Return the service startup property
 				return oService["StartMode"].ToString();
@@ -160,7 +160,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 //Get the Win32-service whse name is the service name
                 // and create a object to retreive the properties
 				ManagementObject oService =
-                    new ManagementObject(new ManagementPath("Win32_Service.Name='" + ServiceName.Replace("\\", "\\\\").Replace("'", "\\'") + "'"));
+                    new ManagementObject(new ManagementPath("\\\\" + MachineName + "\\root\\cimv2:Win32_Service.Name='" + ServiceName.Replace("\\", "\\\\").Replace("'", "\\'") + "'"));
 
                 //Invoke the "changeStartMode" method and set the service start up type
                 object[] parameters = new object[1];
