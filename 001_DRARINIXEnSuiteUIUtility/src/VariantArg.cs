@@ -3,9 +3,10 @@ using System.Runtime.InteropServices;
 namespace DRARINIX.EnSuiteUIUtility
 {
     /// <summary>
-    /// Size fixes the layout at 16 bytes: vt at 0, three reserved words, and the value union at 8.
+    /// Layout: vt at 0, three reserved words, and the value union at 8; the union holds two pointers,
+    /// so the size is 16 bytes in a 32-bit process and 24 bytes in a 64-bit process.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit, Size = 16)]
+    [StructLayout(LayoutKind.Explicit)]
     public struct VARIANTARG
     {
 
@@ -140,6 +141,16 @@ namespace DRARINIX.EnSuiteUIUtility
 
         [FieldOffset(8)]
         public unsafe void* pvRecord;
+
+        [FieldOffset(8)]
+        private BRECORD record;
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct BRECORD
+        {
+            public IntPtr pvRecord;
+            public IntPtr pRecInfo;
+        }
 
     }
 }
