@@ -695,7 +695,7 @@ namespace DRARINIX.EnSuiteUIUtility
 					XmlNode masterChildNodeAuxilaryFilesNode = masterChildNode.SelectSingleNode("MGR_AuxiliaryFiles");
 
 					if(masterChildNodeAuxilaryFilesNode == null)
-						continue;
+						masterChildNodeAuxilaryFilesNode = m_masterDocument.CreateElement("MGR_AuxiliaryFiles");
 
 					XmlNodeList auxilaryFilesList = masterChildNodeAuxilaryFilesNode.SelectNodes("MGR_File");
 
@@ -1444,7 +1444,7 @@ namespace DRARINIX.EnSuiteUIUtility
 					}
 				}   
 			}
-			return UPDATE_MESSAGE.UPDATE_LATEST;
+			return um == UPDATE_MESSAGE.UPDATE_MERGE_SUCCESS ? UPDATE_MESSAGE.UPDATE_LATEST : um;
 		}
 
 		public UPDATE_MESSAGE CheckUpdate(ref ArrayList componenentsList)
