@@ -131,20 +131,23 @@ namespace DRARINIX.Tests
             }
         }
 
-        /// <summary>A profile file that is not XML stops the start: UpdateProfile reads it with no handling, and no
-        /// registration is offered.</summary>
-        [Fact]
-        public void Registration_MalformedProfileFile_StopsTheStart()
+        /// <summary>A profile file that is not XML, or one without an e-mail node, is replaced with the template and the
+        /// registration is offered; the profile entered there is saved.</summary>
+        [Theory]
+        [InlineData("<UICfgDetails><Profile_Settings>")]
+        [InlineData("<UICfgDetails><Profile_Settings/></UICfgDetails>")]
+        public void Registration_UnreadableProfileFile_OffersRegistration(string content)
         {
             string uicfg = DRARINIXSettings.GetUICFGpath();
             byte[] saved = File.ReadAllBytes(uicfg);
             try
             {
-                File.WriteAllText(uicfg, "<UICfgDetails><Profile_Settings>");
-                List<string> seen = AppFixture.AnswerNextWindow(f => f.Close());
-                TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => Invoke("UpdateProfile"));
-                Assert.IsType<System.Xml.XmlException>(e.InnerException);
-                Assert.Empty(seen);
+                File.WriteAllText(uicfg, content);
+                List<string> seen = new List<string>();
+                Answer(seen, AcceptLicence, f => FillProfile(f, "Ann Tester", "ann.tester@example.com", true));
+                Assert.True((bool)Invoke("UpdateProfile"));
+                Assert.Contains("Express3D - User Information", seen);
+                Assert.Contains("<Email>ann.tester@example.com</Email>", File.ReadAllText(uicfg));
             }
             finally
             {

@@ -755,9 +755,7 @@ namespace DRARINIX.DocumentManager
             String uicfgFilePath;
             uicfgFilePath = DRARINIXSettings.GetUICFGpath();
 
-            // A missing file does not set bNoFile, so the else branch runs and tries to read
-            // settings from a file that is not there. Only an existing file with an invalid email
-            // triggers registration.
+            // A missing file, or an existing file with an invalid email, triggers registration.
             if (System.IO.File.Exists(uicfgFilePath) == true)
             {
                 bIsValid = IsValidFile(uicfgFilePath);
@@ -765,6 +763,10 @@ namespace DRARINIX.DocumentManager
                 {
                     bNoFile = true;
                 }
+            }
+            else
+            {
+                bNoFile = true;
             }
 
             if (bNoFile == true)    //if the file is not valid
@@ -822,11 +824,25 @@ namespace DRARINIX.DocumentManager
         {
             XmlDocument xml = new XmlDocument();//Create an XML document object            
             xml.XmlResolver = null;
-            xml.Load(uicfgFilePath);//Load the XML document from the specified file            
+            try
+            {
+                xml.Load(uicfgFilePath);//Load the XML document from the specified file            
+            }
+            catch (XmlException)
+            {
+                // A file that is not XML is replaced with the template, which registration reads.
+                DRARINIXSettings.CreateUICfgFile(uicfgFilePath);
+                return false;
+            }
             XmlElement xmlDocElt = xml.DocumentElement;//Get the root element of the XML file          
-            // A missing Profile_Settings/Email node makes the next line throw, since
-            // SelectSingleNode returns null.
+            // A missing Profile_Settings/Email node makes SelectSingleNode return null: the file
+            // is then replaced with the template and treated as not valid.
             XmlNode queryEmailID = xmlDocElt.SelectSingleNode("Profile_Settings/Email");//Query the desired node elements with XSLT            
+            if (queryEmailID == null)
+            {
+                DRARINIXSettings.CreateUICfgFile(uicfgFilePath);
+                return false;
+            }
             string pEmailIDValue = "";
             pEmailIDValue = queryEmailID.InnerText.ToString();
 
@@ -1227,8 +1243,11 @@ namespace DRARINIX.DocumentManager
                         if (modelNumber > 0)
                         {
                             ICADDocument pCAD = newDocument as ICADDocument;
-                            pCAD.ModelNumber = modelNumber;
-                            pCAD.ModelName = modelName;
+                            if (pCAD != null)
+                            {
+                                pCAD.ModelNumber = modelNumber;
+                                pCAD.ModelName = modelName;
+                            }
                         }
 
                         doc = null;
