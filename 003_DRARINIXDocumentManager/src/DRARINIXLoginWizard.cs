@@ -556,8 +556,14 @@ namespace DRARINIX.DocumentManager
         /// </summary>
         /// <param name="errorMessage">string to be displayed as an error to the user.</param>
         /// <returns>the button selected by the user</returns>
+        private delegate DialogResult ShowErrorMessageCallback(string errorMessage);
         private DialogResult ShowErrorMessage(string errorMessage)
         {
+            if (this.InvokeRequired)
+            {
+                ShowErrorMessageCallback d = new ShowErrorMessageCallback(ShowErrorMessage);
+                return (DialogResult)this.Invoke(d, new object[] { errorMessage });
+            }
             // The wizard is made invisible while the OK/Cancel dialog is open. OK makes it visible
             // again, and Cancel closes the wizard.
             this.Opacity = 0;
@@ -700,8 +706,8 @@ namespace DRARINIX.DocumentManager
                 case CCEPASSPORT_TABINDEX.CCEPASSPORT_EMAIL:
                     //display the successful delivery of emails tab
                     drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)CCEPASSPORT_TABINDEX.CCEPASSPORT_EMAILSUCCESSFUL];
-                    // The tab is switched to "sent" before the send call. SendEmailToDRARINIX
-                    // swallows any error, so the success page is shown even when the send fails.
+                    // The tab is switched to "sent" before the send call. If the send fails,
+                    // SendEmailToDRARINIX opens the Error tab instead.
                     SendEmailToDRARINIX();
                     break;
                 case CCEPASSPORT_TABINDEX.CCEPASSPORT_CHANGEPASSWORD:
@@ -1229,9 +1235,12 @@ namespace DRARINIX.DocumentManager
                         }
                         else
                         {
-                            // Cancel closes the wizard from inside this worker-thread call and
-                            // returns -1.
-                            this.Close();
+                            // Cancel closes the wizard on the UI thread and returns -1.
+                            CloseWizardDelegate closeCall = new CloseWizardDelegate(this.Close);
+                            if (this.IsHandleCreated)
+                            {
+                                this.Invoke(closeCall);
+                            }
                             m_IsValidUser = -1;
                             return m_IsValidUser;
                         }
@@ -1343,6 +1352,13 @@ namespace DRARINIX.DocumentManager
             }
             catch (System.Exception)
             {
+                previousTabIndex = (int)CCEPASSPORT_TABINDEX.CCEPASSPORT_EMAIL;
+                errorHeaderLabel.Text = "Email Failed";
+                drarinixErrorMessage.Value = "Unable to send the email to the server" + "\n\r\n\r" + "Possible Reasons \n\r" +
+                                             "      - You are not connected to the Internet\n\r" +
+                                             "      - Your Proxy information is wrong\n\r" +
+                                             "      - Firewall protecton may be enabled\n\r";
+                drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)CCEPASSPORT_TABINDEX.CCEPASSPORT_ERROR];
             }
         }
         /// <summary>
