@@ -120,16 +120,15 @@ namespace DRARINIX.DocumentManager
                         m_ComponentList.RemoveAt(i);
                         m_ComponentList.Insert(i, OCompList);
 
-                        // The outer loop runs once per dependent name, so each dependent that is
-                        // not installed can be counted again on each pass and its size added more
-                        // than once.
+                        // The outer loop runs once per dependent name, and each pass handles only
+                        // the entries with that name.
                         for (int j = 0; j < OCompList.AddDependentList.Count; j++)
                         {
                             for (int k = 0; k < m_ComponentList.Count; k++)
                             {
                                 UpdateManager.CompoententsList OCompList1 = new UpdateManager.CompoententsList();
                                 OCompList1 = (UpdateManager.CompoententsList)m_ComponentList[k];
-                                if (OCompList.AddDependentList.Contains(OCompList1.ComponentName))
+                                if (object.Equals(OCompList.AddDependentList[j], OCompList1.ComponentName))
                                 {
                                     if (OCompList1.IsInstalled == false)
                                     {
