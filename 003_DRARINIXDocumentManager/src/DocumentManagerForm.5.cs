@@ -291,7 +291,7 @@ namespace DRARINIX.DocumentManager
         private void SaveToolbarLayout()
         {
             FileStream fs = new FileStream(GeneralUtility.GetApplicationDataPath(
-                m_pMainApp.GetApplicationName(), "EsToolbarLayout.xml"), FileMode.OpenOrCreate);
+                m_pMainApp.GetApplicationName(), "EsToolbarLayout.xml"), FileMode.Create);
             fs.Seek(0, SeekOrigin.Begin);
             m_toolbarsManager.SaveAsXml(fs, true);
             fs.Close();
