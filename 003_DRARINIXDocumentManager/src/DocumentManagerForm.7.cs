@@ -147,7 +147,8 @@ namespace DRARINIX.DocumentManager
 				// Only a new tool is created and registered; its caption comes from the first
 				// toolbar that asks for it.
 				ToolBase oNewTool = CreateTool( toolBar, featID );
-				m_toolbarsManager.Tools.Add( oNewTool );
+				if ( oNewTool != null )
+					m_toolbarsManager.Tools.Add( oNewTool );
 				return oNewTool;
 			}
 		}
@@ -527,9 +528,12 @@ namespace DRARINIX.DocumentManager
 				ArrayList featureIDList = AppProfiles.GetAppProfileObj().GetApplicationTools( ToolbarKey );
 				foreach ( string featureIDString in featureIDList )
 				{
-					// GetToolFromToolCollection can return null for an unknown feature, and then
-					// reading Key throws.
-					string addToolKey = GetToolFromToolCollection( ToolbarKey, Convert.ToInt32( featureIDString ) ).Key;
+					// GetToolFromToolCollection can return null for an unknown feature, and such a
+					// feature is skipped.
+					ToolBase addTool = GetToolFromToolCollection( ToolbarKey, Convert.ToInt32( featureIDString ) );
+					if ( addTool == null )
+						continue;
+					string addToolKey = addTool.Key;
 					ToolbarUtility.SetToolVisibleState( m_toolbarsManager, addToolKey, true );
 					ToolbarUtility.SetToolCheckState( m_toolbarsManager, addToolKey, false );
 					ToolbarUtility.SetToolEnableState( m_toolbarsManager, addToolKey, true );
@@ -567,7 +571,7 @@ namespace DRARINIX.DocumentManager
 
 									// Tools are only disabled, not removed, because other groups
 									// may still share them.
-									if ( m_toolbarsManager.Tools[ toolName ] != null )
+									if ( toolName != null && m_toolbarsManager.Tools.Exists( toolName ) )
 									{
 										ToolbarUtility.SetToolEnableState( m_toolbarsManager, toolName, false );
 									}
