@@ -63,10 +63,16 @@ namespace DRARINIX.DocumentManager
             foreach (Process pro in installerProcess)
             {
                 // Reading MainModule can throw for processes the current user cannot inspect.
-                // Nothing here catches that exception, so it ends the load handler.
-                if (Path.GetDirectoryName(pro.MainModule.FileName) == Application.StartupPath)
+                // Such a process is skipped and not counted as running.
+                try
                 {
-                    bIsInstallerRunning = true;
+                    if (Path.GetDirectoryName(pro.MainModule.FileName) == Application.StartupPath)
+                    {
+                        bIsInstallerRunning = true;
+                    }
+                }
+                catch (Win32Exception)
+                {
                 }
             }
 
@@ -817,22 +823,24 @@ namespace DRARINIX.DocumentManager
 
         /// <summary>
         /// Runs on the UI thread after the update check. e.Result holds an UPDATE_MESSAGE_NEW value
-        /// from DoWork but is cast to UPDATE_MESSAGE. If DoWork threw, reading e.Result throws
-        /// here.
+        /// from DoWork but is cast to UPDATE_MESSAGE. If DoWork threw, e.Result is not read
+        /// and no wizard is shown.
         /// </summary>
         private void AutoUpdateWorkerThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string sInstallFile = (m_pMainApp as ApplicationBase).GetInstallerXMLFile();
             string sUninstallFile = (m_pMainApp as ApplicationBase).GetUninstallerXMLFile();
 
-            UPDATE_MESSAGE updateMsg = (UPDATE_MESSAGE)e.Result;
+            UPDATE_MESSAGE updateMsg = default(UPDATE_MESSAGE);
+            if (e.Error == null)
+                updateMsg = (UPDATE_MESSAGE)e.Result;
 
             DRARINIXUpdateWizard updateWizard;
 
-            if (updateMsg == UPDATE_MESSAGE.UPDATE_AVAILABLE
+            if (e.Error == null && (updateMsg == UPDATE_MESSAGE.UPDATE_AVAILABLE
                 || updateMsg == UPDATE_MESSAGE.UPDATE_FULLY_AUTOMATIC
                 || updateMsg == UPDATE_MESSAGE.UPDATE_RESUME
-                || updateMsg == UPDATE_MESSAGE.UPDATE_MAJOR_NOTIFICATION_MSG)
+                || updateMsg == UPDATE_MESSAGE.UPDATE_MAJOR_NOTIFICATION_MSG))
             {
                 m_pMainApp.CreateApplicationLocalXml();
 
