@@ -192,7 +192,7 @@ namespace DRARINIX.DocumentManager
             string extension;
             extension = Path.GetExtension(m_InstallDetails.m_InstallationFilePath);
 
-            if (extension == ".msi")
+            if (string.Compare(extension, ".msi", true) == 0)
             {
                 // Windows Installer shows only its progress dialog for this process; this must
                 // come before MsiInstallProduct for it to take effect.
@@ -357,10 +357,9 @@ namespace DRARINIX.DocumentManager
                                     }
                                 }
                             }
-                            // Directory.Delete without the recursive flag only succeeds on an
-                            // empty folder; if subfolders remain it throws and the outer catch
-                            // reports failure.
-                            Directory.Delete(newDirPath);
+                            // Directory.Delete with the recursive flag also removes any
+                            // subfolders; if it throws the outer catch reports failure.
+                            Directory.Delete(newDirPath, true);
 
                             // if folder exists then one might have used unzip, clean up installertemp folder
                             string szZipFileName = Path.GetFileName(m_InstallDetails.m_InstallationFilePath);
@@ -417,6 +416,7 @@ namespace DRARINIX.DocumentManager
                 else
                 {
                     m_ErrorLogWriter.Write("\n\rReturn Value :  failed\n\r");
+                    m_bIsErrorOccured = true;
                 }
 
                 m_ErrorLogWriter.Write("\n\r\n\r---------------------------------------------------------------------------\n\r\n\r");
@@ -428,6 +428,10 @@ namespace DRARINIX.DocumentManager
 
             }
             // Any package that is neither .msi nor .zip is rejected without running anything.
+            if (m_ErrorLogWriter != null)
+            {
+                m_ErrorLogWriter.Close();
+            }
             return false;
 
         }
