@@ -450,12 +450,18 @@ namespace DRARINIX.DocumentManager
             {
                 if (File.Exists(m_updatePanelImagePath))
                 {
+                    System.Drawing.Image oldImage = this.pictureBox1.Image;
                     this.pictureBox1.Image = System.Drawing.Image.FromFile(m_updatePanelImagePath);
+                    if (oldImage != null)
+                        oldImage.Dispose();
                 }
             }
             else
             {
+                System.Drawing.Image oldImage = this.pictureBox1.Image;
                 this.pictureBox1.Image = null;
+                if (oldImage != null)
+                    oldImage.Dispose();
             }
         }
 
