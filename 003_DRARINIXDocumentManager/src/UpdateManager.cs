@@ -1384,7 +1384,7 @@ namespace DRARINIX.DocumentManager
                     if (MajorUpdateNotify == null)
                     {
                         //There is no note
-                        return false;
+                        continue;
                     }
                     if (!String.IsNullOrEmpty(MajorUpdateNotify.InnerText))
                     {
