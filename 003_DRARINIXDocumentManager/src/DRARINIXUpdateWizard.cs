@@ -167,7 +167,7 @@ namespace DRARINIX.DocumentManager  {
             // The worker stores an UPDATE_MESSAGE_NEW in e.Result, but it is cast here to
             // UPDATE_MESSAGE. This cast only succeeds if the underlying values line up, so the
             // members of both enums must keep matching numeric values.
-            UPDATE_MESSAGE UpdateMessage = (UPDATE_MESSAGE)e.Result;              
+            UPDATE_MESSAGE UpdateMessage = e.Error == null ? (UPDATE_MESSAGE)e.Result : UPDATE_MESSAGE.UPDATE_UNKNOWN_ERROR;              
             string UpdateMessageStr = "";
 
             switch (UpdateMessage)
@@ -216,7 +216,7 @@ namespace DRARINIX.DocumentManager  {
             {
                 return;
             }
-            UPDATE_MESSAGE UpdateMessage = (UPDATE_MESSAGE)e.Result;
+            UPDATE_MESSAGE UpdateMessage = e.Error == null ? (UPDATE_MESSAGE)e.Result : UPDATE_MESSAGE.UPDATE_UNKNOWN_ERROR;
             if (UpdateMessage == UPDATE_MESSAGE.UPDATE_COMPLETE)
             {
                 // Any result other than UPDATE_COMPLETE shows the tab at index 3.

@@ -268,13 +268,13 @@ namespace DRARINIX.DocumentManager
 
         /// <summary>
         /// Runs on the UI thread, so adding to the list view here is allowed. If DoWork threw,
-        /// reading e.Result throws instead of returning a message. Any result other than the two
+        /// e.Result is not read and the check counts as an unknown error. Any result other than the two
         /// "available" values adds nothing. The comparison file is deleted only after the check has
         /// finished, because the worker loads it by path.
         /// </summary>
         private void BasicUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            UPDATE_MESSAGE_NEW result = (UPDATE_MESSAGE_NEW)e.Result;
+            UPDATE_MESSAGE_NEW result = e.Error == null ? (UPDATE_MESSAGE_NEW)e.Result : UPDATE_MESSAGE_NEW.UPDATE_UNKNOWN_ERROR;
             switch (result)
             {
                 case UPDATE_MESSAGE_NEW.UPDATE_AVAILABLE:
