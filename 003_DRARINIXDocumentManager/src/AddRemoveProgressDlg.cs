@@ -246,7 +246,7 @@ namespace DRARINIX.DocumentManager
                     }
                     structInstallDetails = (SInstallDetails)fileArrayList[i];
                     string fileExt = Path.GetExtension(structInstallDetails.m_InstallationFilePath);
-                    if (fileExt == ".msi" || fileExt.ToLower() == ".zip")
+                    if (fileExt.ToLower() == ".msi" || fileExt.ToLower() == ".zip")
                     {
                         int retStatus = InstallMSIPacks(structInstallDetails, i, j, m_strUninstallerXML, false);
                         if (retStatus == (int)SW_MESSAGE.SW_NO_ERROR)
@@ -273,7 +273,7 @@ namespace DRARINIX.DocumentManager
                     Thread.Sleep(1000);
                     structInstallDetails = (SInstallDetails)fileArrayList[i];
                     string fileExt = Path.GetExtension(structInstallDetails.m_InstallationFilePath);
-                    if (fileExt == ".msi" || fileExt.ToLower() == ".zip")
+                    if (fileExt.ToLower() == ".msi" || fileExt.ToLower() == ".zip")
                     {
                         int retStatus = InstallMSIPacks(structInstallDetails, i, j, m_strInstallerFilePath, true);
                         if (retStatus == (int)SW_MESSAGE.SW_COMPONENT_INSTALLATION_FAILURE)
