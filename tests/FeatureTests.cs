@@ -12,7 +12,7 @@ using Xunit;
 namespace DRARINIX.Tests
 {
     /// <summary>
-    /// Issue 8: the ribbon's feature tools, application tools, Compare, Export, Batch Conversion, New,
+    /// The ribbon's feature tools, application tools, Compare, Export, Batch Conversion, New,
     /// New Publish Document, Product Information, Send and Search, each clicked as the ribbon clicks it
     /// (both handlers of the shared toolbars manager run) with the licence gate opened by the test.
     /// </summary>

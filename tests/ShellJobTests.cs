@@ -13,7 +13,7 @@ using Xunit;
 
 namespace DRARINIX.Tests
 {
-    /// <summary>The shell's own jobs (issue 11): settings, help pages, tool search, About, window position, tray.</summary>
+    /// <summary>The shell's own jobs: settings, help pages, tool search, About, window position, tray.</summary>
     [Collection("App")]
     public class ShellJobTests
     {
