@@ -14,7 +14,7 @@ using System.Xml;
 namespace DRARINIXInstall
 {
     /// <summary>
-    /// Started by the application at exit (DocumentManagerForm.4.cs StartDRARINIXInstaller) with
+    /// Started by the application at exit (DocumentManagerForm.Commands.cs StartDRARINIXInstaller) with
     /// "installer xml" True|False "application name" "application path". It serves the remoting
     /// object under tcp://localhost:8678/CCEFWInstaller and /CADCAM-E; after SetInstallDetails and
     /// StartInstallation it waits for the application to end, installs each pending component of the
