@@ -15,7 +15,7 @@ using DRARINIX.Express3D;
 namespace DRARINIX.Tests
 {
     /// <summary>
-    /// Rules of the shell (003) that run without the main window: the update check (master list against
+    /// Rules of the shell (DRARINIX.DocumentManager) that run without the main window: the update check (master list against
     /// state list), the work-offline borrow file and its expiry, and the session login without a server.
     /// </summary>
     public class DocumentManagerRuleTests : IDisposable

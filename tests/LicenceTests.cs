@@ -11,7 +11,7 @@ using Xunit;
 namespace DRARINIX.Tests
 {
     /// <summary>
-    /// Licence, session-login and account jobs of the shell (003) run through their own code against the stand-ins:
+    /// Licence, session-login and account jobs of the shell (DRARINIX.DocumentManager) run through their own code against the stand-ins:
     /// the licence component (stubs/DRARINIXSafe) and the sign-in service (stubs/LocalServices on 127.0.0.1:8731), which
     /// refuse everything. No key, RegID or session that passes is made; the licence status is set only by the tests' own
     /// call (AppFixture.SetLicenceValid) where a job sits behind the gate.

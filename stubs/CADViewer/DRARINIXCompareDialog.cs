@@ -1,6 +1,6 @@
 // Stand-in for the CAD viewer plug-in (DRARINIX.CADViewer); the CAD kernel and 3D renderer are not rebuilt.
 // The shell loads this type as "DRARINIX.CCECADFeatures.DRARINIXCompareDialog" from "CCECADFeatures.dll"
-// (003 DocumentManagerForm.ToolClick.cs CompareFiles), so it keeps that namespace; CADViewer.csproj also places
+// (DRARINIX.DocumentManager, DocumentManagerForm.ToolClick.cs CompareFiles), so it keeps that namespace; CADViewer.csproj also places
 // the assembly under that file name.
 using System;
 using System.IO;

@@ -465,7 +465,7 @@ namespace DRARINIXInstall
 
     /// <summary>
     /// The remoting object the application calls (contract DRARINIXRemoteInstallObject, declared in
-    /// 003 so both processes use the same type).
+    /// DRARINIX.DocumentManager so both processes use the same type).
     /// </summary>
     internal sealed class RemoteInstaller : DRARINIXRemoteInstallObject
     {

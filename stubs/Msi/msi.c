@@ -1,6 +1,6 @@
 /* Stand-in for the Windows Installer library msi.dll (libmsi_stub.so under Mono, mapped with <dllmap dll="msi.dll" target="libmsi_stub.so"/>). */
 /*
- * Exports exactly the msi.dll functions the project imports (003 UpdateManager.cs,
+ * Exports exactly the msi.dll functions the project imports (DRARINIX.DocumentManager UpdateManager.cs,
  * MSIClassUpdateManager.cs, DRARINIXUpdateWizard.cs):
  *   MsiSetExternalUI, MsiApplyPatch, MsiInstallProduct, MsiCloseHandle, MsiSetInternalUI,
  *   MsiCloseAllHandles, MsiOpenPackage, MsiGetProperty, MsiOpenProduct.
