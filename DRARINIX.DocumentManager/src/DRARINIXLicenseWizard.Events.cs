@@ -317,7 +317,7 @@ namespace DRARINIX.DocumentManager {
         private void drarinixButton1_Click(object sender, System.EventArgs e) {
             m_ProductRegistrationDialogIndex = "New";
             m_buttonString = "Next";
-            d("Next");
+            m_ButtonStep("Next");
         }
         #endregion
 
@@ -325,14 +325,14 @@ namespace DRARINIX.DocumentManager {
         private void drarinixButton2_Click(object sender, System.EventArgs e) {
             m_ProductRegistrationDialogIndex = "Existing";
             m_buttonString = "Next";
-            d("Next");
+            m_ButtonStep("Next");
         }
         #endregion
 
         #region  Event drarinixButton3_Click
         private void drarinixButton3_Click(object sender, System.EventArgs e) {
             m_buttonString = "Next";
-            d("Next");
+            m_ButtonStep("Next");
         }
         #endregion
 

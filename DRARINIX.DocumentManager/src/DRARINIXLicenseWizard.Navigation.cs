@@ -29,7 +29,7 @@ namespace DRARINIX.DocumentManager
             finishLoc = drarinixButtonFinish.Location;
             // The page's own buttons (New/Existing Customer, Next) take the Next button's step: the host is told, then
             // the buttons follow the tab it chose.
-            d = delegate (string button) { BtnClick(button); ChangeButtonsSettings(); };
+            m_ButtonStep = delegate (string button) { BtnClick(button); ChangeButtonsSettings(); };
 
             // Both subscription-period combos start on their first entry. The tab 24 check
             // therefore never sees an empty period unless the list has no items.

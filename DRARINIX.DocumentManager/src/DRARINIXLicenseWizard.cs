@@ -15,7 +15,7 @@ namespace DRARINIX.DocumentManager
         /// values below are what every other part of the class sees first, even code reached from
         /// the base constructor.
         /// </summary>
-        private BtnClickHandler d = null;
+        private BtnClickHandler m_ButtonStep = null;
         /// <summary>
         /// The int values in this block are literal constants. No declaration links them to the tab
         /// page fields below, so adding, removing or reordering pages leaves these numbers

@@ -11,61 +11,61 @@ namespace DRARINIX.DocumentManager.DRARINIX_EnSuitePassport {
     
     public partial class EnsuitePassport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private IsValidSessionCompletedEventHandler aj;
+        private IsValidSessionCompletedEventHandler m_IsValidSessionCompleted;
         
-        private IsSessionValidForProductCompletedEventHandler ak;
+        private IsSessionValidForProductCompletedEventHandler m_IsSessionValidForProductCompleted;
         
-        private HasUserLoggedInCompletedEventHandler al;
+        private HasUserLoggedInCompletedEventHandler m_HasUserLoggedInCompleted;
         
-        private LogoutCompletedEventHandler am;
+        private LogoutCompletedEventHandler m_LogoutCompleted;
         
-        private LogoutUserFromAppCompletedEventHandler an;
+        private LogoutUserFromAppCompletedEventHandler m_LogoutUserFromAppCompleted;
         
-        private IsUserAvailableCompletedEventHandler ao;
+        private IsUserAvailableCompletedEventHandler m_IsUserAvailableCompleted;
         
-        private ActivateBorrowLicenseCompletedEventHandler ap;
+        private ActivateBorrowLicenseCompletedEventHandler m_ActivateBorrowLicenseCompleted;
         
-        private DeActivateBorrowLicenseCompletedEventHandler aq;
+        private DeActivateBorrowLicenseCompletedEventHandler m_DeActivateBorrowLicenseCompleted;
         
-        private AddUserCompletedEventHandler ar;
+        private AddUserCompletedEventHandler m_AddUserCompleted;
         
-        private AddNewUserCompletedEventHandler at;
+        private AddNewUserCompletedEventHandler m_AddNewUserCompleted;
         
-        private AddApplicationForUserCompletedEventHandler au;
+        private AddApplicationForUserCompletedEventHandler m_AddApplicationForUserCompleted;
         
-        private AddBorrowCompletedEventHandler av;
+        private AddBorrowCompletedEventHandler m_AddBorrowCompleted;
         
-        private DeleteBorrowCompletedEventHandler aw;
+        private DeleteBorrowCompletedEventHandler m_DeleteBorrowCompleted;
         
-        private AddBorrowHistoryCompletedEventHandler ax;
+        private AddBorrowHistoryCompletedEventHandler m_AddBorrowHistoryCompleted;
         
-        private LinkUserAndOrderCompletedEventHandler ay;
+        private LinkUserAndOrderCompletedEventHandler m_LinkUserAndOrderCompleted;
         
-        private MakeUserAsAdminCompletedEventHandler az;
+        private MakeUserAsAdminCompletedEventHandler m_MakeUserAsAdminCompleted;
         
-        private GetUserLoginDetailsCompletedEventHandler ba;
+        private GetUserLoginDetailsCompletedEventHandler m_GetUserLoginDetailsCompleted;
         
-        private GetCompanyNameFromOrderCompletedEventHandler bb;
+        private GetCompanyNameFromOrderCompletedEventHandler m_GetCompanyNameFromOrderCompleted;
         
-        private GetSubUsersListCompletedEventHandler bc;
+        private GetSubUsersListCompletedEventHandler m_GetSubUsersListCompleted;
         
-        private GetUserDetailsCompletedEventHandler bd;
+        private GetUserDetailsCompletedEventHandler m_GetUserDetailsCompleted;
         
-        private GetAdminForTheOrderCompletedEventHandler be;
+        private GetAdminForTheOrderCompletedEventHandler m_GetAdminForTheOrderCompleted;
         
-        private RenewSessionLicenseCompletedEventHandler bf;
+        private RenewSessionLicenseCompletedEventHandler m_RenewSessionLicenseCompleted;
         
-        private DeleteApplicationForUserCompletedEventHandler bg;
+        private DeleteApplicationForUserCompletedEventHandler m_DeleteApplicationForUserCompleted;
         
-        private GetActiveFlagCompletedEventHandler bh;
+        private GetActiveFlagCompletedEventHandler m_GetActiveFlagCompleted;
         
-        private EditUserCompletedEventHandler bi;
+        private EditUserCompletedEventHandler m_EditUserCompleted;
         
-        private GetAllUsersCompletedEventHandler bj;
+        private GetAllUsersCompletedEventHandler m_GetAllUsersCompleted;
         
-        private GetAllUsersWithRetriesCompletedEventHandler bk;
+        private GetAllUsersWithRetriesCompletedEventHandler m_GetAllUsersWithRetriesCompleted;
         
-        private ChangePasswordNewCompletedEventHandler bl;
+        private ChangePasswordNewCompletedEventHandler m_ChangePasswordNewCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://passport-service.example/EnsuitePassport/Login", RequestNamespace="http://passport-service.example/EnsuitePassport", ResponseNamespace="http://passport-service.example/EnsuitePassport", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
