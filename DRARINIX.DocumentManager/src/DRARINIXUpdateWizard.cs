@@ -175,19 +175,19 @@ namespace DRARINIX.DocumentManager  {
                 case UPDATE_MESSAGE.UPDATE_NOT_LATEST:
                     if (m_iIsAddRemove == 1)
                     {
-                        // Add/remove mode goes to the component list tab at index 9. Update mode
-                        // goes to the update available tab at index 4.
-                        drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[9];
+                        // Add/remove mode goes to the component list tab. Update mode goes to the
+                        // update available tab.
+                        drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_ADD_REMOVE_COMP_LIST];
                     }
                     else
                     {
-                        drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[4];
+                        drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_AVAILABLE];
                     }                    
                     break;
                 case UPDATE_MESSAGE.UPDATE_LATEST:
                     UpdateMessageStr += "The " + m_strApplicationName + " components on your computer are the latest. Remember to check for new updates frequently.";
                     SetUpdateLatestText(UpdateMessageStr);
-                    drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[5];
+                    drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_LATEST_OR_FORCE_UPDATE];
                     break;
                 case UPDATE_MESSAGE.UPDATE_MAJOR_NOTIFICATION_MSG:
                     LoadMajorUpdateNotifyMsgTab();                                    
@@ -352,7 +352,7 @@ namespace DRARINIX.DocumentManager  {
                         m_bIsShowNext = false;
                         String UpdateMessageStr = "Installation failed. Requested component '" + CustomCompName + "' does not exist.";
                         SetUpdateLatestText(UpdateMessageStr);
-                        drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[5];
+                        drarinixTabControl1.SelectedTab = drarinixTabControl1.Tabs[(int)UPDATE_TABINDEX.UPDATE_LATEST_OR_FORCE_UPDATE];
                         ((ApplicationBase)m_pMainApp).ClearCustomComponentArgs();
                     }
                     else
