@@ -209,27 +209,23 @@ namespace DRARINIX.EnSuiteUIUtility
                         UseWindowsAuth = false;
                     }
 
+                    // The address, port, credential and domain fields are read with the proxy on or off,
+                    // so stored values survive a later save while the proxy is off.
+                    ProxyAddress = Rnode.SelectSingleNode("Proxy_Settings/ProxyAddress").InnerText;
+                    Proxyport = Rnode.SelectSingleNode("Proxy_Settings/ProxyPort").InnerText;
+                    ProxyUserName = Rnode.SelectSingleNode("Proxy_Settings/ProxyUserName").InnerText;
+                    ProxyPassword = Rnode.SelectSingleNode("Proxy_Settings/ProxyPassword").InnerText;
+                    ProxyDomain = Rnode.SelectSingleNode("Proxy_Settings/ProxyDomain").InnerText;
+
                     // Get the resource node in the document.
                     if (Rnode.SelectSingleNode("Proxy_Settings/IsProxyServer").InnerText.Equals("No"))
                     {
                         IsProxyServer = false;
                         UseWindowsAuth = false;
-                        ProxyAddress = Rnode.SelectSingleNode("Proxy_Settings/ProxyAddress").InnerText.ToString();
-                        Proxyport = Rnode.SelectSingleNode("Proxy_Settings/ProxyPort").InnerText.ToString();
-                        ProxyUserName = Rnode.SelectSingleNode("Proxy_Settings/ProxyUserName").InnerText.ToString();
-                        ProxyPassword = Rnode.SelectSingleNode("Proxy_Settings/ProxyPassword").InnerText.ToString();
-                        ProxyDomain = Rnode.SelectSingleNode("Proxy_Settings/ProxyDomain").InnerText.ToString();
                     }
                     else
                     {
-                        // The address, port, credential and domain fields are read on both
-                        // branches, so stored values survive a later save while the proxy is off.
                         IsProxyServer = true;
-                        ProxyAddress = Rnode.SelectSingleNode("Proxy_Settings/ProxyAddress").InnerText.ToString();
-                        Proxyport = Rnode.SelectSingleNode("Proxy_Settings/ProxyPort").InnerText.ToString();
-                        ProxyUserName = Rnode.SelectSingleNode("Proxy_Settings/ProxyUserName").InnerText.ToString();
-                        ProxyPassword = Rnode.SelectSingleNode("Proxy_Settings/ProxyPassword").InnerText.ToString();
-                        ProxyDomain = Rnode.SelectSingleNode("Proxy_Settings/ProxyDomain").InnerText.ToString();
                         nodeWindowsAuthentication = Rnode.SelectSingleNode("Proxy_Settings/UseWindowsAuthentication");
                         // Only the exact text "Yes" enables Windows authentication. Any other
                         // value reads as false.
