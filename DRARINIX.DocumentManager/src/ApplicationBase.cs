@@ -844,7 +844,7 @@ namespace DRARINIX.DocumentManager
                 return false;
             }
             string pEmailIDValue = "";
-            pEmailIDValue = queryEmailID.InnerText.ToString();
+            pEmailIDValue = queryEmailID.InnerText;
 
             if (GeneralUtility.ValidateEmailIDBasic(pEmailIDValue) == false)
             {

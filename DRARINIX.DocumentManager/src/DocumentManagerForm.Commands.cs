@@ -704,7 +704,7 @@ namespace DRARINIX.DocumentManager
 							string fileName = "";
 							// When DRARINIX_FixCompNode is "1", the file comes from the download
 							// path. Otherwise it comes from DRARINIX_PATH.
-							if ((nlFixNode != null) && (nlFixNode.InnerText.ToString() == "1"))
+							if ((nlFixNode != null) && (nlFixNode.InnerText == "1"))
 							{
 								XmlNode nlCompDownPath = nlComp.SelectSingleNode("DRARINIX_DOWNLOADPATH");
 								fileName = nlCompDownPath.InnerText;

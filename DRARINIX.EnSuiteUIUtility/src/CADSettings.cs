@@ -152,7 +152,7 @@ namespace DRARINIX.EnSuiteUIUtility
                     // stops the whole read and every later setting keeps its earlier value. A
                     // missing entry gives 3 but, unlike most entries, is not written back to the
                     // file.
-                    m_CADSettings.units.decimalPoint = int.Parse(node.InnerText.ToString());
+                    m_CADSettings.units.decimalPoint = int.Parse(node.InnerText);
                 }
                 else
                 {
@@ -895,7 +895,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 if ((node != null))
                 {
                     int viewType = (int)m_CADSettings.standardView.FrontViewverDir;
-                    int NumViewTypes = (int)Enum.GetValues(typeof(FRONT_VIEW_DIRECTIONS)).Length - 2;
+                    int NumViewTypes = Enum.GetValues(typeof(FRONT_VIEW_DIRECTIONS)).Length - 2;
                     if ((0 <= viewType) && (viewType < NumViewTypes))
                     {
                         node.InnerText = viewType.ToString();
@@ -1196,7 +1196,7 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             // The value is returned after its node is removed and the file is saved, so a second
             // call returns null; a caller must keep the first result.
-            string autoSaveAs = xnode.InnerText.ToString();
+            string autoSaveAs = xnode.InnerText;
             xnode.ParentNode.RemoveChild(xnode);
             xmldoc.Save(GeneralSettings.m_SettingsFile);
             return (autoSaveAs);
