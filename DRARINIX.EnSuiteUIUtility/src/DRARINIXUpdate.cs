@@ -150,11 +150,11 @@ namespace DRARINIX.EnSuiteUIUtility
                     return UPDATE_MESSAGE.UPDATE_NO_DOWNLOAD_LIST;
                 }
                 this.m_downloadImageList.Clear();
-                foreach (string str in objImageDownloadList)
+                foreach (string imageUrl in objImageDownloadList)
                 {
-                    if (!this.m_downloadImageList.Contains(str))
+                    if (!this.m_downloadImageList.Contains(imageUrl))
                     {
-                        this.m_downloadImageList.Add(str);
+                        this.m_downloadImageList.Add(imageUrl);
                     }
                     else
                     {
@@ -164,16 +164,16 @@ namespace DRARINIX.EnSuiteUIUtility
                 this.m_downloadPackList.Clear();
                 foreach (SUpdateDetails details in objDownloadArrayList)
                 {
-                    int num2 = 0;
-                    foreach (object obj2 in this.m_downloadPackList)
+                    int alreadyQueued = 0;
+                    foreach (object queuedPack in this.m_downloadPackList)
                     {
-                        if (((SUpdateDetails)obj2).m_strDownloadURL.ToLower() == details.m_strDownloadURL.ToLower())
+                        if (((SUpdateDetails)queuedPack).m_strDownloadURL.ToLower() == details.m_strDownloadURL.ToLower())
                         {
-                            num2 = 1;
+                            alreadyQueued = 1;
                             break;
                         }
                     }
-                    if (num2 <= 0)
+                    if (alreadyQueued <= 0)
                     {
                         this.m_downloadPackList.Add(details);
                     }
@@ -187,12 +187,12 @@ namespace DRARINIX.EnSuiteUIUtility
                 IBackgroundCopyJob2 tempBITSJob = null;
                 if (bitsAvailable && this.m_downloadImageList.Count > 0)
                 {
-                    ArrayList list2 = new ArrayList();
+                    ArrayList imageFilePaths = new ArrayList();
                     for (int i = 0; i < this.m_downloadImageList.Count; i++)
                     {
-                        list2.Add(Path.Combine(this.m_strDownloadFolderPath, Path.GetFileName(this.m_downloadImageList[i].ToString())));
+                        imageFilePaths.Add(Path.Combine(this.m_strDownloadFolderPath, Path.GetFileName(this.m_downloadImageList[i].ToString())));
                     }
-                    msg = this.CreateBITSJob(this.m_downloadImageList, list2, ref tempBITSJob);
+                    msg = this.CreateBITSJob(this.m_downloadImageList, imageFilePaths, ref tempBITSJob);
                     if (msg != UPDATE_MESSAGE.UPDATE_JOBCREATED)
                     {
                         return msg;
@@ -239,16 +239,16 @@ namespace DRARINIX.EnSuiteUIUtility
                 {
                     this.m_pCompJob = tempBITSJob;
                     tempBITSJob = null;
-                    Guid empty = Guid.Empty;
-                    Guid guid2 = Guid.Empty;
-                    this.m_pCompJob.GetId(out empty);
+                    Guid compJobGuid = Guid.Empty;
+                    Guid imageJobGuid = Guid.Empty;
+                    this.m_pCompJob.GetId(out compJobGuid);
                     if (this.m_pImageJob != null)
                     {
-                        this.m_pImageJob.GetId(out guid2);
+                        this.m_pImageJob.GetId(out imageJobGuid);
                     }
                     if (!this.FixComponent)
                     {
-                        this.WriteDownloadListInInstallerXMLFile(bUpdateCase, empty, guid2);
+                        this.WriteDownloadListInInstallerXMLFile(bUpdateCase, compJobGuid, imageJobGuid);
                     }
                     else
                     {
@@ -354,20 +354,20 @@ namespace DRARINIX.EnSuiteUIUtility
                 XmlDocument document = new XmlDocument();
                 document.Load(this.m_strInstallerXMLFilePath);
                 XmlElement documentElement = document.DocumentElement;
-                Guid guid;
+                Guid compJobGuid;
                 IBackgroundCopyJob2 tempBITSJob = null;
-                XmlNode node = documentElement.SelectSingleNode("DRARINIX_DownloadGUID");
-                guid = new Guid(node.InnerText);
-                this.GetBITSJobUsingGuid(guid, ref tempBITSJob);
+                XmlNode downloadGuidNode = documentElement.SelectSingleNode("DRARINIX_DownloadGUID");
+                compJobGuid = new Guid(downloadGuidNode.InnerText);
+                this.GetBITSJobUsingGuid(compJobGuid, ref tempBITSJob);
                 this.m_pCompJob = tempBITSJob;
                 tempBITSJob = null;
-                XmlNode node2 = documentElement.SelectSingleNode("DRARINIX_ImageDownloadGUID");
-                if (node2.Attributes[0].Value == "Yes")
+                XmlNode imageGuidNode = documentElement.SelectSingleNode("DRARINIX_ImageDownloadGUID");
+                if (imageGuidNode.Attributes[0].Value == "Yes")
                 {
                     return true;
                 }
-                Guid guid2 = new Guid(node2.InnerText);
-                this.GetBITSJobUsingGuid(guid2, ref tempBITSJob);
+                Guid imageJobGuid = new Guid(imageGuidNode.InnerText);
+                this.GetBITSJobUsingGuid(imageJobGuid, ref tempBITSJob);
                 this.m_pImageJob = tempBITSJob;
                 return false;
             }
@@ -379,10 +379,10 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 XmlDocument document = new XmlDocument();
                 document.Load(this.m_strInstallerXMLFilePath);
-                XmlNode node = document.DocumentElement.SelectSingleNode("DRARINIX_ImageDownloadGUID");
-                if (node != null)
+                XmlNode imageGuidNode = document.DocumentElement.SelectSingleNode("DRARINIX_ImageDownloadGUID");
+                if (imageGuidNode != null)
                 {
-                    ((XmlElement)node).SetAttribute("IsDownloadOver", "Yes");
+                    ((XmlElement)imageGuidNode).SetAttribute("IsDownloadOver", "Yes");
                 }
                 document.Save(this.m_strInstallerXMLFilePath);
             }
@@ -394,66 +394,66 @@ namespace DRARINIX.EnSuiteUIUtility
                 File.Delete(this.m_strInstallerXMLFilePath);
             }
             XmlDocument document = new XmlDocument();
-            XmlNode newChild = document.AppendChild(document.CreateElement("DRARINIX_LIST"));
-            newChild.AppendChild(document.CreateNode("element", "DRARINIX_CFGFormatVersion", "")).InnerXml = "1.0";
-            newChild.AppendChild(document.CreateNode("element", "DRARINIX_InstallProceed", "")).InnerXml = "No";
-            newChild.AppendChild(document.CreateNode("element", "DRARINIX_SelfRestart", "")).InnerXml = "No";
-            newChild.AppendChild(document.CreateNode("element", "DRARINIX_DownloadGUID", "")).InnerXml = JobGuid.ToString();
-            XmlElement node = (XmlElement)document.CreateNode("element", "DRARINIX_ImageDownloadGUID", "");
-            node.InnerXml = ImageGuid.ToString();
-            node.SetAttribute("IsDownloadOver", "No");
-            newChild.AppendChild(node);
-            XmlNode node3 = document.CreateNode("element", "DRARINIX_UpdateCase", "");
+            XmlNode rootNode = document.AppendChild(document.CreateElement("DRARINIX_LIST"));
+            rootNode.AppendChild(document.CreateNode("element", "DRARINIX_CFGFormatVersion", "")).InnerXml = "1.0";
+            rootNode.AppendChild(document.CreateNode("element", "DRARINIX_InstallProceed", "")).InnerXml = "No";
+            rootNode.AppendChild(document.CreateNode("element", "DRARINIX_SelfRestart", "")).InnerXml = "No";
+            rootNode.AppendChild(document.CreateNode("element", "DRARINIX_DownloadGUID", "")).InnerXml = JobGuid.ToString();
+            XmlElement imageGuidElement = (XmlElement)document.CreateNode("element", "DRARINIX_ImageDownloadGUID", "");
+            imageGuidElement.InnerXml = ImageGuid.ToString();
+            imageGuidElement.SetAttribute("IsDownloadOver", "No");
+            rootNode.AppendChild(imageGuidElement);
+            XmlNode updateCaseNode = document.CreateNode("element", "DRARINIX_UpdateCase", "");
             if (bUpdateCase)
             {
-                node3.InnerXml = "Yes";
+                updateCaseNode.InnerXml = "Yes";
             }
             else
             {
-                node3.InnerXml = "No";
+                updateCaseNode.InnerXml = "No";
             }
-            newChild.AppendChild(node3);
-            XmlNode node4 = document.CreateNode("element", "DRARINIX_InstallationCount", "");
-            node4.InnerXml = "0";
-            newChild.AppendChild(node4);
-            XmlNode node5 = document.CreateElement("DRARINIX_COMPONENTS");
-            XmlNode node6 = newChild.AppendChild(node5);
-            XmlNode node7 = newChild.AppendChild((XmlNode)document.CreateElement("DRARINIX_AuxillaryFiles"));
+            rootNode.AppendChild(updateCaseNode);
+            XmlNode installationCountNode = document.CreateNode("element", "DRARINIX_InstallationCount", "");
+            installationCountNode.InnerXml = "0";
+            rootNode.AppendChild(installationCountNode);
+            XmlNode componentsElement = document.CreateElement("DRARINIX_COMPONENTS");
+            XmlNode componentsNode = rootNode.AppendChild(componentsElement);
+            XmlNode auxiliaryFilesNode = rootNode.AppendChild((XmlNode)document.CreateElement("DRARINIX_AuxillaryFiles"));
             for (int i = 0; i < this.m_downloadPackList.Count; i++)
             {
                 SUpdateDetails details = (SUpdateDetails)this.m_downloadPackList[i];
-                XmlNode node8 = document.CreateElement("DRARINIX_COMP");
-                XmlNode node9 = node6.AppendChild(node8);
-                XmlNode node10 = document.CreateNode("element", "DRARINIX_COMPONENT_NAME", "");
-                node10.InnerXml = details.m_ComponentName;
-                node9.AppendChild(node10);
-                XmlNode node11 = document.CreateNode("element", "DRARINIX_PATH", "");
-                node11.InnerXml = details.m_DownloadedFilePath;
-                node9.AppendChild(node11);
-                node9.AppendChild(document.CreateNode("element", "DRARINIX_DownloadURL", "")).InnerXml = details.m_strDownloadURL;
-                XmlNode node12 = document.CreateNode("element", "DRARINIX_STATUS", "");
-                node12.InnerXml = "Not Installed";
-                node9.AppendChild(node12);
-                XmlNode node13 = document.CreateNode("element", "DRARINIX_CommandLineOptions", "");
-                node13.InnerXml = details.m_CommandLineOptions;
-                node9.AppendChild(node13);
-                XmlNode node14 = document.CreateNode("element", "DRARINIX_Restart", "");
-                node14.InnerXml = details.m_RestartRequired.ToString();
-                node9.AppendChild(node14);
-                XmlNode node15 = document.CreateNode("element", "DRARINIX_FixCompNode", "");
-                node15.InnerXml = "0";
-                node9.AppendChild(node15);
-                XmlElement element2 = document.CreateElement("DRARINIX_Files");
-                element2.SetAttribute("Index", i.ToString());
-                XmlNode node16 = node7.AppendChild(element2);
-                foreach (SHighlightsDetails details2 in details.m_HighlightsList)
+                XmlNode compElement = document.CreateElement("DRARINIX_COMP");
+                XmlNode compNode = componentsNode.AppendChild(compElement);
+                XmlNode componentNameNode = document.CreateNode("element", "DRARINIX_COMPONENT_NAME", "");
+                componentNameNode.InnerXml = details.m_ComponentName;
+                compNode.AppendChild(componentNameNode);
+                XmlNode pathNode = document.CreateNode("element", "DRARINIX_PATH", "");
+                pathNode.InnerXml = details.m_DownloadedFilePath;
+                compNode.AppendChild(pathNode);
+                compNode.AppendChild(document.CreateNode("element", "DRARINIX_DownloadURL", "")).InnerXml = details.m_strDownloadURL;
+                XmlNode statusNode = document.CreateNode("element", "DRARINIX_STATUS", "");
+                statusNode.InnerXml = "Not Installed";
+                compNode.AppendChild(statusNode);
+                XmlNode commandLineOptionsNode = document.CreateNode("element", "DRARINIX_CommandLineOptions", "");
+                commandLineOptionsNode.InnerXml = details.m_CommandLineOptions;
+                compNode.AppendChild(commandLineOptionsNode);
+                XmlNode restartNode = document.CreateNode("element", "DRARINIX_Restart", "");
+                restartNode.InnerXml = details.m_RestartRequired.ToString();
+                compNode.AppendChild(restartNode);
+                XmlNode fixCompFlagNode = document.CreateNode("element", "DRARINIX_FixCompNode", "");
+                fixCompFlagNode.InnerXml = "0";
+                compNode.AppendChild(fixCompFlagNode);
+                XmlElement filesElement = document.CreateElement("DRARINIX_Files");
+                filesElement.SetAttribute("Index", i.ToString());
+                XmlNode filesNode = auxiliaryFilesNode.AppendChild(filesElement);
+                foreach (SHighlightsDetails highlightsDetails in details.m_HighlightsList)
                 {
-                    XmlElement e = document.CreateElement("DRARINIX_File");
-                    e.SetAttribute("Type", (details2.m_FileType).ToString());
-                    XmlNode node17 = node16.AppendChild(e);
-                    XmlNode node18 = document.CreateNode("element", "DRARINIX_Path", "");
-                    node18.InnerXml = details2.m_DownloadedHighlightsPath;
-                    node18 = node17.AppendChild(node18);
+                    XmlElement fileElement = document.CreateElement("DRARINIX_File");
+                    fileElement.SetAttribute("Type", (highlightsDetails.m_FileType).ToString());
+                    XmlNode fileNode = filesNode.AppendChild(fileElement);
+                    XmlNode filePathNode = document.CreateNode("element", "DRARINIX_Path", "");
+                    filePathNode.InnerXml = highlightsDetails.m_DownloadedHighlightsPath;
+                    filePathNode = fileNode.AppendChild(filePathNode);
                 }
                 document.Save(this.m_strInstallerXMLFilePath);
             }
@@ -464,66 +464,66 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 File.Delete(m_FixComponentXMLFilePath);
             }
-            string str = "";
-            string str2 = "";
+            string componentName = "";
+            string downloadPath = "";
             XmlDocument document = new XmlDocument();
-            XmlNode newChild = document.AppendChild(document.CreateElement("DRARINIX_LIST"));
-            XmlNode node2 = document.CreateNode("element", "DRARINIX_CFGFormatVersion", "");
-            node2.InnerXml = "1.0";
-            newChild.AppendChild(node2);
-            XmlNode node3 = document.CreateNode("element", "DRARINIX_InstallProceed", "");
-            node3.InnerXml = "No";
-            newChild.AppendChild(node3);
-            XmlNode node4 = document.CreateNode("element", "DRARINIX_SelfRestart", "");
-            node4.InnerXml = "No";
-            newChild.AppendChild(node4);
-            XmlNode node5 = document.CreateNode("element", "DRARINIX_UpdateCase", "");
+            XmlNode rootNode = document.AppendChild(document.CreateElement("DRARINIX_LIST"));
+            XmlNode formatVersionNode = document.CreateNode("element", "DRARINIX_CFGFormatVersion", "");
+            formatVersionNode.InnerXml = "1.0";
+            rootNode.AppendChild(formatVersionNode);
+            XmlNode installProceedNode = document.CreateNode("element", "DRARINIX_InstallProceed", "");
+            installProceedNode.InnerXml = "No";
+            rootNode.AppendChild(installProceedNode);
+            XmlNode selfRestartNode = document.CreateNode("element", "DRARINIX_SelfRestart", "");
+            selfRestartNode.InnerXml = "No";
+            rootNode.AppendChild(selfRestartNode);
+            XmlNode updateCaseNode = document.CreateNode("element", "DRARINIX_UpdateCase", "");
             if (bUpdateCase)
             {
-                node5.InnerXml = "Yes";
+                updateCaseNode.InnerXml = "Yes";
             }
             else
             {
-                node5.InnerXml = "No";
+                updateCaseNode.InnerXml = "No";
             }
-            newChild.AppendChild(node5);
-            XmlNode node6 = document.CreateNode("element", "DRARINIX_InstallationCount", "");
-            node6.InnerXml = "0";
-            newChild.AppendChild(node6);
-            XmlNode node7 = document.CreateElement("DRARINIX_COMPONENTS");
-            XmlNode node8 = newChild.AppendChild(node7);
+            rootNode.AppendChild(updateCaseNode);
+            XmlNode installationCountNode = document.CreateNode("element", "DRARINIX_InstallationCount", "");
+            installationCountNode.InnerXml = "0";
+            rootNode.AppendChild(installationCountNode);
+            XmlNode componentsElement = document.CreateElement("DRARINIX_COMPONENTS");
+            XmlNode componentsNode = rootNode.AppendChild(componentsElement);
             for (int i = 0; i < this.m_downloadPackList.Count; i++)
             {
                 SUpdateDetails details = (SUpdateDetails)this.m_downloadPackList[i];
-                str = details.m_ComponentName;
-                str2 = Application.StartupPath + @"\Update\" + Path.GetFileName(details.m_strDownloadURL);
-                XmlNode node9 = document.CreateElement("DRARINIX_COMP");
-                XmlNode node10 = node8.AppendChild(node9);
-                XmlNode node11 = document.CreateNode("element", "DRARINIX_COMPONENT_NAME", "");
-                node11.InnerXml = str;
-                node10.AppendChild(node11);
-                XmlNode node13 = document.CreateNode("element", "DRARINIX_DOWNLOADPATH", "");
-                node13.InnerXml = str2;
-                node10.AppendChild(node13);
-                XmlNode node14 = document.CreateNode("element", "DRARINIX_PATH", "");
-                string str3 = Path.Combine(Application.StartupPath, "InstallerTemp");
-                node14.InnerXml = Path.Combine(str3, Path.GetFileName(details.m_strDownloadURL));
-                node10.AppendChild(node14);
-                XmlNode node15 = document.CreateNode("element", "DRARINIX_STATUS", "");
-                node15.InnerXml = "Not Installed";
-                node10.AppendChild(node15);
-                XmlNode node16 = document.CreateNode("element", "DRARINIX_CommandLineOptions", "");
-                node16.InnerXml = "REMOVE=ALL";
-                node10.AppendChild(node16);
-                XmlNode node17 = document.CreateNode("element", "DRARINIX_Restart", "");
-                node17.InnerXml = "0";
-                node10.AppendChild(node17);
-                XmlNode node12 = document.CreateNode("element", "DRARINIX_FixCompNode", "");
-                node12.InnerXml = "1";
-                node10.AppendChild(node12);
-                XmlNode node18 = document.CreateNode("element", "DRARINIX_PID", "");
-                node18.InnerXml = details.m_ProductID;
-                node10.AppendChild(node18);
+                componentName = details.m_ComponentName;
+                downloadPath = Application.StartupPath + @"\Update\" + Path.GetFileName(details.m_strDownloadURL);
+                XmlNode compElement = document.CreateElement("DRARINIX_COMP");
+                XmlNode compNode = componentsNode.AppendChild(compElement);
+                XmlNode componentNameNode = document.CreateNode("element", "DRARINIX_COMPONENT_NAME", "");
+                componentNameNode.InnerXml = componentName;
+                compNode.AppendChild(componentNameNode);
+                XmlNode downloadPathNode = document.CreateNode("element", "DRARINIX_DOWNLOADPATH", "");
+                downloadPathNode.InnerXml = downloadPath;
+                compNode.AppendChild(downloadPathNode);
+                XmlNode pathNode = document.CreateNode("element", "DRARINIX_PATH", "");
+                string installerTempFolder = Path.Combine(Application.StartupPath, "InstallerTemp");
+                pathNode.InnerXml = Path.Combine(installerTempFolder, Path.GetFileName(details.m_strDownloadURL));
+                compNode.AppendChild(pathNode);
+                XmlNode statusNode = document.CreateNode("element", "DRARINIX_STATUS", "");
+                statusNode.InnerXml = "Not Installed";
+                compNode.AppendChild(statusNode);
+                XmlNode commandLineOptionsNode = document.CreateNode("element", "DRARINIX_CommandLineOptions", "");
+                commandLineOptionsNode.InnerXml = "REMOVE=ALL";
+                compNode.AppendChild(commandLineOptionsNode);
+                XmlNode restartNode = document.CreateNode("element", "DRARINIX_Restart", "");
+                restartNode.InnerXml = "0";
+                compNode.AppendChild(restartNode);
+                XmlNode fixCompFlagNode = document.CreateNode("element", "DRARINIX_FixCompNode", "");
+                fixCompFlagNode.InnerXml = "1";
+                compNode.AppendChild(fixCompFlagNode);
+                XmlNode productIdNode = document.CreateNode("element", "DRARINIX_PID", "");
+                productIdNode.InnerXml = details.m_ProductID;
+                compNode.AppendChild(productIdNode);
             }
             document.Save(m_FixComponentXMLFilePath);
         }
@@ -533,17 +533,17 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 XmlDocument document = new XmlDocument();
                 document.Load(this.m_strInstallerXMLFilePath);
-                XmlNode node = document.DocumentElement.SelectSingleNode("DRARINIX_InstallProceed");
-                if (node != null)
+                XmlNode installProceedNode = document.DocumentElement.SelectSingleNode("DRARINIX_InstallProceed");
+                if (installProceedNode != null)
                 {
-                    node.InnerText = "Yes";
+                    installProceedNode.InnerText = "Yes";
                     document.Save(this.m_strInstallerXMLFilePath);
                 }
             }
         }
         public bool ChangeDownloadJobStatus(bool bJobStatus)
         {
-            bool flag;
+            bool statusChanged;
             if (this.m_pCopyJob2 != null)
             {
                 try
@@ -556,19 +556,19 @@ namespace DRARINIX.EnSuiteUIUtility
                     {
                         this.m_pCopyJob2.Resume();
                     }
-                    flag = true;
+                    statusChanged = true;
 
                 }
                 catch
                 {
-                    flag = false;
+                    statusChanged = false;
                 }
             }
             else
             {
                 return false;
             }
-            return flag;
+            return statusChanged;
         }
         private UPDATE_MESSAGE BITSDownload(IBackgroundCopyJob2 pCopyJob)
         {
@@ -615,19 +615,19 @@ namespace DRARINIX.EnSuiteUIUtility
                 }
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str2 = "Network error occured during Update.\n";
-                    str2 = str2 + "Possible reasons:\n";
-                    str2 = str2 + "   - Internet connection is not available.\n";
+                    string connectionErrorMessage = "Network error occured during Update.\n";
+                    connectionErrorMessage = connectionErrorMessage + "Possible reasons:\n";
+                    connectionErrorMessage = connectionErrorMessage + "   - Internet connection is not available.\n";
                     if (DRARINIXSettings.ProxySettings.IsProxyServer)
                     {
-                        str2 = str2 + "   - Proxy information is wrong.\n";
+                        connectionErrorMessage = connectionErrorMessage + "   - Proxy information is wrong.\n";
                     }
                     else
                     {
-                        str2 = str2 + "   - Proxy information is not available.\n";
+                        connectionErrorMessage = connectionErrorMessage + "   - Proxy information is not available.\n";
                     }
-                    str2 = str2 + "Please contact your system administrator to fix it.";
-                    this.ServerConnectionEvent(str2);
+                    connectionErrorMessage = connectionErrorMessage + "Please contact your system administrator to fix it.";
+                    this.ServerConnectionEvent(connectionErrorMessage);
                 }
                 if (DRARINIXSettings.ProxySettings.IsProxyServer)
                 {
@@ -644,26 +644,26 @@ namespace DRARINIX.EnSuiteUIUtility
                 response.Close();
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str3 = "Network error occured during Update.\n";
-                    str3 = str3 + "Possible reason:\n";
-                    str3 = str3 + "   - Internet connection is not available.\n";
-                    str3 = str3 + "   - Proxy information is not available.\n";
-                    str3 = str3 + "Please contact your system administrator to fix it.";
-                    this.ServerConnectionEvent(str3);
+                    string responseErrorMessage = "Network error occured during Update.\n";
+                    responseErrorMessage = responseErrorMessage + "Possible reason:\n";
+                    responseErrorMessage = responseErrorMessage + "   - Internet connection is not available.\n";
+                    responseErrorMessage = responseErrorMessage + "   - Proxy information is not available.\n";
+                    responseErrorMessage = responseErrorMessage + "Please contact your system administrator to fix it.";
+                    this.ServerConnectionEvent(responseErrorMessage);
                     return UPDATE_MESSAGE.UPDATE_PROXY_INFORMATION_WRONG;
                 }
             }
-            ServiceControllerEx ex = new ServiceControllerEx("BITS");
-            if (!ex.IsServiceStarted() && !ex.StartService())
+            ServiceControllerEx bitsService = new ServiceControllerEx("BITS");
+            if (!bitsService.IsServiceStarted() && !bitsService.StartService())
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str4 = "Update error occured.\n";
-                    str4 = str4 + "Could not start BITS service.\n";
-                    str4 = str4 + "Possible reasons:\n";
-                    str4 = str4 + "    - You do not have access rights to start BITS service.\n";
-                    str4 = str4 + "    - Please contact your system administrator to enable it.";
-                    this.ServerConnectionEvent(str4);
+                    string bitsErrorMessage = "Update error occured.\n";
+                    bitsErrorMessage = bitsErrorMessage + "Could not start BITS service.\n";
+                    bitsErrorMessage = bitsErrorMessage + "Possible reasons:\n";
+                    bitsErrorMessage = bitsErrorMessage + "    - You do not have access rights to start BITS service.\n";
+                    bitsErrorMessage = bitsErrorMessage + "    - Please contact your system administrator to enable it.";
+                    this.ServerConnectionEvent(bitsErrorMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_BITS_NOT_STARTED;
             }
@@ -686,12 +686,12 @@ namespace DRARINIX.EnSuiteUIUtility
                         pCredentials.Scheme = BG_AUTH_SCHEME.BG_AUTH_SCHEME_BASIC;
                         if (DRARINIXSettings.ProxySettings.ProxyUserName.Length > 0)
                         {
-                            string str5 = DRARINIXSettings.ProxySettings.ProxyUserName;
+                            string proxyUserName = DRARINIXSettings.ProxySettings.ProxyUserName;
                             if (DRARINIXSettings.ProxySettings.ProxyDomain.Length > 0)
                             {
-                                str5 = str5 + "@" + DRARINIXSettings.ProxySettings.ProxyDomain;
+                                proxyUserName = proxyUserName + "@" + DRARINIXSettings.ProxySettings.ProxyDomain;
                             }
-                            pCredentials.Credentials.Basic.UserName = str5;
+                            pCredentials.Credentials.Basic.UserName = proxyUserName;
                             if (DRARINIXSettings.ProxySettings.ProxyPassword.Length > 0)
                             {
                                 pCredentials.Credentials.Basic.Password = DRARINIXSettings.ProxySettings.ProxyPassword;
@@ -733,7 +733,7 @@ namespace DRARINIX.EnSuiteUIUtility
         private UPDATE_MESSAGE CreateBITSJob(ArrayList m_strDownloadURL, ArrayList m_DownloadedFilePath, ref IBackgroundCopyJob2 tempBITSJob)
         {
             IBackgroundCopyManager manager;
-            Guid guid;
+            Guid jobGuid;
             try
             {
                 manager = new BackgroundCopyManager();
@@ -742,17 +742,17 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str = "Update error occured.\n";
-                    str = str + "Possible reasons:\n";
-                    str = str + "    - Required version of BITS is not available in your machine.\n";
-                    str = str + "    - Please contact your system administrator to install it.";
-                    this.ServerConnectionEvent(str);
+                    string bitsMissingMessage = "Update error occured.\n";
+                    bitsMissingMessage = bitsMissingMessage + "Possible reasons:\n";
+                    bitsMissingMessage = bitsMissingMessage + "    - Required version of BITS is not available in your machine.\n";
+                    bitsMissingMessage = bitsMissingMessage + "    - Please contact your system administrator to install it.";
+                    this.ServerConnectionEvent(bitsMissingMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_BITS_NOT_STARTED;
             }
-            IBackgroundCopyJob job2 = null;
-            manager.CreateJob("EnSuite-Updater", BG_JOB_TYPE.BG_JOB_TYPE_DOWNLOAD, out guid, out job2);
-            tempBITSJob = (IBackgroundCopyJob2)job2;
+            IBackgroundCopyJob copyJob = null;
+            manager.CreateJob("EnSuite-Updater", BG_JOB_TYPE.BG_JOB_TYPE_DOWNLOAD, out jobGuid, out copyJob);
+            tempBITSJob = (IBackgroundCopyJob2)copyJob;
             tempBITSJob.SetPriority(BG_JOB_PRIORITY.BG_JOB_PRIORITY_HIGH);
             CNotifyInterface notifyInterface = new CNotifyInterface(this);
             BG_JOB_NOTIFICATION_TYPE new_notify_flags = 0;
@@ -766,12 +766,12 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str2 = "Update error occured.\n";
-                    str2 = str2 + "Could not start BITS service.\n";
-                    str2 = str2 + "Possible reason:\n";
-                    str2 = str2 + "    - Application is launched using run as administrator mode.\n\n";
-                    str2 = str2 + "To proceed with the update, please close the application and launch it without using run as administrator option.\n";
-                    this.ServerConnectionEvent(str2);
+                    string notifyErrorMessage = "Update error occured.\n";
+                    notifyErrorMessage = notifyErrorMessage + "Could not start BITS service.\n";
+                    notifyErrorMessage = notifyErrorMessage + "Possible reason:\n";
+                    notifyErrorMessage = notifyErrorMessage + "    - Application is launched using run as administrator mode.\n\n";
+                    notifyErrorMessage = notifyErrorMessage + "To proceed with the update, please close the application and launch it without using run as administrator option.\n";
+                    this.ServerConnectionEvent(notifyErrorMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_BITS_NOT_STARTED;
             }
@@ -786,12 +786,12 @@ namespace DRARINIX.EnSuiteUIUtility
                     pCredentials.Scheme = BG_AUTH_SCHEME.BG_AUTH_SCHEME_BASIC;
                     if (DRARINIXSettings.ProxySettings.ProxyUserName.Length > 0)
                     {
-                        string str3 = DRARINIXSettings.ProxySettings.ProxyUserName;
+                        string proxyUserName = DRARINIXSettings.ProxySettings.ProxyUserName;
                         if (DRARINIXSettings.ProxySettings.ProxyDomain.Length > 0)
                         {
-                            str3 = str3 + "@" + DRARINIXSettings.ProxySettings.ProxyDomain;
+                            proxyUserName = proxyUserName + "@" + DRARINIXSettings.ProxySettings.ProxyDomain;
                         }
-                        pCredentials.Credentials.Basic.UserName = str3;
+                        pCredentials.Credentials.Basic.UserName = proxyUserName;
                         if (DRARINIXSettings.ProxySettings.ProxyPassword.Length > 0)
                         {
                             pCredentials.Credentials.Basic.Password = DRARINIXSettings.ProxySettings.ProxyPassword;
@@ -827,11 +827,11 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str = "Update error occured.\n";
-                    str = str + "Possible reasons:\n";
-                    str = str + "    - Required version of BITS is not available in your machine.\n";
-                    str = str + "    - Please contact your system administrator to install it.";
-                    this.ServerConnectionEvent(str);
+                    string bitsMissingMessage = "Update error occured.\n";
+                    bitsMissingMessage = bitsMissingMessage + "Possible reasons:\n";
+                    bitsMissingMessage = bitsMissingMessage + "    - Required version of BITS is not available in your machine.\n";
+                    bitsMissingMessage = bitsMissingMessage + "    - Please contact your system administrator to install it.";
+                    this.ServerConnectionEvent(bitsMissingMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_BITS_NOT_STARTED;
             }
@@ -863,10 +863,10 @@ namespace DRARINIX.EnSuiteUIUtility
                     {
                         File.Delete(this.m_strInstallerXMLFilePath);
                     }
-                    string str2 = "\nError occured during download.\n";
-                    str2 = str2 + "Download job expired.\n";
-                    str2 = str2 + "Could not resume download.\n";
-                    this.ServerConnectionEvent(str2);
+                    string jobNotFoundMessage = "\nError occured during download.\n";
+                    jobNotFoundMessage = jobNotFoundMessage + "Download job expired.\n";
+                    jobNotFoundMessage = jobNotFoundMessage + "Could not resume download.\n";
+                    this.ServerConnectionEvent(jobNotFoundMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
             }
@@ -935,19 +935,19 @@ namespace DRARINIX.EnSuiteUIUtility
                 }
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str2 = "Network error occured during Update.\n";
-                    str2 = str2 + "Possible reasons:\n";
-                    str2 = str2 + "   - Internet connection is not available.\n";
+                    string connectionErrorMessage = "Network error occured during Update.\n";
+                    connectionErrorMessage = connectionErrorMessage + "Possible reasons:\n";
+                    connectionErrorMessage = connectionErrorMessage + "   - Internet connection is not available.\n";
                     if (DRARINIXSettings.ProxySettings.IsProxyServer)
                     {
-                        str2 = str2 + "   - Proxy information is wrong.\n";
+                        connectionErrorMessage = connectionErrorMessage + "   - Proxy information is wrong.\n";
                     }
                     else
                     {
-                        str2 = str2 + "   - Proxy information is not available.\n";
+                        connectionErrorMessage = connectionErrorMessage + "   - Proxy information is not available.\n";
                     }
-                    str2 = str2 + "Please contact your system administrator to fix it.";
-                    this.ServerConnectionEvent(str2);
+                    connectionErrorMessage = connectionErrorMessage + "Please contact your system administrator to fix it.";
+                    this.ServerConnectionEvent(connectionErrorMessage);
                 }
                 if (DRARINIXSettings.ProxySettings.IsProxyServer)
                 {
@@ -964,26 +964,26 @@ namespace DRARINIX.EnSuiteUIUtility
                 response.Close();
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str3 = "Network error occured during Update.\n";
-                    str3 = str3 + "Possible reason:\n";
-                    str3 = str3 + "   - Internet connection is not available.\n";
-                    str3 = str3 + "   - Proxy information is not available.\n";
-                    str3 = str3 + "Please contact your system administrator to fix it.";
-                    this.ServerConnectionEvent(str3);
+                    string responseErrorMessage = "Network error occured during Update.\n";
+                    responseErrorMessage = responseErrorMessage + "Possible reason:\n";
+                    responseErrorMessage = responseErrorMessage + "   - Internet connection is not available.\n";
+                    responseErrorMessage = responseErrorMessage + "   - Proxy information is not available.\n";
+                    responseErrorMessage = responseErrorMessage + "Please contact your system administrator to fix it.";
+                    this.ServerConnectionEvent(responseErrorMessage);
                     return UPDATE_MESSAGE.UPDATE_PROXY_INFORMATION_WRONG;
                 }
             }
-            ServiceControllerEx ex = new ServiceControllerEx("BITS");
-            if (!ex.IsServiceStarted() && !ex.StartService())
+            ServiceControllerEx bitsService = new ServiceControllerEx("BITS");
+            if (!bitsService.IsServiceStarted() && !bitsService.StartService())
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str4 = "Update error occured.\n";
-                    str4 = str4 + "Could not start BITS service.\n";
-                    str4 = str4 + "Possible reasons:\n";
-                    str4 = str4 + "    - You do not have access rights to start BITS service.\n";
-                    str4 = str4 + "    - Please contact your system administrator to enable it.";
-                    this.ServerConnectionEvent(str4);
+                    string bitsErrorMessage = "Update error occured.\n";
+                    bitsErrorMessage = bitsErrorMessage + "Could not start BITS service.\n";
+                    bitsErrorMessage = bitsErrorMessage + "Possible reasons:\n";
+                    bitsErrorMessage = bitsErrorMessage + "    - You do not have access rights to start BITS service.\n";
+                    bitsErrorMessage = bitsErrorMessage + "    - Please contact your system administrator to enable it.";
+                    this.ServerConnectionEvent(bitsErrorMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_BITS_NOT_STARTED;
             }
@@ -996,19 +996,19 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str5 = "Update error occured.\n";
-                    str5 = str5 + "Possible reasons:\n";
-                    str5 = str5 + "    - Required version of BITS is not available in your machine.\n";
-                    str5 = str5 + "    - Please contact your system administrator to install it.";
-                    this.ServerConnectionEvent(str5);
+                    string bitsMissingMessage = "Update error occured.\n";
+                    bitsMissingMessage = bitsMissingMessage + "Possible reasons:\n";
+                    bitsMissingMessage = bitsMissingMessage + "    - Required version of BITS is not available in your machine.\n";
+                    bitsMissingMessage = bitsMissingMessage + "    - Please contact your system administrator to install it.";
+                    this.ServerConnectionEvent(bitsMissingMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_BITS_NOT_STARTED;
             }
-            Guid guid;
-            IBackgroundCopyJob job2 = null;
+            Guid createdJobGuid;
+            IBackgroundCopyJob copyJob = null;
             if (this.m_IsDownloadResume)
             {
-                Guid guid2;
+                Guid resumeJobGuid;
                 XmlDocument document = new XmlDocument();
                 try
                 {
@@ -1018,15 +1018,15 @@ namespace DRARINIX.EnSuiteUIUtility
                 {
                     return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
                 }
-                XmlNode node = document.DocumentElement.SelectSingleNode("DRARINIX_DownloadGUID");
-                if (node == null)
+                XmlNode downloadGuidNode = document.DocumentElement.SelectSingleNode("DRARINIX_DownloadGUID");
+                if (downloadGuidNode == null)
                 {
                     return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
                 }
-                string str6 = node.InnerText;
+                string downloadGuidText = downloadGuidNode.InnerText;
                 try
                 {
-                    guid2 = new Guid(str6.ToString());
+                    resumeJobGuid = new Guid(downloadGuidText.ToString());
                 }
                 catch
                 {
@@ -1036,16 +1036,16 @@ namespace DRARINIX.EnSuiteUIUtility
                         {
                             File.Delete(this.m_strInstallerXMLFilePath);
                         }
-                        string str7 = "\nError occured during download.\n";
-                        str7 = str7 + "Download job expired.\n";
-                        str7 = str7 + "Could not resume download.\n";
-                        this.ServerConnectionEvent(str7);
+                        string invalidGuidMessage = "\nError occured during download.\n";
+                        invalidGuidMessage = invalidGuidMessage + "Download job expired.\n";
+                        invalidGuidMessage = invalidGuidMessage + "Could not resume download.\n";
+                        this.ServerConnectionEvent(invalidGuidMessage);
                     }
                     return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
                 }
                 try
                 {
-                    manager.GetJob(ref guid2, out job2);
+                    manager.GetJob(ref resumeJobGuid, out copyJob);
                 }
                 catch
                 {
@@ -1055,14 +1055,14 @@ namespace DRARINIX.EnSuiteUIUtility
                         {
                             File.Delete(this.m_strInstallerXMLFilePath);
                         }
-                        string str8 = "\nError occured during download.\n";
-                        str8 = str8 + "Download job expired.\n";
-                        str8 = str8 + "Could not resume download.\n";
-                        this.ServerConnectionEvent(str8);
+                        string jobExpiredMessage = "\nError occured during download.\n";
+                        jobExpiredMessage = jobExpiredMessage + "Download job expired.\n";
+                        jobExpiredMessage = jobExpiredMessage + "Could not resume download.\n";
+                        this.ServerConnectionEvent(jobExpiredMessage);
                     }
                     return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
                 }
-                if (job2 == null)
+                if (copyJob == null)
                 {
                     if (this.ServerConnectionEvent != null)
                     {
@@ -1070,19 +1070,19 @@ namespace DRARINIX.EnSuiteUIUtility
                         {
                             File.Delete(this.m_strInstallerXMLFilePath);
                         }
-                        string str9 = "\nError occured during download.\n";
-                        str9 = str9 + "Download job expired.\n";
-                        str9 = str9 + "Could not resume download.\n";
-                        this.ServerConnectionEvent(str9);
+                        string jobNotFoundMessage = "\nError occured during download.\n";
+                        jobNotFoundMessage = jobNotFoundMessage + "Download job expired.\n";
+                        jobNotFoundMessage = jobNotFoundMessage + "Could not resume download.\n";
+                        this.ServerConnectionEvent(jobNotFoundMessage);
                     }
                     return UPDATE_MESSAGE.UPDATE_RESUME_FAILED;
                 }
-                this.m_pCopyJob2 = (IBackgroundCopyJob2)job2;
+                this.m_pCopyJob2 = (IBackgroundCopyJob2)copyJob;
             }
             else
             {
-                manager.CreateJob("EnSuite-Updater", BG_JOB_TYPE.BG_JOB_TYPE_DOWNLOAD, out guid, out job2);
-                this.m_pCopyJob2 = (IBackgroundCopyJob2)job2;
+                manager.CreateJob("EnSuite-Updater", BG_JOB_TYPE.BG_JOB_TYPE_DOWNLOAD, out createdJobGuid, out copyJob);
+                this.m_pCopyJob2 = (IBackgroundCopyJob2)copyJob;
             }
             CNotifyInterface notifyInterface = new CNotifyInterface(this);
             BG_JOB_NOTIFICATION_TYPE new_notify_flags = 0;
@@ -1102,12 +1102,12 @@ namespace DRARINIX.EnSuiteUIUtility
                         pCredentials.Scheme = BG_AUTH_SCHEME.BG_AUTH_SCHEME_BASIC;
                         if (DRARINIXSettings.ProxySettings.ProxyUserName.Length > 0)
                         {
-                            string str10 = DRARINIXSettings.ProxySettings.ProxyUserName;
+                            string proxyUserName = DRARINIXSettings.ProxySettings.ProxyUserName;
                             if (DRARINIXSettings.ProxySettings.ProxyDomain.Length > 0)
                             {
-                                str10 = str10 + "@" + DRARINIXSettings.ProxySettings.ProxyDomain;
+                                proxyUserName = proxyUserName + "@" + DRARINIXSettings.ProxySettings.ProxyDomain;
                             }
-                            pCredentials.Credentials.Basic.UserName = str10;
+                            pCredentials.Credentials.Basic.UserName = proxyUserName;
                             if (DRARINIXSettings.ProxySettings.ProxyPassword.Length > 0)
                             {
                                 pCredentials.Credentials.Basic.Password = DRARINIXSettings.ProxySettings.ProxyPassword;
@@ -1138,8 +1138,8 @@ namespace DRARINIX.EnSuiteUIUtility
                 {
                     this.m_pCopyJob2.AddFile(details.m_strDownloadURL, details.m_DownloadedFilePath);
                 }
-                Guid guid3 = new Guid();
-                this.m_pCopyJob2.GetId(out guid3);
+                Guid copyJobId = new Guid();
+                this.m_pCopyJob2.GetId(out copyJobId);
             }
             if (this.m_bCancelled)
             {
@@ -1165,7 +1165,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 {
                     this.m_bProceedComponentDownload = false;
                     this.ChangeImageInstallationStatusInXML();
-                    UPDATE_MESSAGE update_message = this.BITSDownload(this.m_pCompJob);
+                    UPDATE_MESSAGE componentDownloadMsg = this.BITSDownload(this.m_pCompJob);
                 }
                 else
                 {
@@ -1228,7 +1228,7 @@ namespace DRARINIX.EnSuiteUIUtility
         }
         public UPDATE_MESSAGE DownloadFiles(ArrayList DownloadList)
         {
-            ServiceControllerEx ex;
+            ServiceControllerEx webClientService;
             string currentDirectory;
             if (!NetworkInterface.GetIsNetworkAvailable())
             {
@@ -1243,22 +1243,22 @@ namespace DRARINIX.EnSuiteUIUtility
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str2 = "Download list is not available. Please try update after some time.";
-                    this.ServerConnectionEvent(str2);
+                    string noDownloadListMessage = "Download list is not available. Please try update after some time.";
+                    this.ServerConnectionEvent(noDownloadListMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_NO_DOWNLOAD_LIST;
             }
-            ex = new ServiceControllerEx("WebClient");
-            if (!ex.IsServiceStarted() && !ex.StartService())
+            webClientService = new ServiceControllerEx("WebClient");
+            if (!webClientService.IsServiceStarted() && !webClientService.StartService())
             {
                 if (this.ServerConnectionEvent != null)
                 {
-                    string str3 = "Update error occured.\n";
-                    str3 = str3 + "Could not start WebClient service.\n";
-                    str3 = str3 + "Possible reasons:\n";
-                    str3 = str3 + "    - You do not have access rights to start WebClient service.\n";
-                    str3 = str3 + "    - Please contact your system administrator to enable it.";
-                    this.ServerConnectionEvent(str3);
+                    string webClientErrorMessage = "Update error occured.\n";
+                    webClientErrorMessage = webClientErrorMessage + "Could not start WebClient service.\n";
+                    webClientErrorMessage = webClientErrorMessage + "Possible reasons:\n";
+                    webClientErrorMessage = webClientErrorMessage + "    - You do not have access rights to start WebClient service.\n";
+                    webClientErrorMessage = webClientErrorMessage + "    - Please contact your system administrator to enable it.";
+                    this.ServerConnectionEvent(webClientErrorMessage);
                 }
                 return UPDATE_MESSAGE.UPDATE_WEBCLIENT_NOT_STARTED;
             }
@@ -1298,16 +1298,16 @@ namespace DRARINIX.EnSuiteUIUtility
             }
             try
             {
-                int num2 = 0;
-                foreach (string str4 in DownloadList)
+                int downloadIndex = 0;
+                foreach (string downloadUrl in DownloadList)
                 {
                     if (this.WebClientJobDownloadEvent != null)
                     {
-                        this.WebClientJobDownloadEvent(num2, DownloadList.Count);
+                        this.WebClientJobDownloadEvent(downloadIndex, DownloadList.Count);
                     }
-                    string fileName = Path.GetFileName(str4);
-                    client.DownloadFile(str4, fileName);
-                    num2++;
+                    string fileName = Path.GetFileName(downloadUrl);
+                    client.DownloadFile(downloadUrl, fileName);
+                    downloadIndex++;
                 }
             }
             catch (WebException exception)
@@ -1342,20 +1342,20 @@ namespace DRARINIX.EnSuiteUIUtility
                     case WebExceptionStatus.RequestProhibitedByProxy:
                         if (this.ServerConnectionEvent != null)
                         {
-                            string str2 = "Unknown error occured during Update.\n" + "Try Update after some time.";
-                            this.ServerConnectionEvent(str2);
+                            string unknownErrorMessage = "Unknown error occured during Update.\n" + "Try Update after some time.";
+                            this.ServerConnectionEvent(unknownErrorMessage);
                         }
                         break;
 
                     case WebExceptionStatus.ProxyNameResolutionFailure:
                         if (this.ServerConnectionEvent != null)
                         {
-                            string str3 = "Network error occured during Update.\n";
-                            str3 = str3 + "Possible reason:\n";
-                            str3 = str3 + "   - Internet connection is not available.\n";
-                            str3 = str3 + "   - Proxy information is not available.\n";
-                            str3 = str3 + "Please contact your system administrator to fix it.";
-                            this.ServerConnectionEvent(str3);
+                            string proxyErrorMessage = "Network error occured during Update.\n";
+                            proxyErrorMessage = proxyErrorMessage + "Possible reason:\n";
+                            proxyErrorMessage = proxyErrorMessage + "   - Internet connection is not available.\n";
+                            proxyErrorMessage = proxyErrorMessage + "   - Proxy information is not available.\n";
+                            proxyErrorMessage = proxyErrorMessage + "Please contact your system administrator to fix it.";
+                            this.ServerConnectionEvent(proxyErrorMessage);
                         }
                         return UPDATE_MESSAGE.UPDATE_PROXY_INFORMATION_WRONG;
                 }
