@@ -358,6 +358,34 @@ namespace DRARINIX.Tests
             Assert.Contains("To: " + fixture.App.GetCompanySupportEmail(), mail);
         }
 
+        /// <summary>With the e-mail service out of reach (nothing listens at its address), the wizard shows its error page,
+        /// not the sent page.</summary>
+        [Fact]
+        public void SupportEmail_ServiceUnreachable_ErrorPageInsteadOfSent()
+        {
+            WithLicenceType(GeneralSettings.LicenseType.SESSION, delegate
+            {
+                List<string> pages = new List<string>();
+                int[] left = Chain(pages,
+                    delegate (Form f)
+                    {
+                        typeof(DRARINIXLoginWizard).GetField("m_DRARINIXEmailPassportObj", Inst).SetValue(f,
+                            new DRARINIX.EnSuiteUIUtility.DRARINIXLabsEmailWebReference.DRARINIX_Email { Url = "http://127.0.0.1:1/Email.asmx" });
+                        Click(f, "helpButton");
+                        Field<Control>(f, "troubleshootRichTextBox").Text = "Cannot log in";
+                        Click(f, "drarinixButtonNext");
+                        Click(f, "drarinixButtonNext");
+                        pages.Add("after send: " + SelectedTab(f) + " " + Field<Control>(f, "errorHeaderLabel").Text);
+                        Click(f, "drarinixButtonFinish");
+                    });
+
+                Click(fixture.Shell, "LoginToolStripMenuItem");
+
+                Assert.Equal(0, left[0]);
+                Assert.Equal(new[] { "DRARINIXLoginWizard:0", "after send: 8 Email Failed" }, pages.ToArray());
+            });
+        }
+
         [Fact]
         public void SessionTimer_RefusedCheckCountsAFailure_NoSessionStopsTheTimer()
         {
