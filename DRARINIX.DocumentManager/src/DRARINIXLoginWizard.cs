@@ -1235,12 +1235,7 @@ namespace DRARINIX.DocumentManager
                         }
                         else
                         {
-                            // Cancel closes the wizard on the UI thread and returns -1.
-                            CloseWizardDelegate closeCall = new CloseWizardDelegate(this.Close);
-                            if (this.IsHandleCreated)
-                            {
-                                this.Invoke(closeCall);
-                            }
+                            // Cancel has closed the wizard (ShowErrorMessage, on the UI thread); -1 is returned.
                             m_IsValidUser = -1;
                             return m_IsValidUser;
                         }

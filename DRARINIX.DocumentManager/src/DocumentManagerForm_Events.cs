@@ -823,24 +823,22 @@ namespace DRARINIX.DocumentManager
 
         /// <summary>
         /// Runs on the UI thread after the update check. e.Result holds an UPDATE_MESSAGE_NEW value
-        /// from DoWork but is cast to UPDATE_MESSAGE. If DoWork threw, e.Result is not read
-        /// and no wizard is shown.
+        /// from DoWork but is cast to UPDATE_MESSAGE. If DoWork threw, e.Result is not read:
+        /// the check counts as an unknown error and no wizard is shown.
         /// </summary>
         private void AutoUpdateWorkerThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string sInstallFile = (m_pMainApp as ApplicationBase).GetInstallerXMLFile();
             string sUninstallFile = (m_pMainApp as ApplicationBase).GetUninstallerXMLFile();
 
-            UPDATE_MESSAGE updateMsg = default(UPDATE_MESSAGE);
-            if (e.Error == null)
-                updateMsg = (UPDATE_MESSAGE)e.Result;
+            UPDATE_MESSAGE updateMsg = e.Error == null ? (UPDATE_MESSAGE)e.Result : UPDATE_MESSAGE.UPDATE_UNKNOWN_ERROR;
 
             DRARINIXUpdateWizard updateWizard;
 
-            if (e.Error == null && (updateMsg == UPDATE_MESSAGE.UPDATE_AVAILABLE
+            if (updateMsg == UPDATE_MESSAGE.UPDATE_AVAILABLE
                 || updateMsg == UPDATE_MESSAGE.UPDATE_FULLY_AUTOMATIC
                 || updateMsg == UPDATE_MESSAGE.UPDATE_RESUME
-                || updateMsg == UPDATE_MESSAGE.UPDATE_MAJOR_NOTIFICATION_MSG))
+                || updateMsg == UPDATE_MESSAGE.UPDATE_MAJOR_NOTIFICATION_MSG)
             {
                 m_pMainApp.CreateApplicationLocalXml();
 
