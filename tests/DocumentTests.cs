@@ -469,8 +469,13 @@ namespace DRARINIX.Tests
             fixture.ProductForm.ProcessCommandLineArgs("\"" + stl + "\"", true, ref show);
             Application.DoEvents();
             Assert.Null(DocumentOf(stl));
-            // The running instance's side: the message with the path as OpenFile posts it.
-            Message m = Message.Create(Shell.Handle, GeneralUtility.WM_CMDLINE_FILE_NAME, IntPtr.Zero, System.Runtime.InteropServices.Marshal.StringToBSTR(stl));
+            // The running instance's side: the message with the path as OpenFile sends it (WM_COPYDATA's data).
+            GeneralUtility.COPYDATASTRUCT data = new GeneralUtility.COPYDATASTRUCT();
+            data.lpData = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(stl);
+            data.cbData = (stl.Length + 1) * 2;
+            IntPtr lParam = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(data));
+            System.Runtime.InteropServices.Marshal.StructureToPtr(data, lParam, false);
+            Message m = Message.Create(Shell.Handle, GeneralUtility.WM_CMDLINE_FILE_NAME, IntPtr.Zero, lParam);
             object[] args = { m };
             typeof(DocumentManagerForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Shell, args);
             Application.DoEvents();

@@ -94,7 +94,8 @@ namespace DRARINIX.DocumentManager
                 //Open the View using the file path passed on the command line
                 try
                 {
-                    this.ProcessCommandlineFiles(Marshal.PtrToStringBSTR(m.LParam), (int)(m.WParam));
+                    GeneralUtility.COPYDATASTRUCT data = (GeneralUtility.COPYDATASTRUCT)m.GetLParam(typeof(GeneralUtility.COPYDATASTRUCT));
+                    this.ProcessCommandlineFiles(Marshal.PtrToStringUni(data.lpData), (int)data.dwData);
                 }
                 catch
                 {

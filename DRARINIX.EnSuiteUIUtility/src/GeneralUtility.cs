@@ -131,9 +131,22 @@ namespace DRARINIX.EnSuiteUIUtility
         {
             get
             {
-                // WM_APP + 1: Mono's own WM_MOUSE_ENTER is 0x401 (WM_USER + 1), which reached the main form's WndProc as a file name.
-                return 0x8001;
+                // WM_COPYDATA: Windows copies the COPYDATASTRUCT's data into the receiving process, where a pointer
+                // sent in lParam alone is not valid.
+                return 0x004A;
             }
+        }
+
+        /// <summary>
+        /// The data of WM_CMDLINE_FILE_NAME: the quick-view flag (0 or 1) in dwData, the path as a null-terminated
+        /// wide string of cbData bytes at lpData.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public struct COPYDATASTRUCT
+        {
+            public IntPtr dwData;
+            public int cbData;
+            public IntPtr lpData;
         }
         public static int WM_QUERYENDSESSION
         { 

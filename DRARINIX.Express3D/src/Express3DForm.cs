@@ -22,11 +22,10 @@ namespace DRARINIX.Express3D
     public class Express3DForm : ApplicationBaseForm, IApplicationUI
     {
         /// <summary>
-        /// Posts without waiting, so a second instance can hand a file to the running one and
-        /// return at once.
+        /// Returns once the running window has taken the file that a second instance hands to it.
         /// </summary>
-        [DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = CharSet.Auto)]
-        public static extern int PostMessage(int hWnd, int msg, IntPtr wParam, IntPtr lParam);
+        [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
+        public static extern int SendMessage(IntPtr hWnd, int msg, IntPtr wParam, ref GeneralUtility.COPYDATASTRUCT lParam);
         private enum CommandLineOption
         {
             FileOpenNormalMode = 0,
@@ -562,10 +561,14 @@ namespace DRARINIX.Express3D
                         string path = GetTrimmedFileName(strFormattedName);
                         if (path != null)
                         {
-                            // The quick-view flag goes in wParam as 0 or 1, and the path goes in
-                            // lParam as a BSTR for the receiving window to read.
-                            PostMessage(wnd.ToInt32(), GeneralUtility.WM_CMDLINE_FILE_NAME, (IntPtr)Convert.ToInt16(isQuickView),
-                                       Marshal.StringToBSTR(path));
+                            // The quick-view flag goes in dwData as 0 or 1, and the path in the data
+                            // that Windows copies for the receiving window to read.
+                            GeneralUtility.COPYDATASTRUCT data = new GeneralUtility.COPYDATASTRUCT();
+                            data.dwData = (IntPtr)Convert.ToInt16(isQuickView);
+                            data.cbData = (path.Length + 1) * 2;
+                            data.lpData = Marshal.StringToHGlobalUni(path);
+                            SendMessage(wnd, GeneralUtility.WM_CMDLINE_FILE_NAME, IntPtr.Zero, ref data);
+                            Marshal.FreeHGlobal(data.lpData);
                         }
 
 
