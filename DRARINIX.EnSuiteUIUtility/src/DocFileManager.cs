@@ -746,7 +746,9 @@ namespace DRARINIX.EnSuiteUIUtility
                     string streamName = "";
                     if (StreamFileMap != null && StreamFileMap.Count > 0)
                     {
-                        streamName = StreamFileMap[Path.GetFileName(fileName)];
+                        // A file that Attach.xml does not list gets no stream: the project is read back by that list.
+                        if (!StreamFileMap.TryGetValue(Path.GetFileName(fileName), out streamName))
+                            continue;
                     }
                     else
                     {
