@@ -156,7 +156,7 @@ namespace DRARINIX.EnSuiteUIUtility
                 return false;
             }
 
-            // Each value is taken from pbstrVal as a null-terminated wide string.
+            // Each value is taken from pbstrVal as a null-terminated ANSI string (VT_LPSTR).
             m_FileMetaInfo.Title = new string(retValues[0].pbstrVal);
             m_FileMetaInfo.Subject = new string(retValues[1].pbstrVal);
             m_FileMetaInfo.Author = new string(retValues[2].pbstrVal);
